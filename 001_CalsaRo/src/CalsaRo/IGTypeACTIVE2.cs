@@ -1,0 +1,37 @@
+using System;
+
+namespace CalsaRo
+{
+	/// <summary>
+	/// This table has no members declared here, so the lookup finds only what the base class holds.
+	/// </summary>
+	public class IGTypeACTIVE2: AbKVType<Int32, 
+		string, IGTypeACTIVE2>
+	{
+		public IGTypeACTIVE2 ( )
+		{
+		}
+		protected IGTypeACTIVE2 ( string fieldName, int k , string v ) :
+			base(fieldName, k, v)
+		{
+			typeName = string.Empty;
+		}
+		/// <summary>
+		/// Returns null for any key that cannot be looked up, because the catch swallows every
+		/// exception.
+		/// </summary>
+		public static IGTypeACTIVE2 GetIGTypeType(int key)
+		{
+			IGTypeACTIVE2 ret = null;
+			try 
+			{
+				ret = members[key];
+			}
+			catch(Exception)
+			{
+
+			}
+			return ret;
+		}
+	}	
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public enum IOSTransactionErrorCode {
+	/// <summary>
+	/// SKErrorNone is 8, not 0, so a default value is SKErrorUnknown.
+	/// </summary>
+	SKErrorUnknown = 0,
+	SKErrorClientInvalid = 1,
+	SKErrorPaymentCanceled = 2,
+	SKErrorPaymentInvalid = 3,
+	SKErrorPaymentNotAllowed = 4,
+	SKErrorStoreProductNotAvailable = 5,
+	SKErrorPaymentNoPurchasesToRestore = 6,
+	SKErrorPaymentServiceNotInitialized = 7,
+	SKErrorNone = 8
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public enum InAppPurchaseState {	
+	/// <summary>
+	/// Purchased is 0, so an unset state reads as Purchased.
+	/// </summary>
+	Purchased = 0,
+	Failed    = 1,
+	Deferred  = 2,
+	Restored  = 3
+}
