@@ -102,25 +102,25 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
         {
             if(obj.GetType() != typeof(ProtoDataModel.PT_CS_REQ_LOGIN)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(ProtoDataModel.PT_CS_REQ_LOGIN), obj.GetType());
             ProtoDataModel.eOS_TYPE enumVal;
-            // OS_UNKNOWN is the default and is never written, so the case for it inside the switch
+            // NONE is the default and is never written, so the case for it inside the switch
             // below is reached only if this check changes.
-            if((enumVal = obj.OS) != ProtoDataModel.eOS_TYPE.OS_UNKNOWN)
+            if((enumVal = obj.OS) != ProtoDataModel.eOS_TYPE.NONE)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                // Each enum member is mapped to a fixed wire number; OS_EDITOR is 4, not 3, and
+                // Each enum member is mapped to a fixed wire number; ALL is 4, not 3, and
                 // the reader must use the same numbers or messages will be misread.
                 switch (enumVal)
                 {
-                    case ProtoDataModel.eOS_TYPE.OS_UNKNOWN:
+                    case ProtoDataModel.eOS_TYPE.NONE:
                         ProtoBuf.ProtoWriter.WriteInt32((int) 0, dest);
                         break;
-                    case ProtoDataModel.eOS_TYPE.OS_ANDROID:
+                    case ProtoDataModel.eOS_TYPE.AOS:
                         ProtoBuf.ProtoWriter.WriteInt32((int) 1, dest);
                         break;
-                    case ProtoDataModel.eOS_TYPE.OS_IOS:
+                    case ProtoDataModel.eOS_TYPE.IOS:
                         ProtoBuf.ProtoWriter.WriteInt32((int) 2, dest);
                         break;
-                    case ProtoDataModel.eOS_TYPE.OS_EDITOR:
+                    case ProtoDataModel.eOS_TYPE.ALL:
                         ProtoBuf.ProtoWriter.WriteInt32((int) 4, dest);
                         break;
                     default:
@@ -132,21 +132,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                 
             }
             ProtoDataModel.eAUTH_LOGIN enumVal2;
-            // AUTH_LOGIN_NONE is never written; the reader then keeps the AuthType that obj
+            // DEVELOP is never written; the reader then keeps the AuthType that obj
             // already holds.
-            if((enumVal2 = obj.AuthType) != ProtoDataModel.eAUTH_LOGIN.AUTH_LOGIN_NONE)
+            if((enumVal2 = obj.AuthType) != ProtoDataModel.eAUTH_LOGIN.DEVELOP)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 switch (enumVal2)
                 {
                     // Reached only if the default check above is removed.
-                    case ProtoDataModel.eAUTH_LOGIN.AUTH_LOGIN_NONE:
+                    case ProtoDataModel.eAUTH_LOGIN.DEVELOP:
                         ProtoBuf.ProtoWriter.WriteInt32((int) 0, dest);
                         break;
-                    case ProtoDataModel.eAUTH_LOGIN.AUTH_LOGIN_PASSWD:
+                    case ProtoDataModel.eAUTH_LOGIN.FACEBOOK:
                         ProtoBuf.ProtoWriter.WriteInt32((int) 1, dest);
                         break;
-                    case ProtoDataModel.eAUTH_LOGIN.AUTH_LOGIN_FACEBOOK:
+                    case ProtoDataModel.eAUTH_LOGIN.KAKAOTOK:
                         ProtoBuf.ProtoWriter.WriteInt32((int) 2, dest);
                         break;
                     default:
@@ -228,16 +228,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                         switch (enumVal)
                         {
                             case 0:
-                                obj.OS = ProtoDataModel.eOS_TYPE.OS_UNKNOWN;
+                                obj.OS = ProtoDataModel.eOS_TYPE.NONE;
                                 break;
                             case 1:
-                                obj.OS = ProtoDataModel.eOS_TYPE.OS_ANDROID;
+                                obj.OS = ProtoDataModel.eOS_TYPE.AOS;
                                 break;
                             case 2:
-                                obj.OS = ProtoDataModel.eOS_TYPE.OS_IOS;
+                                obj.OS = ProtoDataModel.eOS_TYPE.IOS;
                                 break;
                             case 4:
-                                obj.OS = ProtoDataModel.eOS_TYPE.OS_EDITOR;
+                                obj.OS = ProtoDataModel.eOS_TYPE.ALL;
                                 break;
                             default:
                                 // Throws from the reader, which ends the whole Read call; OS is
@@ -254,13 +254,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                         switch (enumVal)
                         {
                             case 0:
-                                obj.AuthType = ProtoDataModel.eAUTH_LOGIN.AUTH_LOGIN_NONE;
+                                obj.AuthType = ProtoDataModel.eAUTH_LOGIN.DEVELOP;
                                 break;
                             case 1:
-                                obj.AuthType = ProtoDataModel.eAUTH_LOGIN.AUTH_LOGIN_PASSWD;
+                                obj.AuthType = ProtoDataModel.eAUTH_LOGIN.FACEBOOK;
                                 break;
                             case 2:
-                                obj.AuthType = ProtoDataModel.eAUTH_LOGIN.AUTH_LOGIN_FACEBOOK;
+                                obj.AuthType = ProtoDataModel.eAUTH_LOGIN.KAKAOTOK;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(ProtoDataModel.eAUTH_LOGIN), enumVal);

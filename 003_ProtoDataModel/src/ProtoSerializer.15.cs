@@ -88,7 +88,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 					global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
 					// Each list element is read into a fresh object (null passed in), never merged
 					// into an existing element.
-					global::ProtoDataModel.PD_Log_Challenge item = Read(null, reader);
+					global::ProtoDataModel.PD_Log_Challenge item = Read((global::ProtoDataModel.PD_Log_Challenge)null, reader);
 					ProtoReader.EndSubItem(token, reader);
 					target.Add(item);
 				}
@@ -178,7 +178,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 				{
 					List<global::ProtoDataModel.PD_Log_Treasure> target = result;
 					global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
-					global::ProtoDataModel.PD_Log_Treasure item = Read(null, reader);
+					global::ProtoDataModel.PD_Log_Treasure item = Read((global::ProtoDataModel.PD_Log_Treasure)null, reader);
 					ProtoReader.EndSubItem(token, reader);
 					target.Add(item);
 				}
@@ -416,10 +416,10 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoDataModel.PT_SC_RES_LOGOUT), obj.GetType());
 		}
-		// DEFAULT maps to 0 and is omitted, so the case writing 0 below is reached only if the
+		// NORMAL maps to 0 and is omitted, so the case writing 0 below is reached only if the
 		// enum check above is changed.
 		global::ProtoDataModel.eLOGOUT_TYPE logoutType = obj.logoutType;
-		if (logoutType != global::ProtoDataModel.eLOGOUT_TYPE.DEFAULT)
+		if (logoutType != global::ProtoDataModel.eLOGOUT_TYPE.NORMAL)
 		{
 			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			switch (logoutType)
@@ -428,10 +428,10 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 				// Enum values other than the two mapped ones cannot be written and throw here.
 				ProtoWriter.ThrowEnumException(writer, logoutType);
 				break;
-			case global::ProtoDataModel.eLOGOUT_TYPE.CHANGE_ACCOUNT:
+			case global::ProtoDataModel.eLOGOUT_TYPE.SESSION_DUPLICATED_OR_TIMEOUT:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case global::ProtoDataModel.eLOGOUT_TYPE.DEFAULT:
+			case global::ProtoDataModel.eLOGOUT_TYPE.NORMAL:
 				ProtoWriter.WriteInt32(0, writer);
 				break;
 			}
@@ -463,7 +463,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 				}
 				int rawValue = reader.ReadInt32();
 				global::ProtoDataModel.eLOGOUT_TYPE readType;
-				// Wire values are mapped explicitly: 0 is DEFAULT, 1 is CHANGE_ACCOUNT; any other
+				// Wire values are mapped explicitly: 0 is NORMAL, 1 is SESSION_DUPLICATED_OR_TIMEOUT; any other
 				// number throws rather than producing an undefined enum value.
 				switch (rawValue)
 				{
@@ -472,10 +472,10 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 					readType = logoutType;
 					break;
 				case 1:
-					readType = global::ProtoDataModel.eLOGOUT_TYPE.CHANGE_ACCOUNT;
+					readType = global::ProtoDataModel.eLOGOUT_TYPE.SESSION_DUPLICATED_OR_TIMEOUT;
 					break;
 				case 0:
-					readType = global::ProtoDataModel.eLOGOUT_TYPE.DEFAULT;
+					readType = global::ProtoDataModel.eLOGOUT_TYPE.NORMAL;
 					break;
 				}
 				logoutType = readType;
@@ -556,7 +556,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 				{
 					List<global::ProtoDataModel.PD_Log_Item> target = result;
 					global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
-					global::ProtoDataModel.PD_Log_Item item = Read(null, reader);
+					global::ProtoDataModel.PD_Log_Item item = Read((global::ProtoDataModel.PD_Log_Item)null, reader);
 					ProtoReader.EndSubItem(token, reader);
 					target.Add(item);
 				}
@@ -588,10 +588,10 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoDataModel.PT_CS_REQ_LOGIN_NEW), obj.GetType());
 		}
 		global::ProtoDataModel.eOS_TYPE osType = obj.OS;
-		// WINDOW is wire value 0 and is omitted; the explicit mapping fixes CLIENT_TEST to 4, WEB
-		// to 2 and ANDROID to 1 regardless of the enum's own numeric values. Values 3 and above 4
+		// NONE is wire value 0 and is omitted; the explicit mapping fixes ALL to 4, IOS
+		// to 2 and AOS to 1 regardless of the enum's own numeric values. Values 3 and above 4
 		// have no mapping and throw.
-		if (osType != global::ProtoDataModel.eOS_TYPE.WINDOW)
+		if (osType != global::ProtoDataModel.eOS_TYPE.NONE)
 		{
 			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			switch (osType)
@@ -599,16 +599,16 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 			default:
 				ProtoWriter.ThrowEnumException(writer, osType);
 				break;
-			case global::ProtoDataModel.eOS_TYPE.CLIENT_TEST:
+			case global::ProtoDataModel.eOS_TYPE.ALL:
 				ProtoWriter.WriteInt32(4, writer);
 				break;
-			case global::ProtoDataModel.eOS_TYPE.WEB:
+			case global::ProtoDataModel.eOS_TYPE.IOS:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-			case global::ProtoDataModel.eOS_TYPE.ANDROID:
+			case global::ProtoDataModel.eOS_TYPE.AOS:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case global::ProtoDataModel.eOS_TYPE.WINDOW:
+			case global::ProtoDataModel.eOS_TYPE.NONE:
 				ProtoWriter.WriteInt32(0, writer);
 				break;
 			}

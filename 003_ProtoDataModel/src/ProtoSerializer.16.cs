@@ -33,21 +33,21 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     switch (OSTypeRaw)
                     {
                         case 0:
-                            OSTypeVal = global::ProtoDataModel.eOS_TYPE.LT_IOS;
+                            OSTypeVal = global::ProtoDataModel.eOS_TYPE.NONE;
                             break;
                         case 1:
-                            OSTypeVal = global::ProtoDataModel.eOS_TYPE.LT_ANDROID;
+                            OSTypeVal = global::ProtoDataModel.eOS_TYPE.AOS;
                             break;
                         case 2:
-                            OSTypeVal = global::ProtoDataModel.eOS_TYPE.LT_OTHER;
+                            OSTypeVal = global::ProtoDataModel.eOS_TYPE.IOS;
                             break;
                         case 4:
-                            OSTypeVal = global::ProtoDataModel.eOS_TYPE.LT_MAX;
+                            OSTypeVal = global::ProtoDataModel.eOS_TYPE.ALL;
                             break;
                         default:
                             // Any raw OS value not listed here throws through the reader rather
                             // than being stored. That includes 3, which has no case, and any
-                            // negative number. A wire value of 4 maps to LT_MAX.
+                            // negative number. A wire value of 4 maps to ALL.
                             reader.ThrowEnumException(typeof(global::ProtoDataModel.eOS_TYPE), OSTypeRaw);
                             break;
                     }
@@ -182,7 +182,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         // existing value, so a zero key and no key look the same on arrival.
         if (sessionKeyValCopy != 0L)
         {
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt64(sessionKeyValCopy, writer);
         }
         global::ProtoDataModel.PD_Player playerInfoVal = instance.playerInfo;
@@ -487,7 +487,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         sbyte HelperValCopy = instance.Helper;
         if (HelperValCopy != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteSByte(HelperValCopy, writer);
         }
     }
@@ -534,7 +534,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         sbyte HelperValCopy = instance.Helper;
         if (HelperValCopy != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteSByte(HelperValCopy, writer);
         }
     }
@@ -584,7 +584,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         long SessionKeyValCopy = instance.SessionKey;
         if (SessionKeyValCopy != 0L)
         {
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt64(SessionKeyValCopy, writer);
         }
         // Body is declared as PT_BASE. Its layout comes from the PT_BASE Write overload, so this

@@ -675,13 +675,13 @@ public sealed partial class ProtoSerializer : TypeModel {
     private static void Write(ProtoDataModel.eLOGOUT_TYPE value, ProtoBuf.ProtoWriter dest) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (value){
-            case ProtoDataModel.eLOGOUT_TYPE.eLOGOUT_TYPE_CLOSE:
+            case ProtoDataModel.eLOGOUT_TYPE.NORMAL:
                 // Only the two named members are accepted. Any other numeric value cast to the
                 // enum is refused, never written as a raw number.
-                ProtoBuf.ProtoWriter.WriteInt32((int)ProtoDataModel.eLOGOUT_TYPE.eLOGOUT_TYPE_CLOSE, dest);
+                ProtoBuf.ProtoWriter.WriteInt32((int)ProtoDataModel.eLOGOUT_TYPE.NORMAL, dest);
                 break;
-            case ProtoDataModel.eLOGOUT_TYPE.eLOGOUT_TYPE_MAIN:
-                ProtoBuf.ProtoWriter.WriteInt32((int)ProtoDataModel.eLOGOUT_TYPE.eLOGOUT_TYPE_MAIN, dest);
+            case ProtoDataModel.eLOGOUT_TYPE.SESSION_DUPLICATED_OR_TIMEOUT:
+                ProtoBuf.ProtoWriter.WriteInt32((int)ProtoDataModel.eLOGOUT_TYPE.SESSION_DUPLICATED_OR_TIMEOUT, dest);
                 break;
             default:
                 ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
@@ -696,10 +696,10 @@ public sealed partial class ProtoSerializer : TypeModel {
     private static ProtoDataModel.eLOGOUT_TYPE Read(ProtoDataModel.eLOGOUT_TYPE value, ProtoBuf.ProtoReader source) {
         int tmp0 = source.ReadInt32();
         switch (tmp0){
-            case ((int)ProtoDataModel.eLOGOUT_TYPE.eLOGOUT_TYPE_CLOSE):
-                return ProtoDataModel.eLOGOUT_TYPE.eLOGOUT_TYPE_CLOSE;
-            case ((int)ProtoDataModel.eLOGOUT_TYPE.eLOGOUT_TYPE_MAIN):
-                return ProtoDataModel.eLOGOUT_TYPE.eLOGOUT_TYPE_MAIN;
+            case ((int)ProtoDataModel.eLOGOUT_TYPE.NORMAL):
+                return ProtoDataModel.eLOGOUT_TYPE.NORMAL;
+            case ((int)ProtoDataModel.eLOGOUT_TYPE.SESSION_DUPLICATED_OR_TIMEOUT):
+                return ProtoDataModel.eLOGOUT_TYPE.SESSION_DUPLICATED_OR_TIMEOUT;
             default:
                 source.ThrowEnumException(typeof(ProtoDataModel.eLOGOUT_TYPE), tmp0);
                 break;

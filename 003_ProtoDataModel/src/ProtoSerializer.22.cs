@@ -18,7 +18,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.PartsType;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -26,7 +26,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.Level;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -57,7 +57,7 @@ public sealed partial class ProtoSerializer : TypeModel
             sbyte x = obj.IsResetFree;
             if(x!=default(sbyte))
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteSByte(x, writer);
             }
         }
@@ -162,7 +162,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.UseType;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -170,7 +170,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.Value;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -224,7 +224,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.StatType;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -232,7 +232,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.Level;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -286,7 +286,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.TID;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -301,7 +301,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 var xc = x as System.Collections.Generic.List<sbyte>;
                 foreach(var xi in (xc==null ? x : xc))
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                     ProtoWriter.WriteSByte(xi, writer);
                 }
             }
@@ -310,7 +310,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.FailCount;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -318,7 +318,7 @@ public sealed partial class ProtoSerializer : TypeModel
             sbyte x = obj.IsClear;
             if(x!=default(sbyte))
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteSByte(x, writer);
             }
         }
@@ -362,7 +362,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         if (reader.WireType == WireType.String)
                         {
                             var tok = ProtoReader.StartSubItem(reader);
-                            while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                            while (ProtoReader.HasSubValue(WireType.Variant, reader))
                             {
                                 x.Add(reader.ReadSByte());
                             }
@@ -422,7 +422,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.Type;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -430,7 +430,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.TID;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -438,7 +438,7 @@ public sealed partial class ProtoSerializer : TypeModel
             sbyte x = obj.State;
             if(x!=default(sbyte))
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteSByte(x, writer);
             }
         }
@@ -446,7 +446,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.Count;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -516,7 +516,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.Type;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -524,7 +524,7 @@ public sealed partial class ProtoSerializer : TypeModel
             long x = obj.Value;
             if(x!=default(long))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(x, writer);
             }
         }
@@ -582,7 +582,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.StageTID;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -601,7 +601,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.TicketCount;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -609,7 +609,7 @@ public sealed partial class ProtoSerializer : TypeModel
             sbyte x = obj.IsRequested;
             if(x!=default(sbyte))
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteSByte(x, writer);
             }
         }
@@ -638,7 +638,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 var xc = x as System.Collections.Generic.List<int>;
                 foreach(var xi in (xc==null ? x : xc))
                 {
-                    ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(xi, writer);
                 }
             }
@@ -725,7 +725,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         if (reader.WireType == WireType.String)
                         {
                             var tok = ProtoReader.StartSubItem(reader);
-                            while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                            while (ProtoReader.HasSubValue(WireType.Variant, reader))
                             {
                                 x.Add(reader.ReadInt32());
                             }
@@ -770,7 +770,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.TID;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }
@@ -778,7 +778,7 @@ public sealed partial class ProtoSerializer : TypeModel
             int x = obj.Level;
             if(x!=default(int))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(x, writer);
             }
         }

@@ -14,7 +14,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     // Zero is the default and is omitted, so reading an absent field 1 leaves FriendType at
     // whatever the target object already holds, normally zero.
     if ((num = value.FriendType) != 0) {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num, writer);
     }
     string str;
@@ -86,12 +86,12 @@ public sealed partial class ProtoSerializer : TypeModel {
     }
     int num;
     if ((num = value.SelectCharacterTID) != 0) {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num, writer);
     }
     int num2;
     if ((num2 = value.SelectPetTID) != 0) {
-      ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num2, writer);
     }
     List<PD_Character> pdCharacterList1;
@@ -346,7 +346,7 @@ public sealed partial class ProtoSerializer : TypeModel {
       TypeModel.ThrowUnexpectedSubtype(typeof (PD_Purchase), value.GetType());
     int num;
     if ((num = value.MarketType) != 0) {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num, writer);
     }
     string str1;
@@ -362,7 +362,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     bool flag;
     // Only true is written; false is the default and is omitted.
     if ((flag = value.bSendBox)) {
-      ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
       ProtoWriter.WriteBoolean(flag, writer);
     }
   }
@@ -478,7 +478,7 @@ public sealed partial class ProtoSerializer : TypeModel {
       TypeModel.ThrowUnexpectedSubtype(typeof (PD_Attendance), value.GetType());
     int num;
     if ((num = value.RewardStep) != 0) {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num, writer);
     }
     // LastGetTime is written unconditionally, unlike the other fields, so a default DateTime still
@@ -523,24 +523,24 @@ public sealed partial class ProtoSerializer : TypeModel {
       TypeModel.ThrowUnexpectedSubtype(typeof (PD_DailyMission), value.GetType());
     int num1;
     if ((num1 = value.Type) != 0) {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num1, writer);
     }
     int num2;
     if ((num2 = value.TID) != 0) {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num2, writer);
     }
     sbyte num3;
     // State is an sbyte written as a varint; a negative value is sign-extended and takes the full
     // varint width, for example -1 takes ten bytes.
     if ((num3 = value.State) != 0) {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteSByte(num3, writer);
     }
     int num4;
     if ((num4 = value.Value) != 0) {
-      ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num4, writer);
     }
   }
@@ -595,7 +595,7 @@ public sealed partial class ProtoSerializer : TypeModel {
       TypeModel.ThrowUnexpectedSubtype(typeof (PD_RCMD), value.GetType());
     int num1;
     if ((num1 = value.SendCount) != 0) {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num1, writer);
     }
     // Each TID is written with its own header rather than packed, for example [5, 7] becomes two
@@ -604,7 +604,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     if ((complateTID = value.ComplateTID) == null)
       return;
     foreach (int num2 in complateTID) {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num2, writer);
     }
   }
@@ -641,7 +641,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             // In the packed form the block length bounds the loop: HasSubValue turns false at the
             // end of the block.
             SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-            while (ProtoReader.HasSubValue(WireType.Varint, reader))
+            while (ProtoReader.HasSubValue(WireType.Variant, reader))
               numList.Add(reader.ReadInt32());
             ProtoReader.EndSubItem(subItemToken, reader);
           }

@@ -25,12 +25,12 @@ public sealed partial class ProtoSerializer : TypeModel {
 		if (treasure.GetType() != typeof (PD_Treasure)) ThrowUnexpectedSubtype (typeof(PD_Treasure), treasure.GetType());
 		int num = treasure.TID;
 		if (num != 0) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		int num1 = treasure.Count;
 		if (num1 != 0) {
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num1, writer);
 		}
 	}
@@ -210,7 +210,7 @@ public sealed partial class ProtoSerializer : TypeModel {
 		BclHelpers.WriteDateTime(setTime, writer);
 		long userCount = connect.UserCount;
 		if (userCount != 0L) {
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(userCount, writer);
 		}
 	}
@@ -269,7 +269,7 @@ public sealed partial class ProtoSerializer : TypeModel {
 		}
 		int marketType = billing.MarketType;
 		if (marketType != 0) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(marketType, writer);
 		}
 		string pid = billing.PID;
@@ -279,18 +279,18 @@ public sealed partial class ProtoSerializer : TypeModel {
 		}
 		int shopID = billing.ShopID;
 		if (shopID != 0) {
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(shopID, writer);
 		}
 		// The member name here is purchaseState in lower case; it is field 6, omitted when zero.
 		int purchaseState = billing.purchaseState;
 		if (purchaseState != 0) {
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(purchaseState, writer);
 		}
 		long purchaseTime = billing.PurchaseTime;
 		if (purchaseTime != 0L) {
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(purchaseTime, writer);
 		}
 		DateTime updateTime = billing.UpdateTime;
@@ -557,7 +557,7 @@ public sealed partial class ProtoSerializer : TypeModel {
 		if (pushUnit.GetType() != typeof (PD_PushUnit)) ThrowUnexpectedSubtype (typeof(PD_PushUnit), pushUnit.GetType());
 		long uuid = pushUnit.UUID;
 		if (uuid != 0L) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(uuid, writer);
 		}
 		string title = pushUnit.Title;
@@ -575,17 +575,17 @@ public sealed partial class ProtoSerializer : TypeModel {
 		BclHelpers.WriteDateTime(reservationTime, writer);
 		sbyte isSend = pushUnit.IsSend;
 		if (isSend != 0) {
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteSByte(isSend, writer);
 		}
 		sbyte osType = pushUnit.OSType;
 		if (osType != 0) {
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteSByte(osType, writer);
 		}
 		int language = pushUnit.Language;
 		if (language != 0) {
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(language, writer);
 		}
 	}
@@ -684,12 +684,12 @@ public sealed partial class ProtoSerializer : TypeModel {
 		if (reqLog.GetType() != typeof (PD_ReqLog)) ThrowUnexpectedSubtype (typeof(PD_ReqLog), reqLog.GetType());
 		int logGroup = reqLog.LogGroup;
 		if (logGroup != 0) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(logGroup, writer);
 		}
 		int logType = reqLog.LogType;
 		if (logType != 0) {
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(logType, writer);
 		}
 		string authKey = reqLog.AuthKey;
@@ -704,12 +704,12 @@ public sealed partial class ProtoSerializer : TypeModel {
 		}
 		int param1 = reqLog.Param1;
 		if (param1 != 0) {
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(param1, writer);
 		}
 		int param2 = reqLog.Param2;
 		if (param2 != 0) {
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(param2, writer);
 		}
 		DateTime startTime = reqLog.StartTime;
@@ -722,7 +722,7 @@ public sealed partial class ProtoSerializer : TypeModel {
 		// skips it.
 		int reqLogType = reqLog.ReqLogType;
 		if (reqLogType != 0) {
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(reqLogType, writer);
 		}
 	}

@@ -1,4 +1,4 @@
-public sealed class ProtoSerializer : ProtoBuf.Meta.TypeModel
+public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {
     /// <summary>
     /// Decodes one PD_Log_Stage from the current message or sub-item. Pass null to get a fresh

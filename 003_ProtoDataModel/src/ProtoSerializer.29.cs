@@ -870,10 +870,4 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		return key;
 	}
-
-	/// <summary>
-	/// Maps each known record type to its key. It must be filled before any lookup, because a
-	/// missing entry makes GetKeyImpl return -1.
-	/// </summary>
-	private static readonly Dictionary<Type, int> knownTypes;
 }

@@ -11,7 +11,7 @@ public sealed partial class ProtoSerializer : TypeModel
     /// run time or the value goes to the wrong writer. New types need a fresh number, not a
     /// renumbering of existing ones.
     /// </summary>
-    protected internal override void Serialize(int key, object value, ProtoWriter dest)
+    protected override void Serialize(int key, object value, ProtoWriter dest)
     {
         // Keys run without gaps from 0 to 239 and every case returns at once, so no case falls
         // through into the next. Requests and their responses usually sit on neighbouring keys
@@ -772,6 +772,502 @@ public sealed partial class ProtoSerializer : TypeModel
                 // raises no error. A type that gets a key without a case here is therefore
                 // silently written as nothing.
                 return;
+        }
+    }
+
+    /// <summary>
+    /// Entry point that protobuf-net's TypeModel calls to read a value whose type resolved to key.
+    /// The keys are those of Serialize above, each paired with the Read overload of the same type.
+    /// value is the instance to merge into, or null for a new one.
+    /// </summary>
+    protected override object Deserialize(int key, object value, ProtoReader source)
+    {
+        switch (key)
+        {
+            case 0:
+                return Read((PT_SC_RES_FRIEND_FIND_AND_ADD)value, source);
+            case 1:
+                return Read((PT_SC_RES_CHARACTER_LEVEL_UP)value, source);
+            case 2:
+                return Read((PT_CS_REQ_BUY_CHARACTER)value, source);
+            case 3:
+                return Read((PT_SC_RES_BUY_CHARACTER)value, source);
+            case 4:
+                return Read((PT_CS_REQ_CHARACTER_EQUIP)value, source);
+            case 5:
+                return Read((PT_SC_RES_CHARACTER_EQUIP)value, source);
+            case 6:
+                return Read((PT_CS_REQ_ITEM_LEVEL_UP)value, source);
+            case 7:
+                return Read((PT_SC_RES_ITEM_LEVEL_UP)value, source);
+            case 8:
+                return Read((PT_CS_REQ_ITEM_SPECIAL_OPTION_RESET)value, source);
+            case 9:
+                return Read((PT_SC_RES_ITEM_SPECIAL_OPTION_RESET)value, source);
+            case 10:
+                return Read((PT_CS_REQ_ITEM_SOCKET_RESET)value, source);
+            case 11:
+                return Read((PT_SC_RES_ITEM_SOCKET_RESET)value, source);
+            case 12:
+                return Read((PT_CS_REQ_BUY_USE_ITEM)value, source);
+            case 13:
+                return Read((PT_SC_RES_BUY_USE_ITEM)value, source);
+            case 14:
+                return Read((PT_CS_REQ_STAT_LEVEL_UP)value, source);
+            case 15:
+                return Read((PT_SC_RES_STAT_LEVEL_UP)value, source);
+            case 16:
+                return Read((PT_CS_REQ_STAT_RESET)value, source);
+            case 17:
+                return Read((PT_SC_RES_STAT_RESET)value, source);
+            case 18:
+                return Read((PT_CS_REQ_STAGE_ENTER)value, source);
+            case 19:
+                return Read((PT_SC_RES_STAGE_ENTER)value, source);
+            case 20:
+                return Read((PT_CS_REQ_STAGE_CLEAR)value, source);
+            case 21:
+                return Read((PT_SC_RES_STAGE_CLEAR)value, source);
+            case 22:
+                return Read((PT_CS_REQ_STAGE_GIVE_UP)value, source);
+            case 23:
+                return Read((PT_SC_RES_STAGE_GIVE_UP)value, source);
+            case 24:
+                return Read((PT_CS_REQ_OVERTAKING_REWARD)value, source);
+            case 25:
+                return Read((PT_SC_RES_OVERTAKING_REWARD)value, source);
+            case 26:
+                return Read((PT_CS_REQ_STAGE_REVIVAL)value, source);
+            case 27:
+                return Read((PT_SC_RES_STAGE_REVIVAL)value, source);
+            case 28:
+                return Read((PT_CS_REQ_GATEWAY_INFO)value, source);
+            case 29:
+                return Read((PT_SC_RES_GATEWAY_INFO)value, source);
+            case 30:
+                return Read((PT_CS_REQ_GATEWAY_CLEAR)value, source);
+            case 31:
+                return Read((PT_SC_RES_GATEWAY_CLEAR)value, source);
+            case 32:
+                return Read((PT_CS_REQ_PET_GACHA)value, source);
+            case 33:
+                return Read((PT_SC_RES_PET_GACHA)value, source);
+            case 34:
+                return Read((PT_CS_REQ_PET_EQUIP)value, source);
+            case 35:
+                return Read((PT_SC_RES_PET_EQUIP)value, source);
+            case 36:
+                return Read((PT_CS_REQ_PET_LEVEL_UP)value, source);
+            case 37:
+                return Read((PT_SC_RES_PET_LEVEL_UP)value, source);
+            case 38:
+                return Read((PT_CS_REQ_ARTIFACT_LEVEL_UP)value, source);
+            case 39:
+                return Read((PT_SC_RES_ARTIFACT_LEVEL_UP)value, source);
+            case 40:
+                return Read((PT_CS_REQ_ARTIFACT_EQUIP)value, source);
+            case 41:
+                return Read((PT_SC_RES_ARTIFACT_EQUIP)value, source);
+            case 42:
+                return Read((PT_CS_REQ_ARTIFACT_SLOT_OPEN)value, source);
+            case 43:
+                return Read((PT_SC_RES_ARTIFACT_SLOT_OPEN)value, source);
+            case 44:
+                return Read((PT_CS_REQ_MONEY_INFO)value, source);
+            case 45:
+                return Read((PT_SC_RES_MONEY_INFO)value, source);
+            case 46:
+                return Read((PT_CS_REQ_CHARGE_SWORD)value, source);
+            case 47:
+                return Read((PT_SC_RES_CHARGE_SWORD)value, source);
+            case 48:
+                return Read((PT_CS_REQ_MONEY_CHARGING)value, source);
+            case 49:
+                return Read((PT_SC_RES_MONEY_CHARGING)value, source);
+            case 50:
+                return Read((PT_CS_REQ_CHALLENGE_INFO)value, source);
+            case 51:
+                return Read((PT_SC_RES_CHALLENGE_INFO)value, source);
+            case 52:
+                return Read((PT_CS_REQ_CHALLENGE_ACCEPT_CONFIRM)value, source);
+            case 53:
+                return Read((PT_SC_RES_CHALLENGE_ACCEPT_CONFIRM)value, source);
+            case 54:
+                return Read((PT_CS_REQ_CHALLENGE_REWARD)value, source);
+            case 55:
+                return Read((PT_SC_RES_CHALLENGE_REWARD)value, source);
+            case 56:
+                return Read((PT_CS_REQ_CHALLENGE_BOAST)value, source);
+            case 57:
+                return Read((PT_SC_RES_CHALLENGE_BOAST)value, source);
+            case 58:
+                return Read((PT_CS_REQ_DAILYBOX_OPEN)value, source);
+            case 59:
+                return Read((PT_SC_RES_DAILYBOX_OPEN)value, source);
+            case 60:
+                return Read((PT_CS_REQ_DAILYBOX_INFO)value, source);
+            case 61:
+                return Read((PT_SC_RES_DAILYBOX_INFO)value, source);
+            case 62:
+                return Read((PT_CS_REQ_DAILY_DAIMOND_REWARD)value, source);
+            case 63:
+                return Read((PT_SC_RES_DAILY_DAIMOND_REWARD)value, source);
+            case 64:
+                return Read((PT_CS_REQ_TUTORIAL_NEXT_STEP)value, source);
+            case 65:
+                return Read((PT_SC_RES_TUTORIAL_NEXT_STEP)value, source);
+            case 66:
+                return Read((PT_CS_REQ_POST_BOX_INFO)value, source);
+            case 67:
+                return Read((PT_SC_RES_POST_BOX_INFO)value, source);
+            case 68:
+                return Read((PT_CS_REQ_POST_BOX_CONFIRM)value, source);
+            case 69:
+                return Read((PT_SC_RES_POST_BOX_CONFIRM)value, source);
+            case 70:
+                return Read((PT_CS_REQ_MAIL_SEND)value, source);
+            case 71:
+                return Read((PT_SC_RES_MAIL_SEND)value, source);
+            case 72:
+                return Read((PT_CS_REQ_MAIL_RECEIVE)value, source);
+            case 73:
+                return Read((PT_SC_RES_MAIL_RECEIVE)value, source);
+            case 74:
+                return Read((PT_CS_REQ_FRIEND_INFO)value, source);
+            case 75:
+                return Read((PT_SC_RES_FRIEND_INFO)value, source);
+            case 76:
+                return Read((PT_CS_REQ_FRIEND_ADD)value, source);
+            case 77:
+                return Read((PT_SC_RES_FRIEND_ADD)value, source);
+            case 78:
+                return Read((PT_CS_REQ_FRIEND_DELETE)value, source);
+            case 79:
+                return Read((PT_SC_RES_FRIEND_DELETE)value, source);
+            case 80:
+                return Read((PT_CS_REQ_RECOMMAND_FRIEND)value, source);
+            case 81:
+                return Read((PT_SC_RES_RECOMMAND_FRIEND)value, source);
+            case 82:
+                return Read((PT_CS_REQ_FRIEND_REQUEST_HELP)value, source);
+            case 83:
+                return Read((PT_SC_RES_FRIEND_REQUEST_HELP)value, source);
+            case 84:
+                return Read((PT_CS_REQ_FRIEND_DETAIL)value, source);
+            case 85:
+                return Read((PT_SC_RES_FRIEND_DETAIL)value, source);
+            case 86:
+                return Read((PT_CS_REQ_FRIEND_FIND_AND_ADD)value, source);
+            case 87:
+                return Read((PT_CS_REQ_LOGIN)value, source);
+            case 88:
+                return Read((PT_CS_REQ_BUY_SHOP_GOODS)value, source);
+            case 89:
+                return Read((PT_SC_RES_BUY_SHOP_GOODS)value, source);
+            case 90:
+                return Read((PT_CS_REQ_IN_APP_BILLING)value, source);
+            case 91:
+                return Read((PT_SC_RES_IN_APP_BILLING)value, source);
+            case 92:
+                return Read((PT_CS_REQ_EVENT_INFO)value, source);
+            case 93:
+                return Read((PT_SC_RES_EVENT_INFO)value, source);
+            case 94:
+                return Read((PT_CS_REQ_REVIEW_REWARD)value, source);
+            case 95:
+                return Read((PT_SC_RES_REVIEW_REWARD)value, source);
+            case 96:
+                return Read((PT_CS_REQ_TREASURE_GACHA)value, source);
+            case 97:
+                return Read((PT_SC_RES_TREASURE_GACHA)value, source);
+            case 98:
+                return Read((PT_CS_REQ_ATTENDANCE)value, source);
+            case 99:
+                return Read((PT_SC_RES_ATTENDANCE)value, source);
+            case 100:
+                return Read((PT_CS_REQ_ATTENDANCE_REWARD)value, source);
+            case 101:
+                return Read((PT_SC_RES_ATTENDANCE_REWARD)value, source);
+            case 102:
+                return Read((PT_CS_REQ_DAILY_MISSION_INFO)value, source);
+            case 103:
+                return Read((PT_SC_RES_DAILY_MISSION_INFO)value, source);
+            case 104:
+                return Read((PT_CS_REQ_DAILY_MISSION_REWARD)value, source);
+            case 105:
+                return Read((PT_SC_RES_DAILY_MISSION_REWARD)value, source);
+            case 106:
+                return Read((PT_CS_REQ_RCMD_INFO)value, source);
+            case 107:
+                return Read((PT_SC_RES_RCMD_INFO)value, source);
+            case 108:
+                return Read((PT_CS_REQ_RCMD_SEND)value, source);
+            case 109:
+                return Read((PT_SC_RES_RCMD_SEND)value, source);
+            case 110:
+                return Read((PT_CS_REQ_RCMD_REWARD)value, source);
+            case 111:
+                return Read((PT_SC_RES_RCMD_REWARD)value, source);
+            case 112:
+                return Read((PT_CS_REQ_RCMD_FIXED_REWARD)value, source);
+            case 113:
+                return Read((PT_SC_RES_RCMD_FIXED_REWARD)value, source);
+            case 114:
+                return Read((PT_CS_REQ_CHANGE_PUSHOPTION)value, source);
+            case 115:
+                return Read((PT_SC_RES_CHANGE_PUSHOPTION)value, source);
+            case 116:
+                return Read((PT_CS_REQ_CHEAT_COMMAND)value, source);
+            case 117:
+                return Read((PT_SC_RES_CHEAT_COMMAND_ERROR)value, source);
+            case 118:
+                return Read((PT_SC_RES_CHEAT_COMMAND_MONEY)value, source);
+            case 119:
+                return Read((PT_SC_RES_CHEAT_COMMEND_FREE_STAGE)value, source);
+            case 120:
+                return Read((PT_SC_RES_CHEAT_COMMAND_ARTIFACT)value, source);
+            case 121:
+                return Read((PT_SC_RES_CHEAT_COMMAND_ITEM)value, source);
+            case 122:
+                return Read((PT_SC_RES_CHEAT_COMMAND_STAT)value, source);
+            case 123:
+                return Read((PT_SC_RES_CHEAT_COMMAND_TREASURE)value, source);
+            case 124:
+                return Read((PT_TS_REQ_LOGIN)value, source);
+            case 125:
+                return Read((PT_ST_RES_LOGIN)value, source);
+            case 126:
+                return Read((PT_TS_REQ_FIND_USER_BY_NICKNAME)value, source);
+            case 127:
+                return Read((PT_ST_RES_FIND_USER_BY_NICKNAME)value, source);
+            case 128:
+                return Read((PT_TS_REQ_EVENT_INFO)value, source);
+            case 129:
+                return Read((PT_ST_RES_EVENT_INFO)value, source);
+            case 130:
+                return Read((PT_TS_REQ_EVENT_ADD)value, source);
+            case 131:
+                return Read((PT_ST_RES_EVENT_ADD)value, source);
+            case 132:
+                return Read((PT_TS_REQ_EVENT_DELETE)value, source);
+            case 133:
+                return Read((PT_ST_RES_EVENT_DELETE)value, source);
+            case 134:
+                return Read((PT_TS_REQ_SEND_MAIL)value, source);
+            case 135:
+                return Read((PT_ST_RES_SEND_MAIL)value, source);
+            case 136:
+                return Read((PT_TS_REQ_CONNECT_INFO)value, source);
+            case 137:
+                return Read((PT_ST_RES_CONNECT_INFO)value, source);
+            case 138:
+                return Read((PT_TS_REQ_BILLING_INFO)value, source);
+            case 139:
+                return Read((PT_ST_RES_BILLING_INFO)value, source);
+            case 140:
+                return Read((PT_TS_REQ_USER_BILLING_INFO)value, source);
+            case 141:
+                return Read((PT_ST_RES_USER_BILLING_INFO)value, source);
+            case 142:
+                return Read((PT_TS_REQ_SHOP_BILLING_INFO)value, source);
+            case 143:
+                return Read((PT_ST_RES_SHOP_BILLING_INFO)value, source);
+            case 144:
+                return Read((PT_TS_REQ_USER_INFO)value, source);
+            case 145:
+                return Read((PT_CS_REQ_CHARACTER_LEVEL_UP)value, source);
+            case 146:
+                return Read((PT_TS_REQ_USER_DELETE)value, source);
+            case 147:
+                return Read((PT_ST_RES_USER_DELETE)value, source);
+            case 148:
+                return Read((PT_TS_REQ_PUSH_INFO)value, source);
+            case 149:
+                return Read((PT_ST_RES_PUSH_INFO)value, source);
+            case 150:
+                return Read((PT_TS_REQ_PUSH_DELETE)value, source);
+            case 151:
+                return Read((PT_ST_RES_PUSH_DELETE)value, source);
+            case 152:
+                return Read((PT_TS_REQ_PUSH_ADD)value, source);
+            case 153:
+                return Read((PT_ST_RES_PUSH_ADD)value, source);
+            case 154:
+                return Read((PT_TS_REQ_PUSH_SEND)value, source);
+            case 155:
+                return Read((PT_ST_RES_PUSH_SEND)value, source);
+            case 156:
+                return Read((PT_TS_REQ_FIND_OP_LOG)value, source);
+            case 157:
+                return Read((PT_SC_RES_CHANGE_NICKNAME)value, source);
+            case 158:
+                return Read((PT_ST_RES_FIND_OP_LOG_LOGIN)value, source);
+            case 159:
+                return Read((PT_ST_RES_FIND_OP_LOG_STAT)value, source);
+            case 160:
+                return Read((PT_ST_RES_FIND_OP_LOG_MONEY)value, source);
+            case 161:
+                return Read((PT_ST_RES_FIND_OP_LOG_CHARACTER)value, source);
+            case 162:
+                return Read((PT_CS_REQ_CHANGE_NICKNAME)value, source);
+            case 163:
+                return Read((PT_ST_RES_FIND_OP_LOG_PET)value, source);
+            case 164:
+                return Read((PT_ST_RES_FIND_OP_LOG_STAGE)value, source);
+            case 165:
+                return Read((PT_ST_RES_FIND_OP_LOG_CHALLENGE)value, source);
+            case 166:
+                return Read((PT_ST_RES_FIND_OP_LOG_TREASURE)value, source);
+            case 167:
+                return Read((PT_ST_RES_USER_INFO)value, source);
+            case 168:
+                return Read((PT_SC_RES_LOGIN)value, source);
+            case 169:
+                return Read((PT_CS_REQ_LOGOUT)value, source);
+            case 170:
+                return Read((PT_ST_RES_FIND_OP_LOG_ERROR)value, source);
+            case 171:
+                return Read((PT_SC_RES_LOGOUT)value, source);
+            case 172:
+                return Read((PT_ST_RES_FIND_OP_LOG_ITEM)value, source);
+            case 173:
+                return Read((PT_CS_REQ_LOGIN_NEW)value, source);
+            case 174:
+                return Read((PT_SC_RES_LOGIN_NEW)value, source);
+            case 175:
+                return Read((PT_CS_REQ_CHANGE_PLATFORM)value, source);
+            case 176:
+                return Read((PT_SC_RES_CHANGE_PLATFORM)value, source);
+            case 177:
+                return Read((PT_CS_REQ_COMEBACK_REWARD)value, source);
+            case 178:
+                return Read((PT_SC_RES_COMEBACK_REWARD)value, source);
+            case 179:
+                return Read((PT_CS_REQ_SELECT_HELPER)value, source);
+            case 180:
+                return Read((PT_SC_RES_SELECT_HELPER)value, source);
+            case 181:
+                return Read((PT_BASE)value, source);
+            case 182:
+                return Read((PT_CS_MESSAGE)value, source);
+            case 183:
+                return Read((PT_SC_MESSAGE)value, source);
+            case 184:
+                return Read((PD_Version)value, source);
+            case 185:
+                // An enum is a value type, so a null value goes through _185.
+                return _185(value, source);
+            case 186:
+                return _186(value, source);
+            case 187:
+                return Read((PD_Player)value, source);
+            case 188:
+                return _188(value, source);
+            case 189:
+                return Read((PD_Reward)value, source);
+            case 190:
+                return Read((PD_Reward_Result)value, source);
+            case 191:
+                return Read((PD_Character)value, source);
+            case 192:
+                return Read((PD_Money)value, source);
+            case 193:
+                return Read((PD_Item)value, source);
+            case 194:
+                return Read((PD_UseItem)value, source);
+            case 195:
+                return Read((PD_Stat)value, source);
+            case 196:
+                return Read((PD_Stage)value, source);
+            case 197:
+                return Read((PD_Challenge)value, source);
+            case 198:
+                return Read((PD_Stage_Log_Unit)value, source);
+            case 199:
+                return Read((PD_Gateway)value, source);
+            case 200:
+                return Read((PD_Pet)value, source);
+            case 201:
+                return Read((PD_Artifact)value, source);
+            case 202:
+                return Read((PD_MoneyCharging)value, source);
+            case 203:
+                return Read((PD_ChallengeMgr)value, source);
+            case 204:
+                return Read((PD_DailyBox)value, source);
+            case 205:
+                return Read((PD_DailyDiamond)value, source);
+            case 206:
+                return Read((PD_Mail)value, source);
+            case 207:
+                return Read((PD_Friend)value, source);
+            case 208:
+                return Read((PD_Friend_Base)value, source);
+            case 209:
+                return Read((PD_Friend_Detail)value, source);
+            case 210:
+                return Read((PD_Purchase)value, source);
+            case 211:
+                return Read((PD_Event)value, source);
+            case 212:
+                return Read((PD_Attendance)value, source);
+            case 213:
+                return Read((PD_DailyMission)value, source);
+            case 214:
+                return Read((PD_RCMD)value, source);
+            case 215:
+                return Read((PD_Treasure)value, source);
+            case 216:
+                return Read((PD_Account)value, source);
+            case 217:
+                return Read((PD_Connect)value, source);
+            case 218:
+                return Read((PD_Billing)value, source);
+            case 219:
+                return Read((PD_User)value, source);
+            case 220:
+                return Read((PD_Push)value, source);
+            case 221:
+                return Read((PD_PushUnit)value, source);
+            case 222:
+                return Read((PD_ReqLog)value, source);
+            case 223:
+                return Read((PD_Log_Login)value, source);
+            case 224:
+                return Read((PD_Log_Stat)value, source);
+            case 225:
+                return Read((PD_Log_Money)value, source);
+            case 226:
+                return Read((PD_Log_Character)value, source);
+            case 227:
+                return Read((PD_Log_Item)value, source);
+            case 228:
+                return Read((PD_Log_Pet)value, source);
+            case 229:
+                return Read((PD_Log_Stage)value, source);
+            case 230:
+                return Read((PD_Log_Challenge)value, source);
+            case 231:
+                return Read((PD_Log_Treasure)value, source);
+            case 232:
+                return _232(value, source);
+            case 233:
+                return Read((PD_ArtifactMgr)value, source);
+            case 234:
+                return Read((PD_Skill)value, source);
+            case 235:
+                return Read((PD_ItemStat)value, source);
+            case 236:
+                return Read((PD_TicketSender)value, source);
+            case 237:
+                return Read((PD_EventUnit)value, source);
+            case 238:
+                return Read((PD_Log)value, source);
+            case 239:
+                return Read((PD_ItemStatUnit)value, source);
+            default:
+                // As in Serialize, a key outside 0 to 239 reads nothing.
+                return null;
         }
     }
 }

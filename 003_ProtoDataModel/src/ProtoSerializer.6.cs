@@ -15,7 +15,7 @@ public sealed partial class ProtoSerializer : TypeModel {
       foreach (int slot in openSlots) {
         // Each slot gets its own header, so the list goes out unpacked; an empty or null list
         // writes nothing, and the reader then leaves OpenSlots as it was.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(slot, writer);
       }
     }
@@ -55,7 +55,7 @@ public sealed partial class ProtoSerializer : TypeModel {
           // form may arrive for a repeated scalar.
           if (reader.WireType == WireType.String) {
             SubItemToken token = ProtoReader.StartSubItem(reader);
-            while (ProtoReader.HasSubValue(WireType.Varint, reader)) {
+            while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
               slots.Add(reader.ReadInt32());
             }
             ProtoReader.EndSubItem(token, reader);
@@ -120,7 +120,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     // Zero is the default and is not written, so a reader sees a missing field 1 and keeps
     // MoneyType at its initial value; for a freshly created message that is zero.
     if (moneyType != 0) {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(moneyType, writer);
     }
   }
@@ -306,7 +306,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     }
     int moneyType = message.MoneyType;
     if (moneyType != 0) {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(moneyType, writer);
     }
   }
@@ -583,12 +583,12 @@ public sealed partial class ProtoSerializer : TypeModel {
     // on the wire.
     int type = message.Type;
     if (type != 0) {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(type, writer);
     }
     int tid = message.TID;
     if (tid != 0) {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteInt32(tid, writer);
     }
   }

@@ -46,7 +46,7 @@ using ProtoDataModel;
             int num = instance.NextStep;
             // Zero is the default and is not written, so a step of 0 and an absent field read back
             // the same way.
-            if (num != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);ProtoWriter.WriteInt32(num, dest);}
+            if (num != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);ProtoWriter.WriteInt32(num, dest);}
         }
 
         private static PT_SC_RES_TUTORIAL_NEXT_STEP Read(PT_SC_RES_TUTORIAL_NEXT_STEP instance, global::ProtoBuf.ProtoReader source)
@@ -233,7 +233,7 @@ using ProtoDataModel;
                 {
                 // UUIDs go out as plain varints, one header per value; a negative value takes ten
                 // bytes since WriteInt64 does not zigzag-encode.
-                foreach (long mailUuid in instance.MailUUIDs){ ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); ProtoWriter.WriteInt64(mailUuid, dest);}
+                foreach (long mailUuid in instance.MailUUIDs){ ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt64(mailUuid, dest);}
             }
         }
 
@@ -264,7 +264,7 @@ using ProtoDataModel;
                             // In the packed form values are read until the sub-item length is used
                             // up; a zero-length block adds nothing but still leaves a new, empty
                             // list set on the instance.
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 uuidList.Add(source.ReadInt64());
                             ProtoReader.EndSubItem(subItem, source);
                         }
@@ -336,7 +336,7 @@ using ProtoDataModel;
             // Same unpacked int64 layout as the send request.
             if (instance.MailUUIDs != null)
                 {
-                foreach (long mailUuid in instance.MailUUIDs){ ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); ProtoWriter.WriteInt64(mailUuid, dest);}
+                foreach (long mailUuid in instance.MailUUIDs){ ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt64(mailUuid, dest);}
             }
         }
 
@@ -363,7 +363,7 @@ using ProtoDataModel;
                         }
                         else
                         {SubItemToken subItem = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 uuidList.Add(source.ReadInt64());
                             ProtoReader.EndSubItem(subItem, source);
                         }

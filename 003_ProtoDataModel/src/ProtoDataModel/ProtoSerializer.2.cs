@@ -1,5 +1,3 @@
-namespace ProtoDataModel
-{
   public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
   {
     private static global::ProtoDataModel.PT_SC_RES_CHEAT_COMMAND_ARTIFACT Read(global::ProtoDataModel.PT_SC_RES_CHEAT_COMMAND_ARTIFACT obj, global::ProtoBuf.ProtoReader reader)
@@ -493,4 +491,3 @@ namespace ProtoDataModel
       }
     }
   }
-}

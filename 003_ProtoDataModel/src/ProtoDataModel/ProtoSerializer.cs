@@ -2,8 +2,6 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using ProtoDataModel;
 using System;
-namespace ProtoDataModel
-{
     public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -1700,4 +1698,3 @@ namespace ProtoDataModel
 			}
 		}
     }
-}
