@@ -1,4 +1,3 @@
-using HDServerClient.GameServer;
 using HDWebClientTest.GameContants;
 using ProtoDataModel;
 using System;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using ProtoBuf;
-using JsonFx.Json;
 
 public enum EmotionType
 {

@@ -1,5 +1,4 @@
 using ProtoBuf;
-using JsonFx.Json;
 
 /// <summary>
 /// A default instance holds part and states of 0, which no member declares.

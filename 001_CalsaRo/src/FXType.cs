@@ -1,6 +1,5 @@
 using UnityEngine;
 using ProtoBuf;
-using JsonFx.Json;
 
 /*
  *  이펙트 타입

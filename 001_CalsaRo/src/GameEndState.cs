@@ -1,5 +1,4 @@
 using ProtoBuf;
-using JsonFx.Json;
 
 /*
  *  DStructure - Game End State

@@ -1,5 +1,4 @@
 using ProtoBuf;
-using JsonFx.Json;
 
 public enum GameState
 {

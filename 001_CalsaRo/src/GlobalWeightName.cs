@@ -1,5 +1,4 @@
 using ProtoBuf;
-using JsonFx.Json;
 
 /// <summary>
 /// Values are explicit and sparse. 4, 5 and many other numbers are unused, and zero names no

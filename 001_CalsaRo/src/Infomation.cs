@@ -5,8 +5,6 @@ using System.Reflection;
 using LitJson;
 using System;
 using HDWebClientTest.GameContants;
-using InGameContants;
-using SharedClass;
 using ProtoSerializer;
 using CalsaRo;
 using ProtoDataModel;

@@ -1,7 +1,4 @@
-using HDNetwork;
 using HDWebClientTest;
-using HDWebClientTest.AssetBundles;
-using HDWebClientTest.AssetBundles.UI;
 using ProtoDataModel;
 using System;
 using System.Collections;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using IGPacket;
 using CalsaRo;
 using System.Collections.Generic;
 using System.Reflection;

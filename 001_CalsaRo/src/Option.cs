@@ -593,8 +593,8 @@ public class Option : UI_Basic
 	{
 		if(b)
 		{
-			if(Facebook.Unity.FB.IsInitialized)
-				Facebook.Unity.FB.Logout();
+			if(FB.IsInitialized)
+				FB.Logout();
 
 			PlayerPrefs.SetString("IsSimpleLogin", "False");
 			SceneManager.Instance.LoadSceneAsync("Title", true, true, 0);

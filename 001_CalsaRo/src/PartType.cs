@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using ProtoBuf;
-using JsonFx.Json;
 
 /*
  *  DStructure - Part Type

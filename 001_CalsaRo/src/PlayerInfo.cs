@@ -1,5 +1,4 @@
 using ProtoBuf;
-using JsonFx.Json;
 
 /// <summary>
 /// PlayerInfo is a struct, so assigning or passing it copies every field, and changes to a copy are

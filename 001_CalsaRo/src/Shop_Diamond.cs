@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using CalsaRo;
 using ProtoDataModel;
-using MCUtility;
 
 /// <summary>
 /// Premium-currency shop window. It lists store products, sends purchases to the server for

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using HDWebClientTest.GameContants;
-using janggunmaster.keyword;
-using IGAssets;
 using CalsaRo;
 using ProtoDataModel;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using LitJson;
 using ProtoDataModel;
-using ProtoDataModel.TCP;
 
 public abstract class Social_Basic : UI_Basic {
 

@@ -1,5 +1,4 @@
 using ProtoBuf;
-using JsonFx.Json;
 
 /// <summary>
 /// As a struct, a default StageNode has spawnIndex 0, prob 0 and nextTime 0.

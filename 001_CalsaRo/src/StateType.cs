@@ -1,5 +1,4 @@
 using ProtoBuf;
-using JsonFx.Json;
 
 /// <summary>
 /// Values start at 1, so a default StateType of 0 matches no stat.

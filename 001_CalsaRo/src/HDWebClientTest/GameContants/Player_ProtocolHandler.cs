@@ -1,11 +1,9 @@
 using UnityEngine;
 using System.Collections.Generic;
-using HDNet;
 using HDWebClient;
 using ProtoDataModel;
 using System;
 using HDWebClientTest.Net;
-using Kika;
 using Helper;
 
 namespace HDWebClientTest.GameContants
