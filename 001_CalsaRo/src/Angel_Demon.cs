@@ -771,7 +771,7 @@ public class Angel_Demon : MonoBehaviour
     /// </summary>
     void SkillProcess(PlayerInfo info, EffectType type, int value, float valueRatio, float duration, BuffType buffType, int strIndex, int buffIcon, bool bPush = false)
     {
-        if (type == EffectType.None)
+        if (type == EffectType.none)
             return;
         if (player.GetPlayerDie())
             return;
@@ -1576,6 +1576,42 @@ public class Angel_Demon : MonoBehaviour
     void FreezeControl(float[] arr)
     {
         StartCoroutine("FreezeTimer", arr);
+    }
+    /// <summary>
+    /// Holds the creature still on its path for value[2] seconds of unpaused play, then lets it go
+    /// on at its current moveSpeed.
+    /// </summary>
+    IEnumerator FreezeTimer(float[] value)
+    {
+        ani[pathName].speed = 0f;
+        float _Timer = 0f;
+        float _CheckValue = value[2]; //게임 진행중 딜레이
+
+        while (true)
+        {
+            GameState _State = Game.shared.GetGameState();
+            if (_State == GameState.Pause)
+            {
+                yield return null;
+            }
+            else if (!gameObject.activeSelf || _State == GameState.EndMotion || _State == GameState.End)
+            {
+                break;
+            }
+            else
+            {
+                _Timer += Time.deltaTime;
+                if (_Timer < _CheckValue)
+                {
+                    yield return null;
+                }
+                else
+                {
+                    ani[pathName].speed = moveSpeed;
+                    break;
+                }
+            }
+        }
     }
     /// <summary>
     /// Replaces any existing shield with a fraction of max HP plus a flat amount. With 1000 HP, 0.1

@@ -700,9 +700,9 @@ public class ArtifactList : UI_Basic
 	private IEnumerator Receive_EquipArtifact()
 	{
 		MainUIManager.Instance.Indicator(true);
-		// The coroutine waits until the protocol handler leaves Standby. Any failure sends the
+		// The coroutine waits until the protocol handler leaves Wait. Any failure sends the
 		// player back to the title screen and closes this screen.
-		while (Player_ProtocolHandler.State == NetworkState.Standby)
+		while (Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}
@@ -765,7 +765,7 @@ public class ArtifactList : UI_Basic
 	private IEnumerator Receive_ArtifactSlotOpen()
 	{
 		MainUIManager.Instance.Indicator(true);
-		while (Player_ProtocolHandler.State == NetworkState.Standby)
+		while (Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}
@@ -814,7 +814,7 @@ public class ArtifactList : UI_Basic
 	private IEnumerator Receive_ArtifactLevelUp()
 	{
 		MainUIManager.Instance.Indicator(true);
-		while (Player_ProtocolHandler.State == NetworkState.Standby)
+		while (Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}

@@ -248,8 +248,8 @@ public class Attendance : UI_Basic
 	private IEnumerator ReceiveAttendance()
 	{
 		main.Indicator(true);
-		// The handler state stays None until the request finishes.
-		while(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.None){
+		// The handler state stays Wait until the request finishes.
+		while(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Wait){
 			yield return null;
 		}
 		
@@ -292,7 +292,7 @@ public class Attendance : UI_Basic
 	private IEnumerator ReceiveAttendanceReward(int step)
 	{
 		main.Indicator(true);
-		while(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.None){
+		while(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Wait){
 			yield return null;
 		}
 		if(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Fail)
@@ -344,7 +344,7 @@ public class Attendance : UI_Basic
 	{
 		main.Indicator(true);
 		
-		while(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.None){
+		while(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Wait){
 			yield return null;
 		}
 		

@@ -28,7 +28,7 @@ public class BossCollision : MonoBehaviour {
 
     void OnTriggerEnter(Collider col)
     {
-        if ((int)game.GetGameState() != (int)GameState.Playing) return;
+        if ((int)game.GetGameState() != (int)GameState.Processed) return;
 
         if (col.CompareTag("Player"))
         {
@@ -51,7 +51,7 @@ public class BossCollision : MonoBehaviour {
     /// </summary>
     void OnTriggerStay(Collider col)
     {
-        if ((int)boss.State != (int)MonsterState.Move || (int)game.GetGameState() != (int)GameState.Playing) return;
+        if ((int)boss.State != (int)MonsterState.Move || (int)game.GetGameState() != (int)GameState.Processed) return;
 
         if (col.CompareTag("Player"))
         {

@@ -411,15 +411,15 @@ public class Box : MonoBehaviour {
                 break;
 
             case EffectType.angelspeedcontrol:
-                StartCoroutine("AngelSpeedTimer", floatArray);
+                Infomation.shared.AngelSpeedControl(floatArray);
                 break;
 
             case EffectType.demonspawncontrol:
-                StartCoroutine("DemonSpawnTimer", floatArray);
+                MonsterControl.shared.DemonSpawnControl(floatArray);
                 break;
 
             case EffectType.demonspeedcontrol:
-                StartCoroutine("DemonSpeedTimer", floatArray);
+                Infomation.shared.DemonSpeedControl(floatArray);
                 break;
 
             case EffectType.combopointcontrol:

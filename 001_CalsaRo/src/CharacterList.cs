@@ -594,7 +594,7 @@ public class CharacterList : UI_Basic
     IEnumerator Receive_CharacterLevelUp()
     {
         MainUIManager.Instance.Indicator(true);
-        while( Player_ProtocolHandler.State == NetworkState.WORKING )
+        while( Player_ProtocolHandler.State == NetworkState.Wait )
         {
             yield return null;
         }
@@ -2026,7 +2026,7 @@ public class CharacterList : UI_Basic
     IEnumerator Receive_BuyCharacter()
     {
         MainUIManager.Instance.Indicator(true);
-        while (Player_ProtocolHandler.State == NetworkState.WORKING)
+        while (Player_ProtocolHandler.State == NetworkState.Wait)
         {
             yield return null;
         }
@@ -2144,7 +2144,7 @@ public class CharacterList : UI_Basic
     IEnumerator Receive_SelectedCharacter()
     {
         MainUIManager.Instance.Indicator(true);
-        while (Player_ProtocolHandler.State == NetworkState.WORKING)            
+        while (Player_ProtocolHandler.State == NetworkState.Wait)            
         {
             yield return null;
         }

@@ -268,7 +268,7 @@ public class ComebackPopup : UI_Basic
 		MainUIManager.Instance.Indicator(true);
 		
 		// Waits while the request from OnClick_OK is still in flight.
-		while(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Send)
+		while(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}

@@ -346,7 +346,7 @@ public class DailyGacha : UI_Basic
 				StartCoroutine("Check_CashGachaTime");
 				StartCoroutine("Check_FreeGachaTime");
 			}
-			else if(HDWebClientTest.GameContants.Player_ProtocolHandler.networkResult == ePROTO_RESULT.BANNED_CHEAT)
+			else if(HDWebClientTest.GameContants.Player_ProtocolHandler.networkResult == ePROTO_RESULT.INVALID_PLAYER_GRADE)
 			{
 				PopupManager.instance.PopupSet(PopupType.Button1, DataManager.Inst.GetString(100104), DataManager.Inst.GetString(104074), true, new PopupManager.Receive(Infomation.shared.GoTitle));
 				MainUIManager.Instance.Indicator(false);

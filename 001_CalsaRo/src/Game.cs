@@ -411,7 +411,7 @@ public class Game : MonoBehaviour
 
         // The scene change waits for the give-up request to finish, so the server sees it before
         // Main loads.
-        while (Player_ProtocolHandler.State == ProtocolState.WAITING)
+        while (Player_ProtocolHandler.State == NetworkState.Wait)
         {
             yield return null;
         }

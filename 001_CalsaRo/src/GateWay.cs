@@ -275,7 +275,7 @@ public class GateWay : UI_Basic
 		MainUIManager.Instance.Indicator(true);
 
 		// While no response, loop
-		while (Player_ProtocolHandler.State == NetworkState.None)
+		while (Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}

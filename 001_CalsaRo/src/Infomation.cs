@@ -5,7 +5,6 @@ using System.Reflection;
 using LitJson;
 using System;
 using HDWebClientTest.GameContants;
-using ProtoSerializer;
 using CalsaRo;
 using ProtoDataModel;
 
@@ -60,6 +59,7 @@ public class Infomation : MonoBehaviour
 	public DateTime attendanceLastGetTime = DateTime.MinValue;
 
 	public sbyte ReviewReward = 0;		// 리뷰 보상 ( 0 : 안받음 / 1 : 받음 / 2 : 불가능 )
+	public enum CheckType { Checked = 1 }	// ReviewReward 의 1 : 받음
 	public int Review_PlayCount = 0;	// 리뷰 체크 횟수
 
 	public int myStarCount = 0;
@@ -478,9 +478,9 @@ public class Infomation : MonoBehaviour
 
 	IEnumerator TutorialStepEnd()
 	{
-		// Polls once per frame until the request leaves the Waiting state. Any result other than
+		// Polls once per frame until the request leaves the Wait state. Any result other than
 		// Success is treated as an error and shown in a popup.
-		while (Player_ProtocolHandler.State == NetworkState.Waiting)
+		while (Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}

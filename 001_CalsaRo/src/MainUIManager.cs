@@ -1,4 +1,4 @@
-using HDWebClientTest;
+using GameContants = HDWebClientTest.GameContants;
 using ProtoDataModel;
 using System;
 using System.Collections;
@@ -935,14 +935,14 @@ public class MainUIManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Ready and Friends_info always start the tutorial; the other listed steps start once their
+	/// Hi and Friends_info always start the tutorial; the other listed steps start once their
 	/// stage is cleared. Steps that unlock a bottom button first slide it in with BottomBtnPush.
 	/// End and any unlisted step start nothing.
 	/// </summary>
 	public bool _CheckTutorial()
 	{
 		bool result = false;
-		if (info.tutorialStep == TutorialStep.Ready)
+		if (info.tutorialStep == TutorialStep.Hi)
 		{
 			result = true;
 		}
@@ -1584,14 +1584,14 @@ public class MainUIManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Shared reply pattern: wait while the handler is WAITING, and on Fail show an error popup
+	/// Shared reply pattern: wait while the handler is Wait, and on Fail show an error popup
 	/// that leads to Title. Then poll the handler field until the reply arrives and null it after
 	/// use, so the next request cannot read an old value. The handler fields are shared, so only
 	/// one request is expected in flight at a time.
 	/// </summary>
 	private IEnumerator Receive_SwordUpdate()
 	{
-		while (GameContants.Player_ProtocolHandler.State == NetworkState.WAITING)
+		while (GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}
@@ -1642,7 +1642,7 @@ public class MainUIManager : MonoBehaviour
 	{
 		if (m_UI_Stack.Count <= 0)
 		{
-			petStore.SetActiveUI(_Active: true);
+			petStore.SetActiveUI(true);
 		}
 	}
 
@@ -1759,7 +1759,7 @@ public class MainUIManager : MonoBehaviour
 	private IEnumerator Receive_ChallengeReward()
 	{
 		Indicator(b: true);
-		while (GameContants.Player_ProtocolHandler.State == NetworkState.WAITING)
+		while (GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}
@@ -1800,7 +1800,7 @@ public class MainUIManager : MonoBehaviour
 	private IEnumerator Receive_DailymissionReward()
 	{
 		Indicator(b: true);
-		while (GameContants.Player_ProtocolHandler.State == NetworkState.WAITING)
+		while (GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}
@@ -1827,7 +1827,7 @@ public class MainUIManager : MonoBehaviour
 	private IEnumerator Receive_DailyDia()
 	{
 		Indicator(b: true);
-		while (GameContants.Player_ProtocolHandler.State == NetworkState.WAITING)
+		while (GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}
@@ -1864,7 +1864,7 @@ public class MainUIManager : MonoBehaviour
 	private IEnumerator Receive_RCMD_Fixed_Reward()
 	{
 		Indicator(b: true);
-		while (GameContants.Player_ProtocolHandler.State == NetworkState.WAITING)
+		while (GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}
@@ -1887,7 +1887,7 @@ public class MainUIManager : MonoBehaviour
 	private IEnumerator Receive_RenewChallenge()
 	{
 		Indicator(b: true);
-		while (GameContants.Player_ProtocolHandler.State == NetworkState.WAITING)
+		while (GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}
@@ -1907,7 +1907,7 @@ public class MainUIManager : MonoBehaviour
 	private IEnumerator Receive_GateWayInfo()
 	{
 		Instance.Indicator(b: true);
-		while (GameContants.Player_ProtocolHandler.State == NetworkState.WAITING)
+		while (GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}
@@ -1972,7 +1972,7 @@ public class MainUIManager : MonoBehaviour
 	private IEnumerator ReceiveAttendance()
 	{
 		Indicator(b: true);
-		while (GameContants.Player_ProtocolHandler.State == NetworkState.WAITING)
+		while (GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}
@@ -2008,7 +2008,7 @@ public class MainUIManager : MonoBehaviour
 	private IEnumerator ReceiveAttendanceReward(int step)
 	{
 		Indicator(b: true);
-		while (GameContants.Player_ProtocolHandler.State == NetworkState.WAITING)
+		while (GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}
@@ -2031,7 +2031,7 @@ public class MainUIManager : MonoBehaviour
 			{
 				yield break;
 			}
-			if (GameContants.Player_ProtocolHandler.networkResult == ePROTO_RESULT.eRESULT_SUCCESS)
+			if (GameContants.Player_ProtocolHandler.networkResult == ePROTO_RESULT.SUCCESS)
 			{
 				// Local state moves forward with the claim, so CheckAttendance stays quiet for the
 				// next 24 h.
@@ -2058,7 +2058,7 @@ public class MainUIManager : MonoBehaviour
 	private IEnumerator Receive_MailInfo()
 	{
 		Instance.Indicator(b: true);
-		while (GameContants.Player_ProtocolHandler.State == NetworkState.WAITING)
+		while (GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}

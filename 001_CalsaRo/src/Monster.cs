@@ -1547,7 +1547,7 @@ public class Monster : MonoBehaviour
 		int rand = 0;
 
 		if (State == MonsterState.Die
-			|| type == EffectType.None
+			|| type == EffectType.none
 			|| player.GetPlayerDie())
 		{
 			return false;
@@ -2340,7 +2340,7 @@ public class Monster : MonoBehaviour
 		bool criticalFlag = false;
 
 		if (State == MonsterState.Die
-			|| type == EffectType.None
+			|| type == EffectType.none
 			|| player.GetPlayerDie())
 		{
 			return;

@@ -25,7 +25,7 @@ public class MonsterCollision : MonoBehaviour
 	}
 	void OnTriggerEnter( Collider col )
 	{
-		if(game.GetGameState () != GameState.Run)
+		if(game.GetGameState () != GameState.Processed)
 			return;
 		
 		if(col.CompareTag("Player"))
@@ -43,7 +43,7 @@ public class MonsterCollision : MonoBehaviour
 	}
 	void OnTriggerStay( Collider col )
 	{
-		if(monster.State != MonsterState.Run || game.GetGameState () != GameState.Run)
+		if(monster.State != MonsterState.Move || game.GetGameState () != GameState.Processed)
 			return;
 		
 		if(col.CompareTag("Player"))

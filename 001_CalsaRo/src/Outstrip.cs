@@ -159,7 +159,7 @@ public class Outstrip : UI_Basic
 	/// </summary>
 	IEnumerator Receive_Outstrip_Boast()
 	{
-		while(ws.Player_ProtocolHandler.State == NetworkState.Ready)
+		while(ws.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}

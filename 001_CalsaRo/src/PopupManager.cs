@@ -71,12 +71,12 @@ public class PopupManager : UnityEngine.MonoBehaviour
 	public delegate void Receive(bool b);
 	Receive receive;
 	
-	public void PopupSet(PopupType type, string titleStr, string textStr, bool _ErrorSound, Receive recv = null)
+	public void PopupSet(PopupType type, string titleStr, string textStr, bool isFront = false, Receive recv = null)
 	{
 		// Stops a running close so a new popup is not hidden when the old closing animation ends.
 		StopCoroutine("_Close");
 		
-		if(type == PopupType.OK)
+		if(type == PopupType.Button1)
 		{
 			ok1.SetActive(true);
 			ok2.SetActive(false);
@@ -110,7 +110,7 @@ public class PopupManager : UnityEngine.MonoBehaviour
 			text.gameObject.SetActive(false);
 		}
 		
-		if(_ErrorSound)
+		if(isFront)
 			SoundManager.shared.SFXPlay(error);
 		
 		receive = recv;

@@ -103,9 +103,9 @@ public class ReviewPopup : UI_Basic {
 	{
 		MainUIManager.Instance.Indicator (true);
 		
-		while (HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.None) yield return null;
+		while (HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Wait) yield return null;
 		
-		// The wait above ends on any state other than None; on Fail the error popup goes to the
+		// The wait above ends on any state other than Wait; on Fail the error popup goes to the
 		// title screen and the reward is not marked as claimed.
 		if (HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Fail) 
 		{

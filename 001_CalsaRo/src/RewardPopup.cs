@@ -133,15 +133,15 @@ public class RewardPopup : UI_Basic
 
 	ProtoDataModel.PD_Challenge m_SavedChallengeData;
 	/// <summary>
-	/// Waits for the response to SEND_CHALLENGE_BOAST sent from OnClick_BoastOK. State None means
+	/// Waits for the response to SEND_CHALLENGE_BOAST sent from OnClick_BoastOK. State Wait means
 	/// still pending, so the loop yields each frame until it becomes Fail or anything else.
 	/// </summary>
 	private System.Collections.IEnumerator Receive_Challenge_Boast()
 	{
 		MainUIManager.Instance.Indicator(true);
 
-		// If State never leaves None, this coroutine waits forever with the indicator on.
-		while(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.None) { yield return null; }
+		// If State never leaves Wait, this coroutine waits forever with the indicator on.
+		while(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Wait) { yield return null; }
 
 		if(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Fail)
 		{

@@ -86,7 +86,7 @@ public class SceneManager : MonoBehaviour
 	/// <summary>
 	/// Stopping all coroutines first makes the latest request cancel any load still running.
 	/// </summary>
-	public void LoadSceneAsync(string _SceneName, bool _ShowProgressGauge, bool _ShowProgressText, int _LoadingCondition)
+	public void LoadSceneAsync(string _SceneName, bool _ShowProgressGauge = true, bool _ShowProgressText = true, int _LoadingCondition = 0)
 	{		
 		StopAllCoroutines();
 		StartCoroutine(_LoadSceneAsync(_SceneName, _ShowProgressGauge, _ShowProgressText, _LoadingCondition));

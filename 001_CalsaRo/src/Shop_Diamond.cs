@@ -327,13 +327,13 @@ public class Shop_Diamond : UI_Basic
     }
 
     /// <summary>
-    /// Polls the protocol handler every frame until the reply is no longer Receiving, keeping the
+    /// Polls the protocol handler every frame until the reply is no longer Wait, keeping the
     /// busy indicator shown meanwhile.
     /// </summary>
     private IEnumerator Receive_BuyDiamond()
     {
         MainUIManager.Instance.Indicator(true);
-        while (HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Receiving)
+        while (HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
         {
             yield return null;
         }

@@ -614,9 +614,9 @@ public class Shop_LuLu : UI_Basic
     {
         MainUIManager.Instance.Indicator(true);
 
-        // Waits until the handler leaves Standby. On Fail the player is sent to the title through
+        // Waits until the handler leaves Wait. On Fail the player is sent to the title through
         // the popup.
-        while (Player_ProtocolHandler.State == NetworkState.Standby)
+        while (Player_ProtocolHandler.State == NetworkState.Wait)
         {
             yield return null;
         }
@@ -682,7 +682,7 @@ public class Shop_LuLu : UI_Basic
     {
         MainUIManager.Instance.Indicator(true);
 
-        while (Player_ProtocolHandler.State == NetworkState.Standby)
+        while (Player_ProtocolHandler.State == NetworkState.Wait)
         {
             yield return null;
         }

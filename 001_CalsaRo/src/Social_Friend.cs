@@ -447,9 +447,9 @@ public class Social_Friend : Social_Basic {
 
     public IEnumerator Receive_FriendInfo() {
        MainUIManager.Instance.Indicator(true);
-       // Waits while the request is still in the Send state. Fail shows the error, returns to
+       // Waits while the request is still in the Wait state. Fail shows the error, returns to
        // title on confirm and closes this screen.
-       while(Player_ProtocolHandler.State == NetworkState.Send) {
+       while(Player_ProtocolHandler.State == NetworkState.Wait) {
           yield return null;
        }
        if(Player_ProtocolHandler.State == NetworkState.Fail) {
@@ -468,7 +468,7 @@ public class Social_Friend : Social_Basic {
 
     public IEnumerator Receive_AddFriend() {
        MainUIManager.Instance.Indicator(true);
-       while(Player_ProtocolHandler.State == NetworkState.Send) {
+       while(Player_ProtocolHandler.State == NetworkState.Wait) {
           yield return null;
        }
        if(Player_ProtocolHandler.State == NetworkState.Fail) {
@@ -501,7 +501,7 @@ public class Social_Friend : Social_Basic {
 
     public IEnumerator Receive_DeleteFriend() {
        MainUIManager.Instance.Indicator(true);
-       while(Player_ProtocolHandler.State == NetworkState.Send) {
+       while(Player_ProtocolHandler.State == NetworkState.Wait) {
           yield return null;
        }
        if(Player_ProtocolHandler.State == NetworkState.Fail) {
@@ -530,7 +530,7 @@ public class Social_Friend : Social_Basic {
 
     public IEnumerator Receive_RandomFriend() {
        MainUIManager.Instance.Indicator(true);
-       while(Player_ProtocolHandler.State == NetworkState.Send) {
+       while(Player_ProtocolHandler.State == NetworkState.Wait) {
           yield return null;
        }
        if(Player_ProtocolHandler.State == NetworkState.Fail) {
@@ -550,14 +550,14 @@ public class Social_Friend : Social_Basic {
 
     public IEnumerator Receive_Change_Platform() {
        MainUIManager.Instance.Indicator(true);
-       while(Player_ProtocolHandler.State == NetworkState.Send) {
+       while(Player_ProtocolHandler.State == NetworkState.Wait) {
           yield return null;
        }
        if(Player_ProtocolHandler.State == NetworkState.Fail) {
           // A duplicated-process error keeps the player in game, with no title callback. Any other
           // failure returns to title. Either way the social-network session is logged out so the
           // link can be tried again.
-          if(Player_ProtocolHandler.networkResult == NETWORK_RESULT.AUTH_DUPLICATED_PROCESS) {
+          if(Player_ProtocolHandler.networkResult == ePROTO_RESULT.ALREADY_NEW_PLATFORM_ID) {
              PopupManager.instance.PopupSet(PopupType.Button1, DataManager.Inst.GetString(100104), DataManager.Inst.GetString(100054), true, null);
           }
           else {
@@ -578,16 +578,16 @@ public class Social_Friend : Social_Basic {
 
     public IEnumerator Receive_AddFriendToGameID() {
        MainUIManager.Instance.Indicator(true);
-       while(Player_ProtocolHandler.State == NetworkState.Send) {
+       while(Player_ProtocolHandler.State == NetworkState.Wait) {
           yield return null;
        }
        if(Player_ProtocolHandler.State == NetworkState.Fail) {
           // Not-found and already-added only show a popup and keep the screen open. Other errors
           // close it.
-          if(Player_ProtocolHandler.networkResult == NETWORK_RESULT.NOT_FOUND_USER) {
+          if(Player_ProtocolHandler.networkResult == ePROTO_RESULT.INVALID_GAME_ID) {
              PopupManager.instance.PopupSet(PopupType.Button1, DataManager.Inst.GetString(100104), DataManager.Inst.GetString(106119));
           }
-          else if(Player_ProtocolHandler.networkResult == NETWORK_RESULT.ALREADY_ADDED_FRIEND) {
+          else if(Player_ProtocolHandler.networkResult == ePROTO_RESULT.ALREADY_ADDED_FRIEND) {
              PopupManager.instance.PopupSet(PopupType.Button1, DataManager.Inst.GetString(100104), DataManager.Inst.GetString(106118));
           }
           else {
@@ -616,12 +616,12 @@ public class Social_Friend : Social_Basic {
 
     public IEnumerator Receive_Recommend() {
        MainUIManager.Instance.Indicator(true);
-       while(Player_ProtocolHandler.State == NetworkState.Send) {
+       while(Player_ProtocolHandler.State == NetworkState.Wait) {
           yield return null;
        }
        if(Player_ProtocolHandler.State == NetworkState.Fail) {
           // Already-recommended only shows a popup. Other failures close the screen.
-          if(Player_ProtocolHandler.networkResult == NETWORK_RESULT.ALREADY_RECOMMENDED_FRIEND) {
+          if(Player_ProtocolHandler.networkResult == ePROTO_RESULT.ALREADY_SEND_FRIEND_RCMD) {
              PopupManager.instance.PopupSet(PopupType.Button1, DataManager.Inst.GetString(100104), DataManager.Inst.GetString(106118));
           }
           else {

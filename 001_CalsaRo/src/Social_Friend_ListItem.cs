@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using ProtoDataModel;
-using HDWebClientTest;
+using GameContants = HDWebClientTest.GameContants;
 
 public class Social_Friend_ListItem : MonoBehaviour
 {
@@ -78,9 +78,9 @@ public class Social_Friend_ListItem : MonoBehaviour
 	public System.Collections.IEnumerator Receive_RecommendedReward()
 	{
 		MainUIManager.Instance.Indicator(true);
-		// Waits frame by frame until the protocol handler leaves the None state after the request
+		// Waits frame by frame until the protocol handler leaves the Wait state after the request
 		// sent by OnClick_RewardButton.
-		while(GameContants.Player_ProtocolHandler.State == NetworkState.None)
+		while(GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using HDWebClientTest;
+using GameContants = HDWebClientTest.GameContants;
 using ProtoDataModel;
 
 public class Social_Ticket : Social_Basic
@@ -75,7 +75,7 @@ public class Social_Ticket : Social_Basic
 	IEnumerator Receive_FriendRequestHelp()
 	{
 		MainUIManager.Instance.Indicator(true);
-		while(GameContants.Player_ProtocolHandler.State == NetworkState.None)
+		while(GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}

@@ -547,9 +547,9 @@ public class StageReady : UI_Basic
 
     IEnumerator GameStartNetwork()
     {
-        // Waits until the protocol handler leaves Idle. The request must be sent before this
+        // Waits until the protocol handler leaves Wait. The request must be sent before this
         // coroutine starts, or it could read an earlier state.
-        while (Player_ProtocolHandler.State == NetworkState.Idle)
+        while (Player_ProtocolHandler.State == NetworkState.Wait)
             yield return null;		
 
         if (Player_ProtocolHandler.State == NetworkState.Success)
@@ -679,7 +679,7 @@ public class StageReady : UI_Basic
 
 		MainUIManager.Instance.TouchDef(false);
 
-        SceneManager.Instance.LoadSceneAsync("Game", true, true, (int)Loading_Set.STAGE);
+        SceneManager.Instance.LoadSceneAsync("Game", true, true, CalsaRo.IGTypeLOADINGCONDITION.STAGESTART.Key);
     }
 
     public void OpenMission()
@@ -719,7 +719,7 @@ public class StageReady : UI_Basic
     {
         // Same wait as in GameStartNetwork. The buy request was sent just before the coroutine
         // started.
-        while (Player_ProtocolHandler.State == NetworkState.Idle)
+        while (Player_ProtocolHandler.State == NetworkState.Wait)
             yield return null;
 
         if (Player_ProtocolHandler.State == NetworkState.Success)

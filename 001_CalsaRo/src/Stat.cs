@@ -591,7 +591,7 @@ public class Stat : UI_Basic
 
 		// This polls the shared handler once per frame until its request finishes. The same
 		// handler state is read for both upgrade and reset.
-		while(GameContants.Player_ProtocolHandler.State == NetworkState.Processing)
+		while(GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}
@@ -628,7 +628,7 @@ public class Stat : UI_Basic
 			// step.
 			if(Infomation.shared.tutorialStep == TutorialStep.Status_Mascot3)
 			{
-				GameContants.Player_ProtocolHandler.SEND_TUTORIAL_STEP(TutorialStep.Status_Complete);
+				GameContants.Player_ProtocolHandler.SEND_TUTORIAL_STEP((int)TutorialStep.Status_MascotLast);
 			}
 		}
 	}
@@ -637,7 +637,7 @@ public class Stat : UI_Basic
 	{
 		MainUIManager.Instance.Indicator(true);
 
-		while(GameContants.Player_ProtocolHandler.State == NetworkState.Processing)
+		while(GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}

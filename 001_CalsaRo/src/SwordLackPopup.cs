@@ -81,9 +81,9 @@ public class SwordLackPopup : UI_Basic
 	public IEnumerator Receive_ChargeSword()
     {
         MainUIManager.Instance.Indicator(true);
-        // Waits while the request is still pending; any state other than Ready or Fail counts as
+        // Waits while the request is still pending; any state other than Wait or Fail counts as
         // success.
-        while(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Ready)
+        while(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
         {
             yield return null;
         }

@@ -221,21 +221,21 @@ public class Title : MonoBehaviour
 	{
 		SetIndicator(true);
 		
-		while(Player_ProtocolHandler.State == HDWebClientTest.NetworkState.Ready)
+		while(Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}
 		
-		if(Player_ProtocolHandler.State == HDWebClientTest.NetworkState.Fail)
+		if(Player_ProtocolHandler.State == NetworkState.Fail)
 		{
-			if(Login_ProtocolHandler.result == ProtoDataModel.ePROTO_RESULT.SERVER_CHECK)
+			if(Login_ProtocolHandler.result == ProtoDataModel.ePROTO_RESULT.INVALID_VERSION)
 			{
 				PopupManager.instance.PopupSet(PopupType.Button1,
 				                               DataManager.Inst.GetString(100104),
 				                               DataManager.Inst.GetString(104072), true,
 				                               OpenAppDownloadSite);
 			}
-			else if(Login_ProtocolHandler.result == ProtoDataModel.ePROTO_RESULT.NEEDS_NICKNAME)
+			else if(Login_ProtocolHandler.result == ProtoDataModel.ePROTO_RESULT.INVALID_PLAYER_NICKNAME)
 			{
 				PopupManager.instance.PopupSet(PopupType.Button1,
 				                               DataManager.Inst.GetString(100104),
@@ -307,7 +307,7 @@ public class Title : MonoBehaviour
 						int _CashShopIndex = DataManager.Inst.IGCashshop.Get(_MarketList[j].CashShopTableID).Index;
 
 						Player_ProtocolHandler.SEND_BUY_DIAMOND(IGTypeMARKETTYPE.AOS.Key, _Signature, _SignedData, false);
-						while(Player_ProtocolHandler.State == NetworkState.Ready)
+						while(Player_ProtocolHandler.State == NetworkState.Wait)
 						{
 							yield return null;
 						}
@@ -355,12 +355,12 @@ public class Title : MonoBehaviour
 	{
 		SetIndicator(true);
 		
-		while(Player_ProtocolHandler.State == HDWebClientTest.NetworkState.Ready)
+		while(Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}
 		
-		if(Player_ProtocolHandler.State == HDWebClientTest.NetworkState.Fail)
+		if(Player_ProtocolHandler.State == NetworkState.Fail)
 		{
 			PopupManager.instance.PopupSet(PopupType.Button1, DataManager.Inst.GetString(100104),
 			                               Player_ProtocolHandler.errorMsg, true);

@@ -528,7 +528,7 @@ public class TreasureWindow : UI_Basic
     private IEnumerator Receive_Gacha()
     {
         MainUIManager.Instance.Indicator(true);
-        while(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Ready)
+        while(HDWebClientTest.GameContants.Player_ProtocolHandler.State == NetworkState.Wait)
         {
             yield return null;
         }
@@ -557,7 +557,7 @@ public class TreasureWindow : UI_Basic
 
         if(Infomation.shared.tutorialStep == TutorialStep.Treasure_Mascot3)
         {
-            HDWebClientTest.GameContants.Player_ProtocolHandler.SEND_TUTORIAL_STEP((uint)TutorialStep.Treasure_Mascot3_Fin);
+            HDWebClientTest.GameContants.Player_ProtocolHandler.SEND_TUTORIAL_STEP((int)TutorialStep.Relic_Open);
         }
 
         // Blocks touches while the animation plays; OnClick_Close also refuses while Effect_Reward

@@ -476,7 +476,7 @@ public class UIManager : MonoBehaviour
 		// so a lost stage does not report this entry.
 		SaveChallenge(CalsaRo.IGTypeCHALLENGECONDITION.PLAYSTAGE);
 
-		if (infomation.tutorialStep < TutorialStep.ButtonInactive_Note1)
+		if (infomation.tutorialStep < TutorialStep.Skill1_Open)
 		{
 			NGUITools.SetActive(transform.FindChild("Auto").gameObject, false);
 			NGUITools.SetActive(btnPotion.FindChild("Potion").gameObject, false);
@@ -1427,7 +1427,7 @@ public class UIManager : MonoBehaviour
 		// A tutorial step that changed during this stage sends the tutorial step first.
 		// TutorialNetworkEnd then sends the stage clear. Steps not listed here send the clear at
 		// once.
-		if (infomation.tutorialStep < TutorialStep.TutorialClearEnd && infomation.tutorialStep != saveTutorialStep)
+		if (infomation.tutorialStep < TutorialStep.End && infomation.tutorialStep != saveTutorialStep)
 		{
 			switch (infomation.tutorialStep)
 			{
@@ -1535,9 +1535,9 @@ public class UIManager : MonoBehaviour
 	{
 		NGUIDebug.Log("StageResult End");
 		
-		// Each network step waits for the shared handler to leave Processing and then starts the
+		// Each network step waits for the shared handler to leave Wait and then starts the
 		// next request. On any failure the chain stops at a popup that leads to the title screen.
-		while (Player_ProtocolHandler.State == NetworkState.Processing)
+		while (Player_ProtocolHandler.State == NetworkState.Wait)
 			yield return null;
 		
 		if (Player_ProtocolHandler.State == NetworkState.Success)
@@ -1598,7 +1598,7 @@ public class UIManager : MonoBehaviour
 	{
 		NGUIDebug.Log("ChallengeEnd");
 		
-		while (Player_ProtocolHandler.State == NetworkState.Processing)
+		while (Player_ProtocolHandler.State == NetworkState.Wait)
 			yield return null;
 		
 		if (Player_ProtocolHandler.State == NetworkState.Success)
@@ -1620,7 +1620,7 @@ public class UIManager : MonoBehaviour
 	{
 		NGUIDebug.Log("network end");
 		
-		while (Player_ProtocolHandler.State == NetworkState.Processing)
+		while (Player_ProtocolHandler.State == NetworkState.Wait)
 			yield return null;
 		
 		if (Player_ProtocolHandler.State == NetworkState.Success)
@@ -2462,7 +2462,7 @@ public class UIManager : MonoBehaviour
 	{
 		indicator.SetActive(true);
 		
-		while (Player_ProtocolHandler.State == NetworkState.Processing)
+		while (Player_ProtocolHandler.State == NetworkState.Wait)
 			yield return null;
 		
 		if (Player_ProtocolHandler.State == NetworkState.Success)
@@ -2829,7 +2829,7 @@ public class UIManager : MonoBehaviour
 	
 	IEnumerator RecvStageRevival()
 	{
-		while (Player_ProtocolHandler.State == NetworkState.Processing)
+		while (Player_ProtocolHandler.State == NetworkState.Wait)
 		{
 			yield return null;
 		}

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 using ProtoDataModel;
-using HDWebClientTest;
+using GameContants = HDWebClientTest.GameContants;
 
 /// <summary>
 /// Popup showing another player's profile. Details are cached per auth key in FriendDetailList, so
@@ -449,7 +449,7 @@ public class UserInfo : UI_Basic
     IEnumerator Receive_FriendDetail()
     {
         MainUIManager.Instance.Indicator(true);
-        while (GameContants.Player_ProtocolHandler.State == NetworkState.Processing) yield return null;
+        while (GameContants.Player_ProtocolHandler.State == NetworkState.Wait) yield return null;
         
         if (GameContants.Player_ProtocolHandler.State == NetworkState.Fail)
         {

@@ -189,12 +189,13 @@ namespace UnityEngine
 	{
 		internal static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
 
-		// Untyped: a missing file gives null, as callers cast the result straight to AudioClip/TextAsset.
-		public static Object Load(string path) { return Text(path); }
+		// Untyped: a missing file gives null, as callers cast the result straight to AudioClip/TextAsset;
+		// a blank "<path>.prefab" file in the Resources folder stands for a prefab that is art.
+		public static Object Load(string path) { return Prefab(path) ? Load(path, typeof(GameObject)) : Text(path); }
 
 		public static Object Load(string path, Type systemTypeInstance)
 		{
-			Object text = Text(path);
+			Object text = Prefab(path) ? null : Text(path);
 			if (text != null && systemTypeInstance.IsInstanceOfType(text)) return text;
 			string key = systemTypeInstance.FullName + ":" + path;
 			if (!cache.TryGetValue(key, out Object blank) || blank == null)
@@ -205,6 +206,11 @@ namespace UnityEngine
 		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
 
 		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(null) { isDone = true, progress = 1f }; }
+
+		static bool Prefab(string path)
+		{
+			return Engine.ResourcesPath != null && File.Exists(Path.Combine(Engine.ResourcesPath, path + ".prefab"));
+		}
 
 		static TextAsset Text(string path)
 		{

@@ -37,6 +37,9 @@ namespace CalsaRo
 		public int BonusValue{ get; set; }
 		public int BonusStatType{ get; set; }
 		public int BonusStatValue{ get; set; }
+		public int Atk_Skill{ get; set; }
+		public int Touch_Skill{ get; set; }
+		public int Active_Skill1{ get; set; }
 		/// <summary>
 		/// The column of the given stat; 0 for a stat this table has no column for, or for null.
 		/// </summary>
@@ -88,6 +91,9 @@ namespace CalsaRo
 			BonusValue = (int)(Int64)dic["BonusValue"];
 			BonusStatType = (int)(Int64)dic["BonusStatType"];
 			BonusStatValue = (int)(Int64)dic["BonusStatValue"];
+			Atk_Skill = (int)(Int64)dic["Atk_Skill"];
+			Touch_Skill = (int)(Int64)dic["Touch_Skill"];
+			Active_Skill1 = (int)(Int64)dic["Active_Skill1"];
 		}
 	}
 }

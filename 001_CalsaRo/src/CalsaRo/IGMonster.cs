@@ -41,6 +41,10 @@ namespace CalsaRo
 		public int Monster_AttackSoundProb;
 		public int Monster_DieSound;
 		public int Monster_DieSoundProb;
+		public int DropGold;
+		public int DropPoint;
+		public int DropKeyProb;
+		public int DropPotionProb;
 		public int GetIndex( )
 		{
 			return Index;
@@ -80,6 +84,10 @@ namespace CalsaRo
 			Monster_AttackSoundProb = (int)(Int64)dic["Monster_AttackSoundProb"];
 			Monster_DieSound = (int)(Int64)dic["Monster_DieSound"];
 			Monster_DieSoundProb = (int)(Int64)dic["Monster_DieSoundProb"];
+			DropGold = (int)(Int64)dic["DropGold"];
+			DropPoint = (int)(Int64)dic["DropPoint"];
+			DropKeyProb = (int)(Int64)dic["DropKeyProb"];
+			DropPotionProb = (int)(Int64)dic["DropPotionProb"];
 		}
 	}
 }

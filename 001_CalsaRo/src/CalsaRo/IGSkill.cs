@@ -41,6 +41,8 @@ namespace CalsaRo
 		public int Effect5_Value{ get; set; }
 		public int Effect5_ValueRatio{ get; set; }
 		public int Effect5_Duration{ get; set; }
+		public int NeedMP{ get; set; }
+		public int CoolTime{ get; set; }
 		public int GetIndex( )
 		{
 			return Index;
@@ -81,6 +83,8 @@ namespace CalsaRo
 			Effect5_Value = (int)(Int64)dic["Effect5_Value"];
 			Effect5_ValueRatio = (int)(Int64)dic["Effect5_ValueRatio"];
 			Effect5_Duration = (int)(Int64)dic["Effect5_Duration"];
+			NeedMP = (int)(Int64)dic["NeedMP"];
+			CoolTime = (int)(Int64)dic["CoolTime"];
 		}
 	}
 }
