@@ -24,11 +24,7 @@ namespace Tests
 		static Player NewHero()
 		{
 			Engine.Reset();
-			string dir = AppContext.BaseDirectory;
-			while (!File.Exists(Path.Combine(dir, "CalsaRo.sln")))
-				dir = Path.GetDirectoryName(dir);
-			foreach (string table in new[] { "GlobalWeightTable", "CharacterTable", "CharacterLevelTable", "SkillTable", "StageTable" })
-				DataManager.Inst.Mapping(File.ReadAllText(Path.Combine(dir, "001_CalsaRo", "Resources", "Patch", "Data", table + ".json")));
+			Shipped.LoadTables("GlobalWeightTable", "CharacterTable", "CharacterLevelTable", "SkillTable", "StageTable");
 			if (DataManager.Inst.IGStage.Get(TestStage) == null)
 				DataManager.Inst.IGStage.Add(TestStage, new IGStage { Index = TestStage });
 

@@ -23,7 +23,7 @@ namespace Tests
 		{
 			Engine.Reset();
 			// The host the code names is not called: the setting points the client at this machine.
-			HD_NetworkManager.Inst.Init(new HDClientNetConfig { HostName = "203.0.113.26:" + server.Port });
+			HD_NetworkManager.Inst.Init(new HDClientNetConfig { HostName = "game.example:" + server.Port });
 			Network_SendQueue.Init();
 			HD_NetworkManager.Inst.DataInit();
 		}

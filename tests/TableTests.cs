@@ -11,19 +11,10 @@ namespace Tests
 	[Collection("Engine")]
 	public class TableTests
 	{
-		static string DataFolder()
-		{
-			string dir = AppContext.BaseDirectory;
-			while (dir != null && !File.Exists(Path.Combine(dir, "CalsaRo.sln")))
-				dir = Path.GetDirectoryName(dir);
-			Assert.NotNull(dir);
-			return Path.Combine(dir, "001_CalsaRo", "Resources", "Patch", "Data");
-		}
-
 		[Fact]
 		public void IGManagerLoadsTheShippedFolder()
 		{
-			IGManager.Inst.LoadByPath(DataFolder());
+			IGManager.Inst.LoadByPath(Shipped.DataFolder());
 
 			Assert.True(IGManager.Inst.IsLoadComplete);
 			IGStage stage = IGManager.Inst.IGStage.Get(10001);
@@ -36,7 +27,7 @@ namespace Tests
 		[Fact]
 		public void DataManagerMapsATableAndReadsAString()
 		{
-			DataManager.Inst.Mapping(File.ReadAllText(Path.Combine(DataFolder(), "StringTable.json")));
+			Shipped.LoadTables("StringTable");
 
 			Assert.Equal("100001", DataManager.Inst.GetString(100001, "English"));
 			Assert.Equal(string.Empty, DataManager.Inst.GetString(5, "English"));

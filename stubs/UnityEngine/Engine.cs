@@ -51,6 +51,23 @@ namespace UnityEngine
 
 		public static void RegisterScene(string name, Action build) { scenes[name] = build; }
 
+		// How many parts a script's array or list field holds in the scenes and prefabs ("Type.field"); others hold none.
+		internal static readonly Dictionary<string, int> arrays = new Dictionary<string, int>();
+		public static void RegisterArray(Type owner, string field, int length) { arrays[owner.Name + "." + field] = length; }
+
+		// The prefab table: a blank prefab of that name (from Resources or a bundle) gets the scripts and the few
+		// values the build gives it.
+		internal static readonly Dictionary<string, Action<GameObject>> prefabs = new Dictionary<string, Action<GameObject>>();
+		public static void RegisterPrefab(string name, Action<GameObject> build) { prefabs[name] = build; }
+
+		// A scene object whose content below it is art: the children the code looks up by path are blank.
+		public static GameObject SceneObject(string name, params Type[] components)
+		{
+			GameObject go = new GameObject(name) { art = true };
+			foreach (Type t in components) go.AddComponent(t);
+			return go;
+		}
+
 		static void LoadScene(string name)
 		{
 			foreach (GameObject g in Life.objects.ToArray())

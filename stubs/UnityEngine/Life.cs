@@ -12,6 +12,7 @@ namespace UnityEngine
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		internal static readonly List<Object> pendingDestroy = new List<Object>();
 		internal static readonly List<MonoBehaviour> deferred = new List<MonoBehaviour>();
+		static readonly List<Component> unfilled = new List<Component>(); // inactive, added while a scene is built
 		internal static int frame;
 		internal static bool building; // a scene is being built: Awake/OnEnable wait for the whole scene
 		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
@@ -103,6 +104,9 @@ namespace UnityEngine
 
 		internal static void FlushDeferred()
 		{
+			foreach (Component c in unfilled.ToArray())
+				if (!c.destroyed) Fill(c);
+			unfilled.Clear();
 			MonoBehaviour[] list = deferred.ToArray();
 			deferred.Clear();
 			foreach (MonoBehaviour mb in list)
@@ -116,7 +120,9 @@ namespace UnityEngine
 			c.m_GameObject = go;
 			go.components.Add(c);
 			if (blank) c.MakeBlank();
+			// Serialized fields are there before Awake, and on an inactive object as well.
 			if (go.prefab) Fill(c);
+			else if (!go.activeInHierarchy) { if (building) unfilled.Add(c); else Fill(c); }
 			if (c is MonoBehaviour mb)
 			{
 				behaviours.Add(mb);
@@ -141,7 +147,12 @@ namespace UnityEngine
 		// A blank asset of the asked type (Resources, asset bundles); data types get none.
 		internal static Object BlankAsset(string name, Type type)
 		{
-			if (type == typeof(Object) || type == typeof(GameObject)) return new GameObject(name) { blank = true, prefab = true };
+			if (type == typeof(Object) || type == typeof(GameObject))
+			{
+				GameObject prefab = new GameObject(name) { blank = true, prefab = true };
+				if (Engine.prefabs.TryGetValue(name, out Action<GameObject> build)) build(prefab);
+				return prefab;
+			}
 			if (type == typeof(Texture) || type == typeof(Texture2D)) return new Texture2D { name = name };
 			if (type == typeof(AudioClip)) return new AudioClip { name = name };
 			return null;
@@ -182,24 +193,46 @@ namespace UnityEngine
 
 		static object Blank(Type ft, Component owner, string name)
 		{
-			if (ft == typeof(GameObject)) return BlankChild(owner.gameObject, name, owner);
-			if (typeof(Component).IsAssignableFrom(ft))
+			if (typeof(Component).IsAssignableFrom(ft) && ft != typeof(Transform) && !ft.IsAbstract && !InChain(owner, ft) && !owner.gameObject.prefab)
+				foreach (GameObject g in objects)
+					if (!g.blank && !g.prefab && !g.destroyed)
+						foreach (Component x in g.components)
+							if (ft.IsInstanceOfType(x) && x != owner) return x;
+			Type element = ft.IsArray ? ft.GetElementType() : ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null;
+			if (element != null)
 			{
-				if (ft.IsAbstract || InChain(owner, ft)) return null;
-				if (ft != typeof(Transform) && !owner.gameObject.prefab)
-					foreach (GameObject g in objects)
-						if (!g.blank && !g.prefab && !g.destroyed)
-							foreach (Component x in g.components)
-								if (ft.IsInstanceOfType(x) && x != owner) return x;
-				GameObject child = BlankChild(owner.gameObject, name, owner);
-				return ft == typeof(Transform) ? child.transform : child.GetComponent(ft);
+				if (!Serializable(element)) return null;
+				// The parts a scene gives the array or list (Engine.RegisterArray), named 1, 2, ... as a scene's are.
+				Engine.arrays.TryGetValue(owner.GetType().Name + "." + name, out int length);
+				if (!typeof(Object).IsAssignableFrom(element)) length = 0;
+				System.Collections.IList parts = ft.IsArray ? Array.CreateInstance(element, length) : (System.Collections.IList)Activator.CreateInstance(ft);
+				for (int i = 0; i < length; i++)
+				{
+					object part = Part(element, owner, name + " " + (i + 1));
+					if (ft.IsArray) parts[i] = part; else parts.Add(part);
+				}
+				return parts;
 			}
-			if (ft.IsArray) return Serializable(ft.GetElementType()) ? Array.CreateInstance(ft.GetElementType(), 0) : null;
-			if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
-				return Serializable(ft.GetGenericArguments()[0]) ? Activator.CreateInstance(ft) : null;
 			if (ft.IsClass && !typeof(Object).IsAssignableFrom(ft) && Serializable(ft) && ft.GetConstructor(Type.EmptyTypes) != null)
 				return Activator.CreateInstance(ft);
-			return ft == typeof(string) ? "" : null;
+			return ft == typeof(string) ? "" : Part(ft, owner, name);
+		}
+
+		// A blank child carrying the part. A GameObject, a Transform or a behaviour of the holder's own code (a
+		// panel) starts inactive: the scene's parts wait for the code to show them. Widgets and engine parts are active.
+		static object Part(Type ft, Component owner, string name)
+		{
+			bool component = typeof(Component).IsAssignableFrom(ft);
+			if (ft != typeof(GameObject) && !(component && !ft.IsAbstract && !InChain(owner, ft))) return null;
+			GameObject child = BlankChild(owner.gameObject, name, owner);
+			if (!component || ft == typeof(Transform) || typeof(MonoBehaviour).IsAssignableFrom(ft) && ft.Assembly == owner.GetType().Assembly) Hidden(child);
+			return !component ? child : ft == typeof(Transform) ? child.transform : (object)child.GetComponent(ft);
+		}
+
+		static GameObject Hidden(GameObject g)
+		{
+			g.m_Active = false;
+			return g;
 		}
 
 		// ---- lookup

@@ -59,6 +59,7 @@ namespace UnityEngine
 		internal bool m_Active = true;
 		internal bool blank;              // placeholder for art: answers GetComponent/Find with blanks
 		internal bool prefab;             // not in the scene (Resources / bundle asset)
+		internal bool art;                // a scene object whose children are art (Engine.SceneObject)
 		internal bool keep;               // DontDestroyOnLoad
 		internal Component placeholderOf; // the component whose field this placeholder fills
 		string m_Tag = "Untagged";
@@ -255,7 +256,7 @@ namespace UnityEngine
 					if (c.name == part && !c.destroyed) { next = c; break; }
 				if (next == null)
 				{
-					if (!make || !t.gameObject.blank) return null;
+					if (!make || !(t.gameObject.blank || t.gameObject.art)) return null;
 					next = Life.BlankChild(t.gameObject, part, t.gameObject.placeholderOf).transform;
 				}
 				t = next;

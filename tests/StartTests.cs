@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using HDWebClientTest.GameContants;
+using Start;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Scenes change through the game's SceneManager, and the game runs from Title to the lobby as the start joins it.
+	/// </summary>
+	[Collection("Engine")]
+	public class StartTests
+	{
+		[Fact]
+		public void SceneManagerReachesItsSceneThroughEmpty()
+		{
+			Engine.Reset();
+			Shipped.LoadTables("LoadingTable", "GlobalWeightTable", "ResourcePathTable", "StringTable");
+			List<string> loaded = new List<string>();
+			Engine.RegisterScene("Empty", () => loaded.Add("Empty"));
+			Engine.RegisterScene("Lobby", () => loaded.Add("Lobby"));
+
+			SceneManager.Instance.LoadSceneAsync("Lobby");
+			for (int i = 0; i < 100 && Application.loadedLevelName != "Lobby"; i++)
+				Engine.Tick(0.1f);
+
+			Assert.Equal(new[] { "Empty", "Lobby" }, loaded);
+			Assert.Empty(Engine.Exceptions);
+		}
+
+		[Fact]
+		public void TheGameGoesFromTitleToTheLobby()
+		{
+			Engine.Reset();
+			Engine.PersistentDataPath = Path.Combine(Path.GetTempPath(), "calsaro-test-" + Guid.NewGuid().ToString("N"));
+			StringWriter output = new StringWriter();
+			Host host = new Host(output, 0, 1);
+			try
+			{
+				Title title = (Title)UnityEngine.Object.FindObjectOfType(typeof(Title));
+				Until(host, () => title.SimpleLogin.activeSelf);
+				host.Run("call Title.OnClick_SimpleLogin");
+				Until(host, () => title.NickNameObject.activeSelf);
+
+				// A nickname the server refuses (a blank one) brings the game's popup and the nickname box back.
+				title.Input_NickName.value = " ";
+				host.Run("call Title.OnClick_MakeNickName");
+				Until(host, () => PopupManager.instance.popup.activeSelf);
+				Assert.True(title.NickNameObject.activeSelf);
+				host.Run("call PopupManager.OnClickOK");
+
+				host.Run("type Title.Input_NickName Tamer");
+				host.Run("call Title.OnClick_MakeNickName");
+				Until(host, () => title.TouchObject.activeSelf);
+				host.Run("call Title.OnClick_GoMain");
+				Until(host, () =>
+				{
+					host.Run("call Intro.OnPress_SkipButton");
+					return MainUIManager.Instance != null;
+				});
+				host.Run("wait 1");
+
+				Assert.Equal("Main", Application.loadedLevelName);
+				Assert.Equal("Tamer", Infomation.shared.myNickName);
+				Assert.Equal(1, PlayerPrefs.GetInt("Intro_View"));
+				output.GetStringBuilder().Clear();
+				host.Run("labels");
+				Assert.Contains("Main/gold: 5,000", output.ToString());
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		static void Until(Host host, Func<bool> done)
+		{
+			for (int i = 0; i < 300 && !done(); i++)
+				host.Wait(0.1f);
+			Assert.True(done());
+		}
+	}
+}
