@@ -60,8 +60,13 @@ namespace Start
 				Type(words[1], words.Length > 2 ? words[2] : "");
 				break;
 			case "touch":
-				Engine.PressMouse(0);
-				Wait(Frame);
+				if (words.Length > 1)
+					Press(line.Trim().Substring("touch".Length).Trim());
+				else
+				{
+					Engine.PressMouse(0);
+					Wait(Frame);
+				}
 				break;
 			case "key":
 				Engine.PressKey(words[1] == "escape" ? KeyCode.Escape : KeyCode.Space);
@@ -115,6 +120,22 @@ namespace Start
 			object[] arguments = new object[parameters.Length];
 			if (parameters.Length > 0) arguments[0] = Convert.ChangeType(argument, parameters[0].ParameterType, System.Globalization.CultureInfo.InvariantCulture);
 			method.Invoke(behaviour, arguments);
+			Wait(Frame);
+		}
+
+		// A touch on a thing of the scene with its own collider (a chest, a coin, an angel): NGUI's press on that active
+		// object, down, then up the next frame.
+		void Press(string path)
+		{
+			GameObject target = GameObject.Find(path);
+			if (target == null)
+			{
+				output.WriteLine("no active " + path);
+				return;
+			}
+			target.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+			Wait(Frame);
+			target.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
 			Wait(Frame);
 		}
 

@@ -34,29 +34,27 @@ namespace Tests
 		[Fact]
 		public void TheGameGoesFromTitleToTheLobby()
 		{
-			Engine.Reset();
-			Engine.PersistentDataPath = Path.Combine(Path.GetTempPath(), "calsaro-test-" + Guid.NewGuid().ToString("N"));
 			StringWriter output = new StringWriter();
-			Host host = new Host(output, 0, 1);
+			Host host = Launch.NewHost(output);
 			try
 			{
 				Title title = (Title)UnityEngine.Object.FindObjectOfType(typeof(Title));
-				Until(host, () => title.SimpleLogin.activeSelf);
+				Launch.Until(host, () => title.SimpleLogin.activeSelf);
 				host.Run("call Title.OnClick_SimpleLogin");
-				Until(host, () => title.NickNameObject.activeSelf);
+				Launch.Until(host, () => title.NickNameObject.activeSelf);
 
 				// A nickname the server refuses (a blank one) brings the game's popup and the nickname box back.
 				title.Input_NickName.value = " ";
 				host.Run("call Title.OnClick_MakeNickName");
-				Until(host, () => PopupManager.instance.popup.activeSelf);
+				Launch.Until(host, () => PopupManager.instance.popup.activeSelf);
 				Assert.True(title.NickNameObject.activeSelf);
 				host.Run("call PopupManager.OnClickOK");
 
 				host.Run("type Title.Input_NickName Tamer");
 				host.Run("call Title.OnClick_MakeNickName");
-				Until(host, () => title.TouchObject.activeSelf);
+				Launch.Until(host, () => title.TouchObject.activeSelf);
 				host.Run("call Title.OnClick_GoMain");
-				Until(host, () =>
+				Launch.Until(host, () =>
 				{
 					host.Run("call Intro.OnPress_SkipButton");
 					return MainUIManager.Instance != null;
@@ -74,13 +72,6 @@ namespace Tests
 			{
 				host.Stop();
 			}
-		}
-
-		static void Until(Host host, Func<bool> done)
-		{
-			for (int i = 0; i < 300 && !done(); i++)
-				host.Wait(0.1f);
-			Assert.True(done());
 		}
 	}
 }

@@ -6,7 +6,7 @@ using HDWebClientTest.GameContants;
 
 /// <summary>
 /// The lobby's mail box: opening it confirms the post box with the server (the mail is then read),
-/// lists Infomation.mailBox one slot a mail, and "receive all" claims every attachment.
+/// lists Infomation.mailBox one slot a mail, and "receive all" claims every mail but friends' requests.
 /// newMark is the mark on the lobby's mail button while unread mail waits.
 /// </summary>
 public class MailBox : UI_Basic
@@ -71,8 +71,13 @@ public class MailBox : UI_Basic
 		List<long> uuids = new List<long>();
 		for (int i = 0; i < list.Count; i++)
 		{
+			// A friend's request brings nothing to receive: it stays in the box.
+			if (list[i].MailType == CalsaRo.IGTypePOSTTYPE.REQUESTSWORD.Key || list[i].MailType == CalsaRo.IGTypePOSTTYPE.REQUESTTICKET.Key)
+				continue;
 			uuids.Add(list[i].MailUUID);
 		}
+		if (uuids.Count == 0)
+			return;
 		Player_ProtocolHandler.SEND_MAIL_RECEIVE(uuids);
 		StopCoroutine("Receive_MailList");
 		StartCoroutine("Receive_MailList");

@@ -92,6 +92,7 @@ public class Player : MonoBehaviour
 	private float passiveTime = 0f;
 	private int passiveTimeCount = 0;
 	private float emotionTimer = 0f;
+	private List<GameObject> contacts = new List<GameObject>();
 
 	private DataManager data;
 	private IGContainer<IGGlobalWeight> globalWeight;
@@ -280,6 +281,12 @@ public class Player : MonoBehaviour
 
 		float deltaTime = Time.deltaTime;
 
+		if (Input.GetMouseButtonDown(0))
+		{
+			TouchFront();
+		}
+		Contact();
+
 		// HP and MP come back by their regen every whole second.
 		regenTime += deltaTime;
 		if (1f <= regenTime)
@@ -333,6 +340,86 @@ public class Player : MonoBehaviour
 		{
 			Skill2();
 		}
+	}
+
+	// ----------------------------------- Touches and contact
+
+	/// <summary>
+	/// A touch on the field lands on the monster in front of the hero: its Touch, as its collider
+	/// (MonsterCollision, BossCollision for the boss) hands it on, when it would take one (GetTouch).
+	/// </summary>
+	void TouchFront()
+	{
+		Monster front = MonsterControl.shared.GetFrontMonster();
+		if (front == null || !front.GetTouch())
+			return;
+		Boss boss = front as Boss;
+		if (boss != null)
+			boss.Touch();
+		else
+			front.Touch();
+	}
+
+	/// <summary>
+	/// The hero's trigger (its collider, tagged "Player"). There is no physics engine here, so what has come up to
+	/// the hero (a monster's collider, a coin, a demon) gets OnTriggerEnter, then OnTriggerStay each frame while it
+	/// stays there, as the physics would send them.
+	/// </summary>
+	void Contact()
+	{
+		Collider body = GetComponent<BoxCollider>();
+		float front = FieldX(transform);
+		List<GameObject> now = new List<GameObject>();
+		foreach (GameObject other in Triggers())
+		{
+			if (front < FieldX(other.transform))
+				continue;
+			now.Add(other);
+			other.SendMessage(contacts.Contains(other) ? "OnTriggerStay" : "OnTriggerEnter", body, SendMessageOptions.DontRequireReceiver);
+		}
+		contacts = now;
+	}
+
+	/// <summary>
+	/// A skill's effect sweeps the field ahead of the hero: what is there gets its collider (tagged "skill" or
+	/// "ActiveSkill") once.
+	/// </summary>
+	void Sweep(Collider effect)
+	{
+		float front = FieldX(transform);
+		foreach (GameObject other in Triggers())
+		{
+			float x = FieldX(other.transform);
+			if (front <= x && x <= Screen.width)
+				other.SendMessage("OnTriggerEnter", effect, SendMessageOptions.DontRequireReceiver);
+		}
+	}
+
+	/// <summary>
+	/// The objects on the field whose scripts take trigger messages, with their collider on.
+	/// </summary>
+	List<GameObject> Triggers()
+	{
+		List<GameObject> found = new List<GameObject>();
+		foreach (System.Type type in new[] { typeof(MonsterCollision), typeof(BossCollision), typeof(Coin), typeof(Angel_Demon) })
+		{
+			foreach (Component c in FindObjectsOfType(type))
+			{
+				Collider col = c.GetComponent<Collider>();
+				if (col == null || col.enabled)
+					found.Add(c.gameObject);
+			}
+		}
+		return found;
+	}
+
+	/// <summary>
+	/// The x of a transform on the field (MonsterControl's frame, where monsters come in at Screen.width).
+	/// </summary>
+	float FieldX(Transform t)
+	{
+		Transform field = MonsterControl.shared.transform;
+		return (t.position.x - field.position.x) / field.lossyScale.x;
 	}
 
 	// ----------------------------------- Info
@@ -1028,6 +1115,7 @@ public class Player : MonoBehaviour
 		skillTrans.localScale = new Vector3(skillRadius, skillRadius, 1f);
 		skillTrans.gameObject.SetActive(false);
 		skillTrans.gameObject.SetActive(true);
+		Sweep(skillTrans.GetComponent<Collider>());
 	}
 
 	public void SkillCoolTimeComplet()

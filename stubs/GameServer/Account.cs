@@ -71,7 +71,6 @@ namespace Stubs
 			p.DailyMission = tables.Rows("DailyMissionTable").Select(x => new PD_DailyMission { TID = x.I("Index"), Type = dailyMissionType[x.I("Index")] }).ToList();
 			p.StatResetDiamond = tables.Weight(10055);       // StartStatResetDia
 			p.FriendRemainDeleteCount = tables.Weight(10071); // MaxDeleteFriendCount
-			p.SelectedHelper = 1;
 			p.RCMDInfo = new PD_RCMD();
 			p.BuyLimitItemList = new List<int>();
 			Account account = new Account { Player = p, PhotoURL = photoUrl };

@@ -232,8 +232,9 @@ namespace Stubs
 				Need(row != null, INVALID_SHOP_GOODS_TID);
 				bool limited = row.Value.I("SaleType") == 2; // IGTypeSALETYPE.LIMITEDSALE: sold once
 				Need(!limited || !a.Player.BuyLimitItemList.Contains(r.GoodsTID), ALREADY_BUY_LIMITED_ITEM);
+				Need(row.Value.I("MoneyType") == 2, INVALID_MONEY_TYPE); // IGTypeMONEYTYPE.DIAMOND; CASH goods go through billing
 				Gain g = new Gain();
-				g.Keep(Spend(a, row.Value.I("MoneyType"), row.Value.I("Price")));
+				g.Keep(Spend(a, DIAMOND, row.Value.I("Price")));
 				for (int i = 1; i <= 6; i++)
 				{
 					if (row.Value.I("DetailGoodsType" + i) != 0) Give(a, g, row.Value.I("DetailGoodsType" + i), row.Value.I("DetailGoodsCount" + i));
@@ -253,7 +254,7 @@ namespace Stubs
 				Need(daily.RemainPeriod > 0, CANNOT_DAILYDIAMOND_REWARD_NOT_BUY);
 				Need(daily.IsRewardComplate == 0, CANNOT_DAILYDIAMOND_REWARD_ALREADY_COMPLATE);
 				Gain g = new Gain();
-				Give(a, g, REWARD_DIAMOND, tables.Row("CashshopTable", daily.ShopTID).Value.I("DetailGoodsCount2"));
+				Give(a, g, REWARD_DIAMOND, tables.Row("CashshopTable", daily.ShopTID).Value.I("DetailGoodsCount1")); // the day's share the client shows
 				daily.IsRewardComplate = 1;
 				return new PT_SC_RES_DAILY_DAIMOND_REWARD { DailyDiamond = daily, RewardResult = g.Result };
 			});

@@ -36,10 +36,12 @@ namespace Stubs
 				a.EnteredStage = r.StageTID;
 				return new PT_SC_RES_STAGE_ENTER { StageTID = r.StageTID, ResultInfo = g.Result };
 			});
-			// A clear keeps the best of each mission and gives: the stage's clear reward, the StarReward of each mission
-			// done for the first time, gold for the keys and potions left (KeyValue, PotionValue) and the treasure
-			// pieces that drop (TreasureDropCount tries, Treasure<n>PieceDropRatio in 1000). The challenge and daily
-			// mission counts the client sends go onto the account's.
+			// A clear adds the missions (their numbers, 1-6) done for the first time, each a star that gives the
+			// StarReward of its place among the stage's stars (the client's result screen counts them so), and a won
+			// stage (the client sends its log only then) gives the stage's clear reward, gold for the keys and potions
+			// left (KeyValue, PotionValue) and the treasure pieces that drop (TreasureDropCount tries,
+			// Treasure<n>PieceDropRatio in 1000). The challenge and daily mission counts the client sends go onto the
+			// account's.
 			On<PT_CS_REQ_STAGE_CLEAR>((a, r) =>
 			{
 				PD_Stage sent = r.StageInfo;
@@ -50,15 +52,16 @@ namespace Stubs
 				PD_Stage kept = a.Player.StageList.Find(x => x.TID == sent.TID);
 				if (kept == null) a.Player.StageList.Add(kept = new PD_Stage(sent.TID));
 				Gain g = new Gain();
-				for (int i = 0; i < sent.StageMission.Count; i++)
+				foreach (sbyte done in sent.StageMission)
 				{
-					if (i == kept.StageMission.Count) kept.StageMission.Add(0);
-					if (sent.StageMission[i] > 0 && kept.StageMission[i] <= 0 && mission != null)
-						Give(a, g, mission.Value.I("StarRewardType" + (i + 1)), mission.Value.I("StarRewardCount" + (i + 1)));
-					kept.StageMission[i] = Math.Max(kept.StageMission[i], sent.StageMission[i]);
+					if (done < 1 || done > 6 || kept.StageMission.Contains(done))
+						continue;
+					kept.StageMission.Add(done);
+					if (mission != null)
+						Give(a, g, mission.Value.I("StarRewardType" + kept.StageMission.Count), mission.Value.I("StarRewardCount" + kept.StageMission.Count));
 				}
 				kept.FailCount = sent.FailCount;
-				if (sent.IsClear != 0)
+				if (sent.IsClear != 0 && Each(r.LogList).Count > 0)
 				{
 					kept.IsClear = sent.IsClear;
 					Give(a, g, stage.I("ClearRewardType"), stage.I("ClearRewardValue"));

@@ -227,6 +227,7 @@ namespace UnityEngine
 	public enum KeyCode { None, Space, Escape }
 	public enum SystemLanguage { Chinese, English, French, German, Japanese, Korean, Portuguese, Russian, Spanish }
 	public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
+	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
 	[AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
 	// Marks a non-public field as serialized: placeholders fill it and Instantiate copies it.

@@ -51,6 +51,12 @@ namespace UnityEngine
 		{
 			GameObject go = GameObject.Find(objectName);
 			if (go == null) { Debug.LogError("SendMessage: object " + objectName + " not found!"); return; }
+			Send(go, method, arg, true);
+		}
+
+		// The method (taking the value, or nothing) on every script of the object.
+		internal static void Send(GameObject go, string method, object arg, bool require)
+		{
 			bool received = false;
 			foreach (Component c in go.components.ToArray())
 			{
@@ -60,7 +66,7 @@ namespace UnityEngine
 				received = true;
 				Invoke(mb, m, m.GetParameters().Length == 1 ? new object[] { arg } : null);
 			}
-			if (!received) Debug.LogError("SendMessage " + method + " has no receiver!");
+			if (!received && require) Debug.LogError("SendMessage " + method + " has no receiver!");
 		}
 
 		// ---- active state
@@ -111,6 +117,7 @@ namespace UnityEngine
 			deferred.Clear();
 			foreach (MonoBehaviour mb in list)
 				if (!mb.destroyed && mb.gameObject.activeInHierarchy) Activate(mb);
+				else if (!mb.destroyed) Fill(mb); // made inactive while the scene was built: its fields are there all the same
 		}
 
 		internal static Component Add(GameObject go, Type type, bool blank)
@@ -182,6 +189,8 @@ namespace UnityEngine
 		// a new instance of a [Serializable] class.
 		internal static void Fill(Component c)
 		{
+			if (c.filled) return;
+			c.filled = true;
 			for (Type t = c.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(Declared))
 				{
@@ -288,6 +297,7 @@ namespace UnityEngine
 				if (c is Transform || c.destroyed) continue;
 				Component k = (Component)Activator.CreateInstance(c.GetType(), true);
 				k.m_GameObject = g;
+				k.filled = c.filled;
 				g.components.Add(k);
 				if (k is MonoBehaviour mb) behaviours.Add(mb);
 				map[c] = k;

@@ -135,6 +135,8 @@ namespace UnityEngine
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 
+		public void SendMessage(string methodName, object value, SendMessageOptions options) { Life.Send(this, methodName, value, options == SendMessageOptions.RequireReceiver); }
+
 		// Active scene objects only, by name or by path ("a/b").
 		public static GameObject Find(string name)
 		{
@@ -153,6 +155,7 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		internal GameObject m_GameObject;
+		internal bool filled; // its null serialized fields have had their placeholders (a copy keeps what its original has)
 
 		public GameObject gameObject { get { return m_GameObject; } }
 		public Transform transform { get { return m_GameObject.transform; } }

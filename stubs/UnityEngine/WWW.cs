@@ -87,11 +87,13 @@ namespace UnityEngine
 		}
 	}
 
-	// A bundle whose content is text holds that TextAsset; any other holds blank assets.
+	// A bundle whose content is text holds that TextAsset; any other holds blank assets. A blank bundle's file may
+	// name, after its NUL byte, what it holds: a "Type name" line each (e.g. "GameObject Forest_01"), the main asset first.
 	public sealed class AssetBundle : Object
 	{
 		readonly Object m_Main;
 		readonly List<Object> loaded = new List<Object>();
+		readonly List<string[]> held = new List<string[]>();
 		bool unloaded;
 
 		internal AssetBundle(string name, byte[] data)
@@ -100,9 +102,14 @@ namespace UnityEngine
 			string text = null;
 			if (Array.IndexOf(data, (byte)0) < 0)
 				try { text = new UTF8Encoding(false, true).GetString(data); } catch (ArgumentException) { }
-			m_Main = text != null ? new TextAsset(text) { name = name } : Life.BlankAsset(name, typeof(GameObject));
+			else
+				foreach (string line in Encoding.UTF8.GetString(data).Split(new[] { '\0', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+					held.Add(line.Split(' '));
+			m_Main = text != null ? new TextAsset(text) { name = name } : held.Count > 0 ? Life.BlankAsset(held[0][1], Held(held[0])) : Life.BlankAsset(name, typeof(GameObject));
 			loaded.Add(m_Main);
 		}
+
+		static Type Held(string[] entry) { return typeof(Object).Assembly.GetType("UnityEngine." + entry[0]); }
 
 		public Object mainAsset { get { return unloaded ? null : m_Main; } }
 
@@ -115,10 +122,15 @@ namespace UnityEngine
 			return o;
 		}
 
-		// Only the text of a text bundle: the names inside a blank bundle are not known.
+		// The text of a text bundle, or blanks of what a blank bundle names (none if it names nothing).
 		public Object[] LoadAll(Type type)
 		{
-			return !unloaded && m_Main is TextAsset && type.IsInstanceOfType(m_Main) ? new[] { m_Main } : new Object[0];
+			if (unloaded || m_Main is TextAsset) return !unloaded && type.IsInstanceOfType(m_Main) ? new[] { m_Main } : new Object[0];
+			List<Object> all = new List<Object>();
+			foreach (string[] entry in held)
+				if (type.IsAssignableFrom(Held(entry))) all.Add(Life.BlankAsset(entry[1], Held(entry)));
+			loaded.AddRange(all);
+			return all.ToArray();
 		}
 
 		public void Unload(bool unloadAllLoadedObjects)

@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Start;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// A new launch of the app as the start runs it (its own server, a new phone), and a new player's first run from
+	/// Title to the lobby.
+	/// </summary>
+	static class Launch
+	{
+		public static Host NewHost(TextWriter output)
+		{
+			Engine.Reset();
+			// Title's once-a-process set-up (its static m_Init) runs again, as on a new launch.
+			typeof(Title).GetField("m_Init", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+			Engine.PersistentDataPath = Path.Combine(Path.GetTempPath(), "calsaro-test-" + Guid.NewGuid().ToString("N"));
+			return new Host(output, 0, 1);
+		}
+
+		public static void ToLobby(Host host)
+		{
+			Title title = (Title)UnityEngine.Object.FindObjectOfType(typeof(Title));
+			Until(host, () => title.SimpleLogin.activeSelf);
+			host.Run("call Title.OnClick_SimpleLogin");
+			Until(host, () => title.NickNameObject.activeSelf);
+			host.Run("type Title.Input_NickName Tamer");
+			host.Run("call Title.OnClick_MakeNickName");
+			Until(host, () => title.TouchObject.activeSelf);
+			host.Run("call Title.OnClick_GoMain");
+			Until(host, () => { host.Run("call Intro.OnPress_SkipButton"); return MainUIManager.Instance != null; });
+		}
+
+		public static void Until(Host host, Func<bool> done)
+		{
+			for (int i = 0; i < 600 && !done(); i++)
+				host.Wait(0.1f);
+			Assert.True(done());
+		}
+	}
+}

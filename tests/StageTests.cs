@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using ProtoDataModel;
+using Start;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Stages as the start runs them: entered from the world map, played with touches and time, won or lost,
+	/// and back to where they were entered from; the guest's stage from Title.
+	/// </summary>
+	[Collection("Engine")]
+	public class StageTests
+	{
+		[Fact]
+		public void AStageIsEnteredPlayedWithTouchesAndClearedBackToTheLobby()
+		{
+			Host host = Launch.NewHost(new StringWriter());
+			try
+			{
+				Launch.ToLobby(host);
+
+				host.Run("call World.StartStage 10001");
+				host.Run("call StageReady.GameStart");
+				Launch.Until(host, () => Player.shared != null);
+				Launch.Until(host, () => { host.Run("touch"); return UIManager.shared.result.btnWorldmap.activeSelf; });
+				Assert.True(Player.shared.GetGold() > 0);
+				host.Run("call UIManager.GoMain");
+				Launch.Until(host, () => MainUIManager.Instance != null);
+
+				PD_Stage stage = Infomation.shared.stageList.Find(s => s.TID == 10001);
+				Assert.Equal(1, stage.IsClear);
+				Assert.NotEmpty(stage.StageMission);
+				Assert.Equal(4, Infomation.shared.sword);
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheGuestPlaysAStageFromTitleAndIsBackAtTitle()
+		{
+			Host host = Launch.NewHost(new StringWriter());
+			try
+			{
+				Title title = (Title)UnityEngine.Object.FindObjectOfType(typeof(Title));
+				Launch.Until(host, () => title.SimpleLogin.activeSelf);
+				host.Run("call Title.OnClick_GuestLogin");
+				host.Run("call PopupManager.OnClickOK");
+				Launch.Until(host, () => Player.shared != null);
+				Launch.Until(host, () => { host.Run("touch"); return Application.loadedLevelName == "Title" && Game.shared == null; });
+
+				Assert.False(Infomation.shared.guestLogin);
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+	}
+}
