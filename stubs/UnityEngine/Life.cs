@@ -12,7 +12,7 @@ namespace UnityEngine
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		internal static readonly List<Object> pendingDestroy = new List<Object>();
 		internal static readonly List<MonoBehaviour> deferred = new List<MonoBehaviour>();
-		static readonly List<Component> unfilled = new List<Component>(); // inactive, added while a scene is built
+		static readonly List<Component> unfilled = new List<Component>(); // added while a scene is built
 		internal static int frame;
 		internal static bool building; // a scene is being built: Awake/OnEnable wait for the whole scene
 		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
@@ -117,7 +117,6 @@ namespace UnityEngine
 			deferred.Clear();
 			foreach (MonoBehaviour mb in list)
 				if (!mb.destroyed && mb.gameObject.activeInHierarchy) Activate(mb);
-				else if (!mb.destroyed) Fill(mb); // made inactive while the scene was built: its fields are there all the same
 		}
 
 		internal static Component Add(GameObject go, Type type, bool blank)
@@ -127,9 +126,11 @@ namespace UnityEngine
 			c.m_GameObject = go;
 			go.components.Add(c);
 			if (blank) c.MakeBlank();
-			// Serialized fields are there before Awake, and on an inactive object as well.
+			// Serialized fields are there before Awake, and on an inactive object as well; in a scene being built,
+			// once the whole scene is there (whatever it has made active or not by then).
 			if (go.prefab) Fill(c);
-			else if (!go.activeInHierarchy) { if (building) unfilled.Add(c); else Fill(c); }
+			else if (building) unfilled.Add(c);
+			else if (!go.activeInHierarchy) Fill(c);
 			if (c is MonoBehaviour mb)
 			{
 				behaviours.Add(mb);
