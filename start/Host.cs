@@ -20,6 +20,7 @@ namespace Start
 		readonly Stubs.GameServer server;
 		readonly TextWriter output;
 		readonly int frameMilliseconds;
+		readonly string firstPhone; // the storage folder of the phone the start began on
 
 		/// <summary>
 		/// port: where the server listens (the client's host setting follows it); 0 takes a free one.
@@ -33,6 +34,16 @@ namespace Start
 			Environment.SetEnvironmentVariable("CALSARO_HOST", "127.0.0.1:" + server.Port);
 			Engine.UrlMap["http://cdn.example/"] = new Uri(System.IO.Path.Combine(AppContext.BaseDirectory, "Patch") + "/").AbsoluteUri;
 			Scenes.Register();
+			firstPhone = Engine.PersistentDataPath;
+			Launch();
+		}
+
+		// A launch of the app, as a new process: every object goes, Title's once-a-process set-up (its static m_Init)
+		// runs again, and Title is loaded.
+		void Launch()
+		{
+			Engine.Reset();
+			typeof(Title).GetField("m_Init", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 			Application.LoadLevel("Title");
 			Engine.Tick(Frame);
 		}
@@ -86,6 +97,12 @@ namespace Start
 					output.WriteLine("  " + Path(t) + (names.Count > 0 ? " (" + string.Join(", ", names) + ")" : ""));
 				}
 				break;
+			case "phone":
+				// The app launched again on the phone so named, with a storage folder of its own beside the first
+				// phone's; plain `phone` is the first phone. The server goes on.
+				Engine.PersistentDataPath = words.Length > 1 ? firstPhone + "." + words[1] : firstPhone;
+				Launch();
+				break;
 			case "quit":
 				return false;
 			default:
@@ -104,23 +121,55 @@ namespace Start
 			}
 		}
 
-		// What a touch on a button does: the button's method on the active instance of that behaviour.
+		// What a touch on a button does: the button's method on the active instance of that behaviour, the overload
+		// taking as many arguments as are typed (one argument may hold spaces). An argument for an object of the scene
+		// is the path of that object under the behaviour's object, else in the scene, as NGUI hands in the pressed
+		// button; for a component, that component of it.
 		void Call(string target, string argument)
 		{
 			MonoBehaviour behaviour = Active(target.Substring(0, target.LastIndexOf('.')));
 			if (behaviour == null) return;
 			string name = target.Substring(target.LastIndexOf('.') + 1);
-			MethodInfo method = behaviour.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.Instance);
+			string[] typed = argument == null ? new string[0] : argument.Split(' ');
+			MethodInfo method = null;
+			foreach (MethodInfo m in behaviour.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance))
+			{
+				if (m.Name != name) continue;
+				int count = m.GetParameters().Length;
+				if (count == typed.Length) { method = m; break; }
+				if (count == 1 && argument != null) method = m;
+			}
 			if (method == null)
 			{
-				output.WriteLine("no method " + target);
+				output.WriteLine("no method " + target + " taking " + typed.Length + " arguments");
 				return;
 			}
 			ParameterInfo[] parameters = method.GetParameters();
+			if (parameters.Length == 1) typed = new[] { argument };
 			object[] arguments = new object[parameters.Length];
-			if (parameters.Length > 0) arguments[0] = Convert.ChangeType(argument, parameters[0].ParameterType, System.Globalization.CultureInfo.InvariantCulture);
-			method.Invoke(behaviour, arguments);
+			try
+			{
+				for (int i = 0; i < parameters.Length; i++)
+					arguments[i] = Argument(behaviour, typed[i], parameters[i].ParameterType);
+				method.Invoke(behaviour, arguments);
+			}
+			catch (Exception e)
+			{
+				Exception thrown = e is TargetInvocationException ? e.InnerException : e;
+				Engine.Exceptions.Add(thrown);
+				output.WriteLine("Exception: " + thrown);
+			}
 			Wait(Frame);
+		}
+
+		static object Argument(MonoBehaviour behaviour, string text, System.Type type)
+		{
+			if (!typeof(UnityEngine.Object).IsAssignableFrom(type))
+				return Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
+			Transform found = behaviour.transform.Find(text);
+			GameObject go = found != null ? found.gameObject : GameObject.Find(text);
+			if (go == null) throw new ArgumentException("no object " + text);
+			return type == typeof(GameObject) ? (object)go : go.GetComponent(type);
 		}
 
 		// A touch on a thing of the scene with its own collider (a chest, a coin, an angel): NGUI's press on that active
@@ -128,9 +177,10 @@ namespace Start
 		void Press(string path)
 		{
 			GameObject target = GameObject.Find(path);
-			if (target == null)
+			Collider collider = target == null ? null : target.GetComponent<Collider>();
+			if (collider == null || !collider.enabled)
 			{
-				output.WriteLine("no active " + path);
+				output.WriteLine("no active collider at " + path);
 				return;
 			}
 			target.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
@@ -139,19 +189,17 @@ namespace Start
 			Wait(Frame);
 		}
 
-		// Typing into an input box: the value of the UIInput held in that field.
+		// Typing into an input box: the value of the UIInput held in that field, or the text of the UILabel that the
+		// box writes into.
 		void Type(string target, string text)
 		{
 			MonoBehaviour behaviour = Active(target.Substring(0, target.LastIndexOf('.')));
 			if (behaviour == null) return;
 			FieldInfo field = behaviour.GetType().GetField(target.Substring(target.LastIndexOf('.') + 1), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-			UIInput input = field == null ? null : field.GetValue(behaviour) as UIInput;
-			if (input == null)
-			{
-				output.WriteLine("no input " + target);
-				return;
-			}
-			input.value = text;
+			object box = field == null ? null : field.GetValue(behaviour);
+			if (box is UIInput input) input.value = text;
+			else if (box is UILabel label) label.text = text;
+			else output.WriteLine("no input " + target);
 		}
 
 		MonoBehaviour Active(string typeName)

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using Start;
 using UnityEngine;
 using Xunit;
@@ -15,20 +14,17 @@ namespace Tests
 	{
 		public static Host NewHost(TextWriter output)
 		{
-			Engine.Reset();
-			// Title's once-a-process set-up (its static m_Init) runs again, as on a new launch.
-			typeof(Title).GetField("m_Init", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 			Engine.PersistentDataPath = Path.Combine(Path.GetTempPath(), "calsaro-test-" + Guid.NewGuid().ToString("N"));
 			return new Host(output, 0, 1);
 		}
 
-		public static void ToLobby(Host host)
+		public static void ToLobby(Host host, string nickName = "Tamer")
 		{
 			Title title = (Title)UnityEngine.Object.FindObjectOfType(typeof(Title));
 			Until(host, () => title.SimpleLogin.activeSelf);
 			host.Run("call Title.OnClick_SimpleLogin");
 			Until(host, () => title.NickNameObject.activeSelf);
-			host.Run("type Title.Input_NickName Tamer");
+			host.Run("type Title.Input_NickName " + nickName);
 			host.Run("call Title.OnClick_MakeNickName");
 			Until(host, () => title.TouchObject.activeSelf);
 			host.Run("call Title.OnClick_GoMain");

@@ -14,10 +14,10 @@ namespace Tests
 	{
 		// A new player in the lobby, past the first-login queue: notice, welcome diamonds, friends, the helper's
 		// choice, attendance and the tutorial's greeting.
-		static Host Lobby(StringWriter output)
+		internal static Host Lobby(StringWriter output, Host host = null, string nickName = "Tamer")
 		{
-			Host host = Launch.NewHost(output);
-			Launch.ToLobby(host);
+			host = host ?? Launch.NewHost(output);
+			Launch.ToLobby(host, nickName);
 			MainUIManager main = MainUIManager.Instance;
 			// Each touch waits for its window, and for the indicator (which takes the touches while a reply is awaited).
 			Launch.Until(host, () => main.notice.gameObject.activeSelf && !main.indicator.activeSelf);

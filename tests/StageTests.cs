@@ -63,5 +63,27 @@ namespace Tests
 				host.Stop();
 			}
 		}
+
+		[Fact]
+		public void ASecondStartItemIsChosenAndBought()
+		{
+			Host host = Launch.NewHost(new StringWriter());
+			try
+			{
+				Launch.ToLobby(host);
+				host.Run("call World.StartStage 10001");
+				host.Run("call StageReady.ItemSelect selectObjArr 1");
+				host.Run("call StageReady.ItemSelect selectObjArr 2"); // the potion
+				host.Run("call StageReady.StartItemBuy");
+				Launch.Until(host, () => Infomation.shared.useItemList.Exists(u => u.UseType == 2 && u.Value > 0));
+
+				Assert.False(Infomation.shared.useItemList.Exists(u => u.UseType == 1 && u.Value > 0));
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
 	}
 }

@@ -73,5 +73,26 @@ namespace Tests
 				host.Stop();
 			}
 		}
+
+		[Fact]
+		public void TheTestLoginTakesTheTypedID()
+		{
+			Host host = Launch.NewHost(new StringWriter());
+			try
+			{
+				Title title = (Title)UnityEngine.Object.FindObjectOfType(typeof(Title));
+				Launch.Until(host, () => title.SimpleLogin.activeSelf);
+				host.Run("type Title.ID Tester");
+				host.Run("call Title.OnClick_TestLogIn");
+				Launch.Until(host, () => title.TouchObject.activeSelf);
+
+				Assert.Equal("Tester", Infomation.shared.myNickName);
+				Assert.False(title.NickNameObject.activeSelf);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
 	}
 }

@@ -94,7 +94,7 @@ namespace UnityEngine
 		internal Component AddComponent(Type type) { return Life.Add(this, type, false); }
 
 		public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
-		internal Component GetComponent(Type type)
+		public Component GetComponent(Type type)
 		{
 			foreach (Component c in components)
 				if (type.IsInstanceOfType(c)) return c;
