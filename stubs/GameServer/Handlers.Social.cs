@@ -65,12 +65,17 @@ namespace Stubs
 					}
 				};
 			});
-			// Asking friends for a sword (HelpType 0) or a gateway ticket (1) mails each of them the request.
+			// Asking friends for a sword (HelpType 0) or a gateway ticket (1) mails each of them the request; a friend
+			// asked for a sword is marked for the day (bSendSword).
 			On<PT_CS_REQ_FRIEND_REQUEST_HELP>((a, r) =>
 			{
 				List<PD_Friend_Base> friends = Each(r.FriendList);
 				Need(friends.TrueForAll(f => FriendOf(a, f.AuthKey) != null && Other(a, f.AuthKey) != null), INVALID_FRIEND_INFO);
-				foreach (PD_Friend_Base f in friends) Mail(Other(a, f.AuthKey), r.HelpType == 0 ? REQUESTSWORD : REQUESTTICKET, a, null);
+				foreach (PD_Friend_Base f in friends)
+				{
+					Mail(Other(a, f.AuthKey), r.HelpType == 0 ? REQUESTSWORD : REQUESTTICKET, a, null);
+					if (r.HelpType == 0) FriendOf(a, f.AuthKey).bSendSword = 1;
+				}
 				if (r.HelpType != 0) a.Player.Gateway.IsRequested = 1;
 				return new PT_SC_RES_FRIEND_REQUEST_HELP { FriendList = Friends(a) };
 			});
