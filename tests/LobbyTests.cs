@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Start;
+using Stubs;
 using UnityEngine;
 using Xunit;
 
@@ -69,6 +70,36 @@ namespace Tests
 			}
 			finally
 			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheDailyResetGivesBackTheDaysGoldCharges()
+		{
+			Host host = Lobby(new StringWriter());
+			try
+			{
+				host.Run("call MainUIManager.OnClickLuLuShop");
+				for (int i = 0; i < 3; i++)
+				{
+					host.Run("call Shop_LuLu.OnClick_MoneyCharging_Gold");
+					Launch.Until(host, () => !MainUIManager.Instance.indicator.activeSelf);
+				}
+				Assert.Equal(0, Infomation.shared.GetMoneyCharging(1).RemainCount);
+				// The reset hour comes, on the server's clock and on the game's.
+				GameServer.Ahead = Infomation.shared.ResetTime - DateTime.UtcNow;
+				Infomation.shared.ResetTime = DateTime.UtcNow;
+				host.Run("wait 2");
+				host.Run("call Shop_LuLu.OnClick_MoneyCharging_Gold");
+				Launch.Until(host, () => !MainUIManager.Instance.indicator.activeSelf);
+
+				Assert.Equal(5000 + 4 * 10000, Infomation.shared.Gold);
+				Assert.Equal(2, Infomation.shared.GetMoneyCharging(1).RemainCount);
+			}
+			finally
+			{
+				GameServer.Ahead = TimeSpan.Zero;
 				host.Stop();
 			}
 		}

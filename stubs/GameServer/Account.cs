@@ -38,6 +38,7 @@ namespace Stubs
 		readonly Tables tables;
 		readonly Random random = new Random();
 		long mailCount;
+		DateTime nextReset;              // the next daily reset
 
 		Account NewAccount(string platformId, string nickName, string photoUrl)
 		{
@@ -58,24 +59,54 @@ namespace Stubs
 			p.MoneyList.Add(new PD_Money { Type = DIAMOND, Count = 100 });
 			p.MoneyList.Add(new PD_Money { Type = SWORD, Count = tables.Weight(10007) }); // MaxSwordChargingCount
 			foreach (JsonElement charging in tables.Rows("MoneyChargingTable"))
-			{
-				int type = charging.I("MoneyType"); // GoldChargingLimitCount / RubyChargingLimitCount a day
-				p.MoneyChargingList.Add(new PD_MoneyCharging { MoneyType = type, RemainCount = tables.Weight(type == GOLD ? 10050 : 10051) });
-			}
+				p.MoneyChargingList.Add(new PD_MoneyCharging { MoneyType = charging.I("MoneyType") });
 			p.ArtifactList.OpenSlots.AddRange(new[] { 1, 0, 0, 0, 0 });
 			p.ArtifactList.EquipSlots.AddRange(new[] { 0, 0, 0, 0, 0 });
 			foreach (JsonElement c in tables.Rows("ChallengeTable").Where(x => x.I("PrecedingChallengeID") == 0))
 				p.ChallengeList.AcceptList.Add(new PD_Challenge { Type = c.I("ChallengeCondition"), TID = c.I("Index") });
-			p.DailyBoxList.Add(new PD_DailyBox { Type = 1, Count = tables.Weight(10017) }); // FREE: FreeBoxCount
-			p.DailyBoxList.Add(new PD_DailyBox { Type = 2, Count = tables.Weight(10019) }); // CASH: CashBoxCount
+			p.DailyBoxList.Add(new PD_DailyBox { Type = 1 }); // FREE
+			p.DailyBoxList.Add(new PD_DailyBox { Type = 2 }); // CASH
 			p.DailyMission = tables.Rows("DailyMissionTable").Select(x => new PD_DailyMission { TID = x.I("Index"), Type = dailyMissionType[x.I("Index")] }).ToList();
 			p.StatResetDiamond = tables.Weight(10055);       // StartStatResetDia
-			p.FriendRemainDeleteCount = tables.Weight(10071); // MaxDeleteFriendCount
+			DailyCounts(p);
 			p.RCMDInfo = new PD_RCMD();
 			p.BuyLimitItemList = new List<int>();
 			Account account = new Account { Player = p, PhotoURL = photoUrl };
 			accounts.Add(account);
 			return account;
+		}
+
+		/// <summary>
+		/// The counts a day gives: money charging (GoldChargingLimitCount / RubyChargingLimitCount), the free and paid
+		/// daily boxes (FreeBoxCount, CashBoxCount), friend deletes (MaxDeleteFriendCount), the daily missions and the
+		/// daily diamond claim.
+		/// </summary>
+		void DailyCounts(PD_Player p)
+		{
+			foreach (PD_MoneyCharging charging in p.MoneyChargingList)
+				charging.RemainCount = tables.Weight(charging.MoneyType == GOLD ? 10050 : 10051);
+			foreach (PD_DailyBox box in p.DailyBoxList)
+				box.Count = tables.Weight(box.Type == 1 ? 10017 : 10019);
+			p.FriendRemainDeleteCount = tables.Weight(10071);
+			foreach (PD_DailyMission m in p.DailyMission)
+			{
+				m.Value = 0;
+				m.State = 0;
+			}
+			p.DailyDiamond.IsRewardComplate = 0;
+		}
+
+		/// <summary>
+		/// At the reset hour (DailyMission_ResetTime o'clock, UTC; the client resets a little after it) each account's
+		/// daily counts come back. The first request finds no account yet.
+		/// </summary>
+		void DailyReset()
+		{
+			DateTime now = Now;
+			if (now < nextReset) return;
+			foreach (Account a in accounts) DailyCounts(a.Player);
+			nextReset = now.Date.AddHours(tables.Weight(10080));
+			if (nextReset <= now) nextReset = nextReset.AddDays(1);
 		}
 
 		/// <summary>The account's money of that type; swords come back one each SwordChargingTime minutes up to the most.</summary>
@@ -91,7 +122,7 @@ namespace Stubs
 			{
 				int most = tables.Weight(10007);
 				TimeSpan step = TimeSpan.FromMinutes(tables.Weight(10006));
-				DateTime now = DateTime.UtcNow;
+				DateTime now = Now;
 				if (m.Count >= most) a.SwordDue = now + step;
 				while (m.Count < most && now >= a.SwordDue)
 				{

@@ -28,6 +28,12 @@ namespace Stubs
 		/// <summary>The port listened on; with port 0 given, the one the system chose (known after Start).</summary>
 		public int Port { get; private set; }
 
+		/// <summary>How far the server's clock runs ahead of this machine's; only a test's own call sets it.</summary>
+		public static TimeSpan Ahead;
+
+		/// <summary>The server's time (UTC).</summary>
+		static DateTime Now { get { return DateTime.UtcNow + Ahead; } }
+
 		/// <summary>
 		/// Listens on 127.0.0.1:port (0: any free port). dataFolder holds the shipped tables (*.json); null takes
 		/// the setting CALSARO_SERVER_DATA, else 001_CalsaRo/Resources/Patch/Data found above the program.
@@ -118,6 +124,7 @@ namespace Stubs
 				{
 					Func<Account, PT_BASE, PT_BASE> handler;
 					Need(handlers.TryGetValue(request.Body.GetType(), out handler), ePROTO_RESULT.FAIL);
+					DailyReset();
 					Account account = null;
 					if (false == request.Body is PT_CS_REQ_LOGIN_NEW)
 					{

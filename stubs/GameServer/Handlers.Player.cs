@@ -25,7 +25,7 @@ namespace Stubs
 					Need(string.IsNullOrEmpty(r.NickName) || NickNameFree(r.NickName, null), INVALID_PLAYER_NICKNAME);
 					a = NewAccount(r.PlatformID, r.NickName, r.PhotoURL);
 				}
-				DateTime now = DateTime.UtcNow;
+				DateTime now = Now;
 				if (a.LastLogin != default(DateTime)) a.Player.ComebackPeriod = now - a.LastLogin;
 				a.LastLogin = now;
 				a.SessionKey = random.NextInt64(1, long.MaxValue);

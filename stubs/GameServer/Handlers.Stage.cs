@@ -102,7 +102,7 @@ namespace Stubs
 					gate.TicketCount = 0;
 					gate.IsRequested = 0;
 					gate.TicketSenderList.Clear();
-					a.GateEnd = DateTime.UtcNow + TimeSpan.FromSeconds(tables.Weight(10002));
+					a.GateEnd = Now + TimeSpan.FromSeconds(tables.Weight(10002));
 				}
 				return new PT_SC_RES_GATEWAY_INFO { Gateway = Gateway(a) };
 			});
@@ -174,7 +174,7 @@ namespace Stubs
 				if (box.Type == 1)
 				{
 					Need(box.NextTime <= TimeSpan.Zero, NOT_YET_DAILYBOX_OPEN_TIME);
-					a.FreeBoxDue = DateTime.UtcNow + TimeSpan.FromHours(tables.Weight(10021));
+					a.FreeBoxDue = Now + TimeSpan.FromHours(tables.Weight(10021));
 					Give(a, g, REWARD_GOLD, 100 * random.Next(1, 11));
 				}
 				else
@@ -207,9 +207,9 @@ namespace Stubs
 				PD_Attendance attendance = a.Player.Attendance;
 				JsonElement? row = tables.Row("AttendanceTable", r.AttendanceDay);
 				Need(row != null && r.AttendanceDay == attendance.RewardStep % tables.Rows("AttendanceTable").Count + 1, INVALID_ATTENDANCE_DAY);
-				Need(DateTime.UtcNow - attendance.LastGetTime >= TimeSpan.FromDays(1), NOT_YET_ATTENDANCE_REWRAD);
+				Need(Now - attendance.LastGetTime >= TimeSpan.FromDays(1), NOT_YET_ATTENDANCE_REWRAD);
 				attendance.RewardStep = r.AttendanceDay;
-				attendance.LastGetTime = DateTime.UtcNow;
+				attendance.LastGetTime = Now;
 				Mail(a, 7, null, Attach(row.Value.I("RewardType"), row.Value.I("RewardTypeValue"))); // IGTypePOSTTYPE.ATTENDANCEREWARD
 				return new PT_SC_RES_ATTENDANCE_REWARD();
 			});
@@ -270,7 +270,7 @@ namespace Stubs
 			PD_Gateway gate = a.Player.Gateway;
 			if (gate.StageTID != 0)
 			{
-				TimeSpan left = a.GateEnd - DateTime.UtcNow;
+				TimeSpan left = a.GateEnd - Now;
 				gate.RemainTime = left > TimeSpan.Zero ? left : TimeSpan.Zero;
 			}
 			return gate;
@@ -282,7 +282,7 @@ namespace Stubs
 			Need(box != null, INVALID_DAILYBOX_TYPE);
 			if (box.Type == 1)
 			{
-				TimeSpan left = a.FreeBoxDue - DateTime.UtcNow;
+				TimeSpan left = a.FreeBoxDue - Now;
 				box.NextTime = left > TimeSpan.Zero ? left : TimeSpan.Zero;
 			}
 			return box;
