@@ -67,6 +67,40 @@ namespace Tests
 				Assert.Equal(50, Infomation.shared.Dia);
 				Assert.Equal(100, Infomation.shared.Ruby);
 				Assert.Equal(8000, Infomation.shared.Gold);
+
+				// Five swords, on the running store sale (20% off 10 diamonds); the player holds swords, so the game asks first.
+				int swords = Infomation.shared.sword;
+				host.Run("call Shop_LuLu.OnClick_BuyItem 1");
+				host.Run("call PopupManager.OnClickOK");
+				Launch.Until(host, () => !MainUIManager.Instance.indicator.activeSelf);
+
+				Assert.Equal(42, Infomation.shared.Dia);
+				Assert.Equal(swords + 5, Infomation.shared.sword);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheLobbyShowsTheRunningEvents()
+		{
+			StringWriter output = new StringWriter();
+			Host host = Launch.NewHost(output);
+			try
+			{
+				Launch.ToLobby(host);
+				Launch.Until(host, () => MainUIManager.Instance.notice.gameObject.activeSelf);
+				host.Run("call RightIconList.OnClick_EventIcon 100");
+				host.Run("labels");
+
+				Assert.Equal("2000161", MainUIManager.Instance.notice.eventTitle.text); // the first running event's banner
+				foreach (string shown in new[] { "1", "2", "100" })
+					Assert.NotNull(GameObject.Find("RightIcon/" + shown));
+				Assert.Null(GameObject.Find("RightIcon/3")); // an event that gives items by mail has no icon
+				Assert.Contains("Label: 2000167", output.ToString()); // the booster event's tooltip
+				Assert.Empty(Engine.Exceptions);
 			}
 			finally
 			{

@@ -31,6 +31,8 @@ namespace Stubs
 				a.SessionKey = random.NextInt64(1, long.MaxValue);
 				Money(a, SWORD);
 				Friends(a);
+				// The shipped EventTable's events, running from a day ago to a week on.
+				a.Player.EventInfo.EventList = tables.Rows("EventTable").Select(x => new PD_EventUnit { UUID = x.I("Index"), TID = x.I("Index"), StartTime = now.AddDays(-1), EndTime = now.AddDays(7) }).ToList();
 				return new PT_SC_RES_LOGIN_NEW { sessionKey = a.SessionKey, playerInfo = a.Player };
 			});
 			On<PT_CS_REQ_LOGOUT>((a, r) =>
@@ -232,9 +234,12 @@ namespace Stubs
 				Need(row != null, INVALID_SHOP_GOODS_TID);
 				bool limited = row.Value.I("SaleType") == 2; // IGTypeSALETYPE.LIMITEDSALE: sold once
 				Need(!limited || !a.Player.BuyLimitItemList.Contains(r.GoodsTID), ALREADY_BUY_LIMITED_ITEM);
-				Need(row.Value.I("MoneyType") == 2, INVALID_MONEY_TYPE); // IGTypeMONEYTYPE.DIAMOND; CASH goods go through billing
+				// The client buys each row for its Price in diamonds, less the EventValue (in 1000) of a running store sale on it.
+				int price = row.Value.I("Price");
+				JsonElement? sale = RunningEvent(a, 4, r.GoodsTID); // IGTypeEVENTTYPE.STORESALE
+				if (sale != null) price -= price * sale.Value.I("EventValue") / 1000;
 				Gain g = new Gain();
-				g.Keep(Spend(a, DIAMOND, row.Value.I("Price")));
+				g.Keep(Spend(a, DIAMOND, price));
 				for (int i = 1; i <= 6; i++)
 				{
 					if (row.Value.I("DetailGoodsType" + i) != 0) Give(a, g, row.Value.I("DetailGoodsType" + i), row.Value.I("DetailGoodsCount" + i));
@@ -280,6 +285,17 @@ namespace Stubs
 				a.Notice = r.Notice;
 				return new PT_SC_RES_CHANGE_PUSHOPTION { Notice = r.Notice };
 			});
+		}
+
+		/// <summary>The first of the account's events running now of that IGTypeEVENTTYPE and target, as the client finds it.</summary>
+		JsonElement? RunningEvent(Account a, int type, int target)
+		{
+			foreach (PD_EventUnit e in a.Player.EventInfo.EventList.Where(x => x.StartTime <= Now && x.EndTime > Now))
+			{
+				JsonElement? row = tables.Row("EventTable", e.TID);
+				if (row != null && row.Value.I("EventType") == type && row.Value.I("EventTarget") == target) return row;
+			}
+			return null;
 		}
 
 		bool NickNameFree(string nickName, Account except)
