@@ -165,6 +165,32 @@ namespace Tests
 		}
 
 		[Fact]
+		public void EachSocketRollShowsItsOptionsByName()
+		{
+			Host host = Lobby(new StringWriter());
+			try
+			{
+				Equipment equipment = MainUIManager.Instance.equipment;
+				host.Run("call MainUIManager.Equipment");
+				host.Run("call MainUIManager.TutorialEquipTouch"); // the body armour
+				for (int i = 0; i < 25; i++) // 200 gold a roll, of one to three options
+				{
+					host.Run("call Equipment.SocketChange");
+					host.Run("wait 2"); // the roll shows drawn names first
+					UILabel[] names = { equipment.socketName1, equipment.socketName2, equipment.socketName3 };
+					UILabel[] values = { equipment.socketValue1, equipment.socketValue2, equipment.socketValue3 };
+					for (int n = 0; n < 3; n++)
+						Assert.True(values[n].text == "" || names[n].text != "");
+				}
+				Assert.Equal(0, Infomation.shared.Gold);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
 		public void TheCharacterListShowsACardForEachCharacter()
 		{
 			StringWriter output = new StringWriter();

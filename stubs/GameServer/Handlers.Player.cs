@@ -336,12 +336,12 @@ namespace Stubs
 			Give(a, g, row.I("MaxLevelReward_Type2"), row.I("MaxLevelReward_Value2"));
 		}
 
-		/// <summary>One to three options, each a stat (IGTypeSTAT 1-8) and a value in tenths of a percent, up to 10%.</summary>
+		/// <summary>One to three options, each a stat (IGTypeITEMSTATE 1-7) and a value in tenths of a percent, up to 10%.</summary>
 		PD_ItemStat RollOption()
 		{
 			PD_ItemStat option = new PD_ItemStat();
 			for (int i = random.Next(1, 4); i > 0; i--)
-				option.StatUnits.Add(new PD_ItemStatUnit { StatType = random.Next(1, 9), Value = random.Next(1, 101) });
+				option.StatUnits.Add(new PD_ItemStatUnit { StatType = random.Next(1, 8), Value = random.Next(1, 101) });
 			return option;
 		}
 	}
