@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Start;
 using Stubs;
 using UnityEngine;
@@ -139,7 +140,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ThePetStoreListsThePetsAndHatchesOne()
+		public void ThePetStoreListsThePetsAndHatchesWhileOneIsBelowItsTopLevel()
 		{
 			StringWriter output = new StringWriter();
 			Host host = Lobby(output);
@@ -147,15 +148,20 @@ namespace Tests
 			{
 				host.Run("call MainUIManager.OnClickPetStore");
 				host.Run("wait 1");
-				host.Run("call Store_Pet.OnClickPetBuy");
-				Launch.Until(host, () => MainUIManager.Instance.petStore.GetComponent<Store_Pet>().buyLoop.activeSelf);
-				host.Run("call Store_Pet.PetbuyEnd"); // the touch that ends the hatching
-				Launch.Until(host, () => Infomation.shared.petList.Count == 2);
+				for (int i = 0; i < 3; i++) // the third once all three pets are held
+				{
+					host.Run("call Store_Pet.OnClickPetBuy");
+					Launch.Until(host, () => MainUIManager.Instance.petStore.GetComponent<Store_Pet>().buyLoop.activeSelf);
+					host.Run("call Store_Pet.PetbuyEnd"); // the touch that ends the hatching
+					host.Run("wait 3");
+					host.Run("call Popup_Pet.OnClickClose");
+				}
 				output.GetStringBuilder().Clear();
 				host.Run("labels");
 
 				Assert.Contains("petStore/WrapContent/List_2/m_txtName: ", output.ToString());
-				Assert.Equal(70, Infomation.shared.Dia);
+				Assert.Equal(1 + 3, Infomation.shared.petList.Sum(pet => pet.Level)); // each hatch a new pet or a level
+				Assert.Equal(10, Infomation.shared.Dia);
 				Assert.Empty(Engine.Exceptions);
 			}
 			finally

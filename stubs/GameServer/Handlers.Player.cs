@@ -89,15 +89,27 @@ namespace Stubs
 				a.Player.SelectCharacterTID = r.CharTID;
 				return new PT_SC_RES_CHARACTER_EQUIP { CharTID = r.CharTID };
 			});
+			// The hatch draws among the pets below their top level: a new one comes at level 1, one held goes up a level.
 			On<PT_CS_REQ_PET_GACHA>((a, r) =>
 			{
-				List<int> left = tables.Rows("PetTable").Select(x => x.I("Index")).Where(tid => !a.Player.PetList.Exists(x => x.TID == tid)).ToList();
+				List<int> left = tables.Rows("PetTable").Select(x => x.I("Index")).Where(tid =>
+				{
+					PD_Pet held = a.Player.PetList.Find(x => x.TID == tid);
+					return held == null || PetLevel(tid, held.Level + 1) != null;
+				}).ToList();
 				Need(left.Count > 0, CANNOT_PET_GACHA_MAX_ALL);
 				Gain g = new Gain();
 				// A pet ticket pays first, else PetHatchingDiamond diamonds.
 				g.Keep(Money(a, PETTICKET).Count > 0 ? Spend(a, PETTICKET, 1) : Spend(a, DIAMOND, tables.Weight(10013)));
-				PD_Pet pet = new PD_Pet { TID = left[random.Next(left.Count)], Level = 1 };
-				a.Player.PetList.Add(pet);
+				int drawn = left[random.Next(left.Count)];
+				PD_Pet pet = a.Player.PetList.Find(x => x.TID == drawn);
+				if (pet == null)
+					a.Player.PetList.Add(pet = new PD_Pet { TID = drawn, Level = 1 });
+				else
+				{
+					pet.Level++;
+					if (PetLevel(drawn, pet.Level + 1) == null) MaxLevelReward(a, g, tables.Row("PetTable", drawn).Value);
+				}
 				return new PT_SC_RES_PET_GACHA { PetInfo = pet, RewardResult = g.Result };
 			});
 			On<PT_CS_REQ_PET_LEVEL_UP>((a, r) =>
