@@ -21,12 +21,17 @@ namespace Tests
 			try
 			{
 				Launch.ToLobby(host);
+				int gold = Infomation.shared.Gold;
 
 				host.Run("call World.StartStage 10001");
 				host.Run("call StageReady.GameStart");
 				Launch.Until(host, () => Player.shared != null);
 				Launch.Until(host, () => { host.Run("touch"); return UIManager.shared.result.btnWorldmap.activeSelf; });
 				Assert.True(Player.shared.GetGold() > 0);
+				// The gold the result screen counts up: collected (with the booster event's share), for the keys and potions
+				// left, and for each new star.
+				foreach (UILabel shown in UIManager.shared.result.rewardTexts)
+					gold += shown.text == "" ? 0 : int.Parse(shown.text.Replace(",", ""));
 				host.Run("call UIManager.GoMain");
 				Launch.Until(host, () => MainUIManager.Instance != null);
 
@@ -34,6 +39,7 @@ namespace Tests
 				Assert.Equal(1, stage.IsClear);
 				Assert.NotEmpty(stage.StageMission);
 				Assert.Equal(4, Infomation.shared.sword);
+				Assert.Equal(gold + DataManager.Inst.IGStage.Get(10001).ClearRewardValue, Infomation.shared.Gold);
 				Assert.Empty(Engine.Exceptions);
 			}
 			finally

@@ -38,10 +38,11 @@ namespace Stubs
 			});
 			// A clear adds the missions (their numbers, 1-6) done for the first time, each a star that gives the
 			// StarReward of its place among the stage's stars (the client's result screen counts them so), and a won
-			// stage (the client sends its log only then) gives the stage's clear reward, gold for the keys and potions
-			// left (KeyValue, PotionValue) and the treasure pieces that drop (TreasureDropCount tries,
-			// Treasure<n>PieceDropRatio in 1000). The challenge and daily mission counts the client sends go onto the
-			// account's.
+			// stage (the client sends its log only then) gives the stage's clear reward, the stage's gold as the client
+			// counts it for its GOLDCOUNT challenge (the gold collected, the booster event's share and the gold for the
+			// keys and potions left, as the result screen shows them) and the treasure pieces that drop
+			// (TreasureDropCount tries, Treasure<n>PieceDropRatio in 1000). The challenge and daily mission counts the
+			// client sends go onto the account's.
 			On<PT_CS_REQ_STAGE_CLEAR>((a, r) =>
 			{
 				PD_Stage sent = r.StageInfo;
@@ -65,8 +66,8 @@ namespace Stubs
 				{
 					kept.IsClear = sent.IsClear;
 					Give(a, g, stage.I("ClearRewardType"), stage.I("ClearRewardValue"));
-					long left = Log(r, 4) * stage.I("KeyValue") + (Log(r, 2) + Log(r, 3)) * stage.I("PotionValue"); // IGTypeSTAGELOGTYPE KEY, HPPOTION, MPPOTION
-					if (left > 0) Give(a, g, REWARD_GOLD, (int)left);
+					int gold = Each(r.challengeList).Where(x => x.Type == 2).Sum(x => x.Count); // IGTypeCHALLENGECONDITION.GOLDCOUNT
+					if (gold > 0) Give(a, g, REWARD_GOLD, gold);
 					List<JsonElement> treasures = tables.Rows("TreasureTable");
 					for (int n = stage.I("TreasureDropCount"); n > 0; n--)
 					{
@@ -242,12 +243,6 @@ namespace Stubs
 				Give(a, g, tables.Weight(10043), tables.Weight(10044)); // OvertakingRewardType, OvertakingRewardValue
 				return new PT_SC_RES_OVERTAKING_REWARD { OvertakingCount = a.Player.OvertakingCount, RewardResult = g.Result };
 			});
-		}
-
-		static long Log(PT_CS_REQ_STAGE_CLEAR r, int type)
-		{
-			PD_Stage_Log_Unit unit = Each(r.LogList).Find(x => x.Type == type);
-			return unit == null ? 0 : unit.Value;
 		}
 
 		/// <summary>Counts a condition (IGTypeCHALLENGECONDITION, the same numbers for daily missions) up on the challenges and daily missions held.</summary>
