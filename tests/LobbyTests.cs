@@ -100,7 +100,7 @@ namespace Tests
 				foreach (string shown in new[] { "1", "2", "100" })
 					Assert.NotNull(GameObject.Find("RightIcon/" + shown));
 				Assert.Null(GameObject.Find("RightIcon/3")); // an event that gives items by mail has no icon
-				Assert.Contains("Label: 2000167", output.ToString()); // the booster event's tooltip
+				Assert.Contains("RightIcon/ToolTipObject/Label: 2000167", output.ToString()); // the booster event's tooltip
 				Assert.Empty(Engine.Exceptions);
 			}
 			finally
