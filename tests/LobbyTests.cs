@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using Start;
+using Stubs;
 using UnityEngine;
 using Xunit;
 
@@ -66,6 +68,15 @@ namespace Tests
 				Assert.Equal(50, Infomation.shared.Dia);
 				Assert.Equal(100, Infomation.shared.Ruby);
 				Assert.Equal(8000, Infomation.shared.Gold);
+
+				// Five swords, on the running store sale (20% off 10 diamonds); the player holds swords, so the game asks first.
+				int swords = Infomation.shared.sword;
+				host.Run("call Shop_LuLu.OnClick_BuyItem 1");
+				host.Run("call PopupManager.OnClickOK");
+				Launch.Until(host, () => !MainUIManager.Instance.indicator.activeSelf);
+
+				Assert.Equal(42, Infomation.shared.Dia);
+				Assert.Equal(swords + 5, Infomation.shared.sword);
 			}
 			finally
 			{
@@ -74,7 +85,62 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ThePetStoreListsThePetsAndHatchesOne()
+		public void TheLobbyShowsTheRunningEvents()
+		{
+			StringWriter output = new StringWriter();
+			Host host = Launch.NewHost(output);
+			try
+			{
+				Launch.ToLobby(host);
+				Launch.Until(host, () => MainUIManager.Instance.notice.gameObject.activeSelf);
+				host.Run("call RightIconList.OnClick_EventIcon 100");
+				host.Run("labels");
+
+				Assert.Equal("2000161", MainUIManager.Instance.notice.eventTitle.text); // the first running event's banner
+				foreach (string shown in new[] { "1", "2", "100" })
+					Assert.NotNull(GameObject.Find("RightIcon/" + shown));
+				Assert.Null(GameObject.Find("RightIcon/3")); // an event that gives items by mail has no icon
+				Assert.Contains("RightIcon/ToolTipObject/Label: 2000167", output.ToString()); // the booster event's tooltip
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheDailyResetGivesBackTheDaysGoldCharges()
+		{
+			Host host = Lobby(new StringWriter());
+			try
+			{
+				host.Run("call MainUIManager.OnClickLuLuShop");
+				for (int i = 0; i < 3; i++)
+				{
+					host.Run("call Shop_LuLu.OnClick_MoneyCharging_Gold");
+					Launch.Until(host, () => !MainUIManager.Instance.indicator.activeSelf);
+				}
+				Assert.Equal(0, Infomation.shared.GetMoneyCharging(1).RemainCount);
+				// The reset hour comes, on the server's clock and on the game's.
+				GameServer.Ahead = Infomation.shared.ResetTime - DateTime.UtcNow;
+				Infomation.shared.ResetTime = DateTime.UtcNow;
+				host.Run("wait 2");
+				host.Run("call Shop_LuLu.OnClick_MoneyCharging_Gold");
+				Launch.Until(host, () => !MainUIManager.Instance.indicator.activeSelf);
+
+				Assert.Equal(5000 + 4 * 10000, Infomation.shared.Gold);
+				Assert.Equal(2, Infomation.shared.GetMoneyCharging(1).RemainCount);
+			}
+			finally
+			{
+				GameServer.Ahead = TimeSpan.Zero;
+				host.Stop();
+			}
+		}
+
+		[Fact]
+		public void ThePetStoreListsThePetsAndHatchesWhileOneIsBelowItsTopLevel()
 		{
 			StringWriter output = new StringWriter();
 			Host host = Lobby(output);
@@ -82,16 +148,47 @@ namespace Tests
 			{
 				host.Run("call MainUIManager.OnClickPetStore");
 				host.Run("wait 1");
-				host.Run("call Store_Pet.OnClickPetBuy");
-				Launch.Until(host, () => MainUIManager.Instance.petStore.GetComponent<Store_Pet>().buyLoop.activeSelf);
-				host.Run("call Store_Pet.PetbuyEnd"); // the touch that ends the hatching
-				Launch.Until(host, () => Infomation.shared.petList.Count == 2);
+				for (int i = 0; i < 3; i++) // the third once all three pets are held
+				{
+					host.Run("call Store_Pet.OnClickPetBuy");
+					Launch.Until(host, () => MainUIManager.Instance.petStore.GetComponent<Store_Pet>().buyLoop.activeSelf);
+					host.Run("call Store_Pet.PetbuyEnd"); // the touch that ends the hatching
+					host.Run("wait 3");
+					host.Run("call Popup_Pet.OnClickClose");
+				}
 				output.GetStringBuilder().Clear();
 				host.Run("labels");
 
 				Assert.Contains("petStore/WrapContent/List_2/m_txtName: ", output.ToString());
-				Assert.Equal(70, Infomation.shared.Dia);
+				Assert.Equal(1 + 3, Infomation.shared.petList.Sum(pet => pet.Level)); // each hatch a new pet or a level
+				Assert.Equal(10, Infomation.shared.Dia);
 				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
+		public void EachSocketRollShowsItsOptionsByName()
+		{
+			Host host = Lobby(new StringWriter());
+			try
+			{
+				Equipment equipment = MainUIManager.Instance.equipment;
+				host.Run("call MainUIManager.Equipment");
+				host.Run("call MainUIManager.TutorialEquipTouch"); // the body armour
+				for (int i = 0; i < 25; i++) // 200 gold a roll, of one to three options
+				{
+					host.Run("call Equipment.SocketChange");
+					host.Run("wait 2"); // the roll shows drawn names first
+					UILabel[] names = { equipment.socketName1, equipment.socketName2, equipment.socketName3 };
+					UILabel[] values = { equipment.socketValue1, equipment.socketValue2, equipment.socketValue3 };
+					for (int n = 0; n < 3; n++)
+						Assert.True(values[n].text == "" || names[n].text != "");
+				}
+				Assert.Equal(0, Infomation.shared.Gold);
 			}
 			finally
 			{

@@ -25,12 +25,14 @@ namespace Stubs
 					Need(string.IsNullOrEmpty(r.NickName) || NickNameFree(r.NickName, null), INVALID_PLAYER_NICKNAME);
 					a = NewAccount(r.PlatformID, r.NickName, r.PhotoURL);
 				}
-				DateTime now = DateTime.UtcNow;
+				DateTime now = Now;
 				if (a.LastLogin != default(DateTime)) a.Player.ComebackPeriod = now - a.LastLogin;
 				a.LastLogin = now;
 				a.SessionKey = random.NextInt64(1, long.MaxValue);
 				Money(a, SWORD);
 				Friends(a);
+				// The shipped EventTable's events, running from a day ago to a week on.
+				a.Player.EventInfo.EventList = tables.Rows("EventTable").Select(x => new PD_EventUnit { UUID = x.I("Index"), TID = x.I("Index"), StartTime = now.AddDays(-1), EndTime = now.AddDays(7) }).ToList();
 				return new PT_SC_RES_LOGIN_NEW { sessionKey = a.SessionKey, playerInfo = a.Player };
 			});
 			On<PT_CS_REQ_LOGOUT>((a, r) =>
@@ -87,15 +89,27 @@ namespace Stubs
 				a.Player.SelectCharacterTID = r.CharTID;
 				return new PT_SC_RES_CHARACTER_EQUIP { CharTID = r.CharTID };
 			});
+			// The hatch draws among the pets below their top level: a new one comes at level 1, one held goes up a level.
 			On<PT_CS_REQ_PET_GACHA>((a, r) =>
 			{
-				List<int> left = tables.Rows("PetTable").Select(x => x.I("Index")).Where(tid => !a.Player.PetList.Exists(x => x.TID == tid)).ToList();
+				List<int> left = tables.Rows("PetTable").Select(x => x.I("Index")).Where(tid =>
+				{
+					PD_Pet held = a.Player.PetList.Find(x => x.TID == tid);
+					return held == null || PetLevel(tid, held.Level + 1) != null;
+				}).ToList();
 				Need(left.Count > 0, CANNOT_PET_GACHA_MAX_ALL);
 				Gain g = new Gain();
 				// A pet ticket pays first, else PetHatchingDiamond diamonds.
 				g.Keep(Money(a, PETTICKET).Count > 0 ? Spend(a, PETTICKET, 1) : Spend(a, DIAMOND, tables.Weight(10013)));
-				PD_Pet pet = new PD_Pet { TID = left[random.Next(left.Count)], Level = 1 };
-				a.Player.PetList.Add(pet);
+				int drawn = left[random.Next(left.Count)];
+				PD_Pet pet = a.Player.PetList.Find(x => x.TID == drawn);
+				if (pet == null)
+					a.Player.PetList.Add(pet = new PD_Pet { TID = drawn, Level = 1 });
+				else
+				{
+					pet.Level++;
+					if (PetLevel(drawn, pet.Level + 1) == null) MaxLevelReward(a, g, tables.Row("PetTable", drawn).Value);
+				}
 				return new PT_SC_RES_PET_GACHA { PetInfo = pet, RewardResult = g.Result };
 			});
 			On<PT_CS_REQ_PET_LEVEL_UP>((a, r) =>
@@ -232,9 +246,12 @@ namespace Stubs
 				Need(row != null, INVALID_SHOP_GOODS_TID);
 				bool limited = row.Value.I("SaleType") == 2; // IGTypeSALETYPE.LIMITEDSALE: sold once
 				Need(!limited || !a.Player.BuyLimitItemList.Contains(r.GoodsTID), ALREADY_BUY_LIMITED_ITEM);
-				Need(row.Value.I("MoneyType") == 2, INVALID_MONEY_TYPE); // IGTypeMONEYTYPE.DIAMOND; CASH goods go through billing
+				// The client buys each row for its Price in diamonds, less the EventValue (in 1000) of a running store sale on it.
+				int price = row.Value.I("Price");
+				JsonElement? sale = RunningEvent(a, 4, r.GoodsTID); // IGTypeEVENTTYPE.STORESALE
+				if (sale != null) price -= price * sale.Value.I("EventValue") / 1000;
 				Gain g = new Gain();
-				g.Keep(Spend(a, DIAMOND, row.Value.I("Price")));
+				g.Keep(Spend(a, DIAMOND, price));
 				for (int i = 1; i <= 6; i++)
 				{
 					if (row.Value.I("DetailGoodsType" + i) != 0) Give(a, g, row.Value.I("DetailGoodsType" + i), row.Value.I("DetailGoodsCount" + i));
@@ -282,6 +299,17 @@ namespace Stubs
 			});
 		}
 
+		/// <summary>The first of the account's events running now of that IGTypeEVENTTYPE and target, as the client finds it.</summary>
+		JsonElement? RunningEvent(Account a, int type, int target)
+		{
+			foreach (PD_EventUnit e in a.Player.EventInfo.EventList.Where(x => x.StartTime <= Now && x.EndTime > Now))
+			{
+				JsonElement? row = tables.Row("EventTable", e.TID);
+				if (row != null && row.Value.I("EventType") == type && row.Value.I("EventTarget") == target) return row;
+			}
+			return null;
+		}
+
 		bool NickNameFree(string nickName, Account except)
 		{
 			return !accounts.Exists(x => x != except && x.Player.NickName == nickName);
@@ -320,12 +348,12 @@ namespace Stubs
 			Give(a, g, row.I("MaxLevelReward_Type2"), row.I("MaxLevelReward_Value2"));
 		}
 
-		/// <summary>One to three options, each a stat (IGTypeSTAT 1-8) and a value in tenths of a percent, up to 10%.</summary>
+		/// <summary>One to three options, each a stat (IGTypeITEMSTATE 1-7) and a value in tenths of a percent, up to 10%.</summary>
 		PD_ItemStat RollOption()
 		{
 			PD_ItemStat option = new PD_ItemStat();
 			for (int i = random.Next(1, 4); i > 0; i--)
-				option.StatUnits.Add(new PD_ItemStatUnit { StatType = random.Next(1, 9), Value = random.Next(1, 101) });
+				option.StatUnits.Add(new PD_ItemStatUnit { StatType = random.Next(1, 8), Value = random.Next(1, 101) });
 			return option;
 		}
 	}

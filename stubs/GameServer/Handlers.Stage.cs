@@ -38,10 +38,11 @@ namespace Stubs
 			});
 			// A clear adds the missions (their numbers, 1-6) done for the first time, each a star that gives the
 			// StarReward of its place among the stage's stars (the client's result screen counts them so), and a won
-			// stage (the client sends its log only then) gives the stage's clear reward, gold for the keys and potions
-			// left (KeyValue, PotionValue) and the treasure pieces that drop (TreasureDropCount tries,
-			// Treasure<n>PieceDropRatio in 1000). The challenge and daily mission counts the client sends go onto the
-			// account's.
+			// stage (the client sends its log only then) gives the stage's clear reward, the stage's gold as the client
+			// counts it for its GOLDCOUNT challenge (the gold collected, the booster event's share and the gold for the
+			// keys and potions left, as the result screen shows them) and the treasure pieces that drop
+			// (TreasureDropCount tries, Treasure<n>PieceDropRatio in 1000). The challenge and daily mission counts the
+			// client sends go onto the account's.
 			On<PT_CS_REQ_STAGE_CLEAR>((a, r) =>
 			{
 				PD_Stage sent = r.StageInfo;
@@ -65,8 +66,8 @@ namespace Stubs
 				{
 					kept.IsClear = sent.IsClear;
 					Give(a, g, stage.I("ClearRewardType"), stage.I("ClearRewardValue"));
-					long left = Log(r, 4) * stage.I("KeyValue") + (Log(r, 2) + Log(r, 3)) * stage.I("PotionValue"); // IGTypeSTAGELOGTYPE KEY, HPPOTION, MPPOTION
-					if (left > 0) Give(a, g, REWARD_GOLD, (int)left);
+					int gold = Each(r.challengeList).Where(x => x.Type == 2).Sum(x => x.Count); // IGTypeCHALLENGECONDITION.GOLDCOUNT
+					if (gold > 0) Give(a, g, REWARD_GOLD, gold);
 					List<JsonElement> treasures = tables.Rows("TreasureTable");
 					for (int n = stage.I("TreasureDropCount"); n > 0; n--)
 					{
@@ -102,7 +103,7 @@ namespace Stubs
 					gate.TicketCount = 0;
 					gate.IsRequested = 0;
 					gate.TicketSenderList.Clear();
-					a.GateEnd = DateTime.UtcNow + TimeSpan.FromSeconds(tables.Weight(10002));
+					a.GateEnd = Now + TimeSpan.FromSeconds(tables.Weight(10002));
 				}
 				return new PT_SC_RES_GATEWAY_INFO { Gateway = Gateway(a) };
 			});
@@ -174,7 +175,7 @@ namespace Stubs
 				if (box.Type == 1)
 				{
 					Need(box.NextTime <= TimeSpan.Zero, NOT_YET_DAILYBOX_OPEN_TIME);
-					a.FreeBoxDue = DateTime.UtcNow + TimeSpan.FromHours(tables.Weight(10021));
+					a.FreeBoxDue = Now + TimeSpan.FromHours(tables.Weight(10021));
 					Give(a, g, REWARD_GOLD, 100 * random.Next(1, 11));
 				}
 				else
@@ -207,9 +208,9 @@ namespace Stubs
 				PD_Attendance attendance = a.Player.Attendance;
 				JsonElement? row = tables.Row("AttendanceTable", r.AttendanceDay);
 				Need(row != null && r.AttendanceDay == attendance.RewardStep % tables.Rows("AttendanceTable").Count + 1, INVALID_ATTENDANCE_DAY);
-				Need(DateTime.UtcNow - attendance.LastGetTime >= TimeSpan.FromDays(1), NOT_YET_ATTENDANCE_REWRAD);
+				Need(Now - attendance.LastGetTime >= TimeSpan.FromDays(1), NOT_YET_ATTENDANCE_REWRAD);
 				attendance.RewardStep = r.AttendanceDay;
-				attendance.LastGetTime = DateTime.UtcNow;
+				attendance.LastGetTime = Now;
 				Mail(a, 7, null, Attach(row.Value.I("RewardType"), row.Value.I("RewardTypeValue"))); // IGTypePOSTTYPE.ATTENDANCEREWARD
 				return new PT_SC_RES_ATTENDANCE_REWARD();
 			});
@@ -244,12 +245,6 @@ namespace Stubs
 			});
 		}
 
-		static long Log(PT_CS_REQ_STAGE_CLEAR r, int type)
-		{
-			PD_Stage_Log_Unit unit = Each(r.LogList).Find(x => x.Type == type);
-			return unit == null ? 0 : unit.Value;
-		}
-
 		/// <summary>Counts a condition (IGTypeCHALLENGECONDITION, the same numbers for daily missions) up on the challenges and daily missions held.</summary>
 		void Progress(Account a, int type, int count)
 		{
@@ -270,7 +265,7 @@ namespace Stubs
 			PD_Gateway gate = a.Player.Gateway;
 			if (gate.StageTID != 0)
 			{
-				TimeSpan left = a.GateEnd - DateTime.UtcNow;
+				TimeSpan left = a.GateEnd - Now;
 				gate.RemainTime = left > TimeSpan.Zero ? left : TimeSpan.Zero;
 			}
 			return gate;
@@ -282,7 +277,7 @@ namespace Stubs
 			Need(box != null, INVALID_DAILYBOX_TYPE);
 			if (box.Type == 1)
 			{
-				TimeSpan left = a.FreeBoxDue - DateTime.UtcNow;
+				TimeSpan left = a.FreeBoxDue - Now;
 				box.NextTime = left > TimeSpan.Zero ? left : TimeSpan.Zero;
 			}
 			return box;
