@@ -78,8 +78,8 @@ namespace Stubs
 
 		/// <summary>
 		/// The counts a day gives: money charging (GoldChargingLimitCount / RubyChargingLimitCount), the free and paid
-		/// daily boxes (FreeBoxCount, CashBoxCount), friend deletes (MaxDeleteFriendCount), the daily missions and the
-		/// daily diamond claim.
+		/// daily boxes (FreeBoxCount, CashBoxCount), friend deletes (MaxDeleteFriendCount), the friends asked for a sword, the
+		/// daily missions and the daily diamond claim.
 		/// </summary>
 		void DailyCounts(PD_Player p)
 		{
@@ -88,6 +88,7 @@ namespace Stubs
 			foreach (PD_DailyBox box in p.DailyBoxList)
 				box.Count = tables.Weight(box.Type == 1 ? 10017 : 10019);
 			p.FriendRemainDeleteCount = tables.Weight(10071);
+			foreach (PD_Friend f in p.FriendList) f.bSendSword = 0;
 			foreach (PD_DailyMission m in p.DailyMission)
 			{
 				m.Value = 0;

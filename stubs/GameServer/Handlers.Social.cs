@@ -199,7 +199,7 @@ namespace Stubs
 
 		void Mail(Account to, int type, Account from, PD_Reward attach)
 		{
-			PD_Mail mail = new PD_Mail { MailUUID = ++mailCount, MailType = type, SendTime = DateTime.UtcNow, IsNewMail = true };
+			PD_Mail mail = new PD_Mail { MailUUID = ++mailCount, MailType = type, SendTime = Now, IsNewMail = true };
 			if (from != null)
 			{
 				mail.Sender = from.Player.AccountID;
