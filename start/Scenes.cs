@@ -73,7 +73,7 @@ namespace Start
 				main.DiamondShop = Panel(main.transform, "Shop_Diamond", typeof(Shop_Diamond)).GetComponent<Shop_Diamond>(); // the store answers to this name
 				main.Daily_Gacha = Engine.SceneObject("Daily_Gacha", typeof(DailyGacha)).GetComponent<DailyGacha>(); // always on: it shows its Main part
 				main.Daily_Gacha.transform.parent = main.transform;
-				Engine.SceneObject("Tutorial", typeof(Tutorial));
+				Engine.SceneObject("Tutorial", typeof(Tutorial)).transform.parent = main.transform; // it reaches Main as its parent
 				Engine.SceneObject("PopupManager", typeof(PopupManager));
 			});
 			Engine.RegisterScene("Game", () =>

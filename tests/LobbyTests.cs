@@ -54,6 +54,27 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TheTutorialLeadsFromTheLobbyIntoTheFirstStage()
+		{
+			Host host = Lobby(new StringWriter());
+			try
+			{
+				host.Run("call Tutorial.FocusTouch"); // the ring on stage 10001: its ready screen and the mascot
+				Launch.Until(host, () => { host.Run("call Tutorial.NextTutorial"); return Tutorial.shared.focusObj.activeSelf; });
+				host.Run("call Tutorial.FocusTouch"); // the ring on the start button: the step goes to the server
+				Launch.Until(host, () => Player.shared != null && Tutorial.shared.objMascot.activeSelf);
+				Launch.Until(host, () => { host.Run("call Tutorial.NextTutorial"); return Infomation.shared.tutorialStep != TutorialStep.NormalBattle; });
+
+				Assert.Equal(TutorialStep.Skill1_Open, Infomation.shared.tutorialStep);
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
 		public void TheLuLuShopSellsForDiamonds()
 		{
 			Host host = Lobby(new StringWriter());
