@@ -136,6 +136,7 @@ namespace Start
 			target.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
 			Wait(Frame);
 			target.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+			target.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver); // released on it: a click
 			Wait(Frame);
 		}
 

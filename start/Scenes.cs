@@ -70,6 +70,7 @@ namespace Start
 				main.petStore = pets;
 				main.social_Friend = Panel(main.transform, "social_Friend", typeof(Social_Friend)).GetComponent<Social_Friend>();
 				main.social_Friend.WrapContent = Wrap(main.social_Friend.transform, 3, typeof(Social_Friend_ListItem));
+				Tabs(main.social_Friend);
 				main.DiamondShop = Panel(main.transform, "Shop_Diamond", typeof(Shop_Diamond)).GetComponent<Shop_Diamond>(); // the store answers to this name
 				main.Daily_Gacha = Engine.SceneObject("Daily_Gacha", typeof(DailyGacha)).GetComponent<DailyGacha>(); // always on: it shows its Main part
 				main.Daily_Gacha.transform.parent = main.transform;
@@ -120,6 +121,25 @@ namespace Start
 			panel.transform.parent = parent;
 			panel.SetActive(false);
 			return panel;
+		}
+
+		// The friends screen's tabs (in-game friends, add, recommended, friend code): one group of toggles, each touched
+		// on its collider and telling the screen of its change; the in-game friends' tab starts on.
+		static void Tabs(Social_Friend friends)
+		{
+			UIToggle[] tabs = new UIToggle[4];
+			for (int i = 0; i < tabs.Length; i++)
+			{
+				GameObject tab = friends.transform.FindChild("Main/Ani/Tab/Select0" + (i + 1)).gameObject;
+				tabs[i] = tab.transform.FindChild("NoSelect").gameObject.AddComponent<UIToggle>();
+				tabs[i].gameObject.AddComponent<BoxCollider>();
+				tabs[i].group = 1;
+				EventDelegate.Add(tabs[i].onChange, () => friends.OnValueChange_Tab(tab));
+			}
+			tabs[0].startsActive = true;
+			friends.Tab_InGame_Friend = tabs[0];
+			friends.Tab_Add_Friend = tabs[1];
+			friends.Tab_Recommend_Friend = tabs[2];
 		}
 
 		// A list whose rows the code walks (childCount, GetChild): rows 1..count, their content blank.

@@ -75,6 +75,29 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TheFriendsScreenOpensOnTheRecommendedTabAndATouchChangesTab()
+		{
+			Host host = Lobby(new StringWriter());
+			try
+			{
+				Social_Friend friends = MainUIManager.Instance.social_Friend;
+				host.Run("call MainUIManager.OnClickFriend");
+				Assert.True(friends.Tab_Recommend_Friend.value); // the tab the first-login screen opened on
+				host.Run("touch Main/social_Friend/Main/Ani/Tab/Select02/NoSelect");
+				host.Run("wait 1");
+
+				Assert.True(friends.Tab_Add_Friend.value);
+				Assert.False(friends.Tab_Recommend_Friend.value);
+				Assert.True(friends.FaceBookButtonObject.activeSelf); // nobody is signed in to Facebook
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
 		public void TheLuLuShopSellsForDiamonds()
 		{
 			Host host = Lobby(new StringWriter());

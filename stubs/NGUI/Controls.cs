@@ -193,6 +193,7 @@ public class UIToggle : MonoBehaviour
 
 	public int group = 0; // toggles of one group (not 0) are exclusive: turning one on turns the others off
 	public bool startsActive = false;
+	public List<EventDelegate> onChange = new List<EventDelegate>(); // called when the value changes
 	bool mIsActive;
 	bool mStarted;
 
@@ -222,6 +223,13 @@ public class UIToggle : MonoBehaviour
 		if (state && group != 0)
 			foreach (UIToggle t in active.ToArray())
 				if (t != this && t.group == group) t.Set(false);
+		EventDelegate.Execute(onChange);
+	}
+
+	// A touch flips it; a toggle of a group stays on when touched again.
+	void OnClick()
+	{
+		if (enabled && (group == 0 || !value)) value = !value;
 	}
 }
 
