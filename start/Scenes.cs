@@ -211,6 +211,12 @@ namespace Start
 				Engine.RegisterArray(typeof(UIManager), mission, 3);
 			Engine.RegisterArray(typeof(UIManager), "startItemIcons", 6);
 			Engine.RegisterArray(typeof(UserInfo), "EquipArtifacts", 5);
+			Engine.RegisterArray(typeof(StageReady), "itemNum", 6); // the owned start items, by IGTypeUSEITEM
+			// Parts the screens show as they are: a hero's stats and level, a level-up's before/after stat rows, the
+			// artifacts' equip slots.
+			foreach (string part in new[] { "Info_Stat", "Info_Level", "LevelUp_Stat" })
+				Engine.RegisterShown(typeof(CharacterList), part);
+			Engine.RegisterShown(typeof(ArtifactList), "EquipItem");
 			foreach (string stars in new[] { "missionStars", "accelStars", "rewardIcons" })
 				Engine.RegisterArray(typeof(GameResult), stars, 3);
 			Engine.RegisterArray(typeof(GameResult), "rewardStars", 5);

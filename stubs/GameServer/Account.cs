@@ -53,6 +53,7 @@ namespace Stubs
 			foreach (JsonElement item in tables.Rows("ItemTable").Where(x => x.I("Level") == 1))
 				p.ItemList.Add(new PD_Item { PartsType = item.I("Part"), Level = 1 });
 			for (int stat = 1; stat <= 8; stat++) p.StatList.Add(new PD_Stat { StatType = stat, Level = 1 });
+			for (int type = 1; type <= 8; type++) p.UseItemList.Add(new PD_UseItem { UseType = type }); // IGTypeUSEITEM: none owned yet
 			p.MoneyList.Add(new PD_Money { Type = GOLD, Count = 5000 });
 			p.MoneyList.Add(new PD_Money { Type = RUBY, Count = 100 });
 			p.MoneyList.Add(new PD_Money { Type = DIAMOND, Count = 100 });

@@ -55,6 +55,10 @@ namespace UnityEngine
 		internal static readonly Dictionary<string, int> arrays = new Dictionary<string, int>();
 		public static void RegisterArray(Type owner, string field, int length) { arrays[owner.Name + "." + field] = length; }
 
+		// A script's GameObject part that the scenes and prefabs show as it is ("Type.field"); others wait hidden for the code.
+		internal static readonly HashSet<string> shown = new HashSet<string>();
+		public static void RegisterShown(Type owner, string field) { shown.Add(owner.Name + "." + field); }
+
 		// The prefab table: a blank prefab of that name (from Resources or a bundle) gets the scripts and the few
 		// values the build gives it.
 		internal static readonly Dictionary<string, Action<GameObject>> prefabs = new Dictionary<string, Action<GameObject>>();

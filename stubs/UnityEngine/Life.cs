@@ -229,13 +229,15 @@ namespace UnityEngine
 		}
 
 		// A blank child carrying the part. A GameObject, a Transform or a behaviour of the holder's own code (a
-		// panel) starts inactive: the scene's parts wait for the code to show them. Widgets and engine parts are active.
+		// panel) starts inactive: the scene's parts wait for the code to show them, unless the scene shows them
+		// (Engine.RegisterShown). Widgets and engine parts are active.
 		static object Part(Type ft, Component owner, string name)
 		{
 			bool component = typeof(Component).IsAssignableFrom(ft);
 			if (ft != typeof(GameObject) && !(component && !ft.IsAbstract && !InChain(owner, ft))) return null;
 			GameObject child = BlankChild(owner.gameObject, name, owner);
-			if (!component || ft == typeof(Transform) || typeof(MonoBehaviour).IsAssignableFrom(ft) && ft.Assembly == owner.GetType().Assembly) Hidden(child);
+			bool hidden = !component || ft == typeof(Transform) || typeof(MonoBehaviour).IsAssignableFrom(ft) && ft.Assembly == owner.GetType().Assembly;
+			if (hidden && !Engine.shown.Contains(owner.GetType().Name + "." + name)) Hidden(child);
 			return !component ? child : ft == typeof(Transform) ? child.transform : (object)child.GetComponent(ft);
 		}
 
