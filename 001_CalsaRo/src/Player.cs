@@ -93,6 +93,7 @@ public class Player : MonoBehaviour
 	private int passiveTimeCount = 0;
 	private float emotionTimer = 0f;
 	private List<GameObject> contacts = new List<GameObject>();
+	private List<Collider> sweeps = new List<Collider>(); // skills' effects the next physics step sweeps
 
 	private DataManager data;
 	private IGContainer<IGGlobalWeight> globalWeight;
@@ -285,7 +286,6 @@ public class Player : MonoBehaviour
 		{
 			TouchFront();
 		}
-		Contact();
 
 		// HP and MP come back by their regen every whole second.
 		regenTime += deltaTime;
@@ -378,6 +378,20 @@ public class Player : MonoBehaviour
 			other.SendMessage(contacts.Contains(other) ? "OnTriggerStay" : "OnTriggerEnter", body, SendMessageOptions.DontRequireReceiver);
 		}
 		contacts = now;
+	}
+
+	/// <summary>
+	/// The physics step, which comes after the Start of what came up on the field since the last one: the skills'
+	/// effects that came up sweep the field, and the hero's trigger meets what has come up to it.
+	/// </summary>
+	void FixedUpdate()
+	{
+		foreach (Collider effect in sweeps.ToArray())
+			Sweep(effect);
+		sweeps.Clear();
+		Game game = Game.shared;
+		if (game != null && game.GetGameState() == GameState.Processed && !bDie)
+			Contact();
 	}
 
 	/// <summary>
@@ -1115,7 +1129,7 @@ public class Player : MonoBehaviour
 		skillTrans.localScale = new Vector3(skillRadius, skillRadius, 1f);
 		skillTrans.gameObject.SetActive(false);
 		skillTrans.gameObject.SetActive(true);
-		Sweep(skillTrans.GetComponent<Collider>());
+		sweeps.Add(skillTrans.GetComponent<Collider>());
 	}
 
 	public void SkillCoolTimeComplet()
