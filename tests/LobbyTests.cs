@@ -56,6 +56,50 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TheTutorialLeadsFromTheLobbyIntoTheFirstStage()
+		{
+			Host host = Lobby(new StringWriter());
+			try
+			{
+				host.Run("call Tutorial.FocusTouch"); // the ring on stage 10001: its ready screen and the mascot
+				Launch.Until(host, () => { host.Run("call Tutorial.NextTutorial"); return Tutorial.shared.focusObj.activeSelf; });
+				host.Run("call Tutorial.FocusTouch"); // the ring on the start button: the step goes to the server
+				Launch.Until(host, () => Player.shared != null && Tutorial.shared.objMascot.activeSelf);
+				Launch.Until(host, () => { host.Run("call Tutorial.NextTutorial"); return Infomation.shared.tutorialStep != TutorialStep.NormalBattle; });
+
+				Assert.Equal(TutorialStep.Skill1_Open, Infomation.shared.tutorialStep);
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheFriendsScreenOpensOnTheRecommendedTabAndATouchChangesTab()
+		{
+			Host host = Lobby(new StringWriter());
+			try
+			{
+				Social_Friend friends = MainUIManager.Instance.social_Friend;
+				host.Run("call MainUIManager.OnClickFriend");
+				Assert.True(friends.Tab_Recommend_Friend.value); // the tab the first-login screen opened on
+				host.Run("touch Main/social_Friend/Main/Ani/Tab/Select02/NoSelect");
+				host.Run("wait 1");
+
+				Assert.True(friends.Tab_Add_Friend.value);
+				Assert.False(friends.Tab_Recommend_Friend.value);
+				Assert.True(friends.FaceBookButtonObject.activeSelf); // nobody is signed in to Facebook
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
 		public void TheLuLuShopSellsForDiamonds()
 		{
 			Host host = Lobby(new StringWriter());
