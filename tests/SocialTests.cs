@@ -46,6 +46,50 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void ANewPlayerAddsTheRecommendedPlayersAndDeletesOne()
+		{
+			StringWriter output = new StringWriter();
+			Host host = Launch.NewHost(output);
+			try
+			{
+				foreach (string player in new[] { "Tamer", "Bob" })
+				{
+					if (player != "Tamer") host.Run("phone " + player);
+					Title title = (Title)UnityEngine.Object.FindObjectOfType(typeof(Title));
+					Launch.Until(host, () => title.SimpleLogin.activeSelf);
+					host.Run("type Title.ID " + player);
+					host.Run("call Title.OnClick_TestLogIn");
+					Launch.Until(host, () => title.TouchObject.activeSelf);
+				}
+				host.Run("phone cid");
+				Launch.ToLobby(host, "Cid");
+				MainUIManager main = MainUIManager.Instance;
+				Launch.Until(host, () => main.notice.gameObject.activeSelf && !main.indicator.activeSelf);
+				host.Run("call Notice.Close");
+				Launch.Until(host, () => main.rewardPopup.gameObject.activeSelf && !main.indicator.activeSelf);
+				host.Run("call RewardPopup.OnClick_OK");
+				// The first login opens the friends screen on the recommended players, each checked.
+				Launch.Until(host, () => main.social_Friend.gameObject.activeSelf && !main.indicator.activeSelf);
+				host.Run("wait 1");
+				host.Run("call Social_Friend.OnClick_RightButton");
+				Launch.Until(host, () => Infomation.shared.InGameFriends.Count == 2);
+
+				host.Run("touch Main/social_Friend/Main/Ani/Tab/Select01/NoSelect");
+				host.Run("wait 1");
+				host.Run("call Social_Friend.OnClick_ListItem ScrollView/ListItem(Clone)");
+				host.Run("call Social_Friend.OnClick_RightButton");
+				Launch.Until(host, () => Infomation.shared.InGameFriends.Count == 1);
+
+				Assert.Equal(4, Infomation.shared.FriendRemainDeleteCount); // MaxDeleteFriendCount 5, less one
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
 		static string Labels(Host host, StringWriter output)
 		{
 			output.GetStringBuilder().Clear();

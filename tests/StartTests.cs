@@ -94,5 +94,35 @@ namespace Tests
 				host.Stop();
 			}
 		}
+
+		[Fact]
+		public void ASecondStartOnThePhoneLogsInByItselfAndTheLobbyGreets()
+		{
+			Host host = LobbyTests.Lobby(new StringWriter());
+			try
+			{
+				// The tutorial takes the player into the first stage: its step goes to the server.
+				host.Run("call Tutorial.FocusTouch");
+				Launch.Until(host, () => { host.Run("call Tutorial.NextTutorial"); return Tutorial.shared.focusObj.activeSelf; });
+				host.Run("call Tutorial.FocusTouch");
+				Launch.Until(host, () => Player.shared != null);
+
+				host.Run("phone");
+				Title title = (Title)UnityEngine.Object.FindObjectOfType(typeof(Title));
+				Launch.Until(host, () => title.TouchObject.activeSelf);
+				Assert.False(title.NickNameObject.activeSelf);
+				host.Run("call Title.OnClick_GoMain");
+				Launch.Until(host, () => MainUIManager.Instance != null && MainUIManager.Instance.notice.gameObject.activeSelf);
+				host.Run("call Notice.Close");
+				Launch.Until(host, () => MainUIManager.Instance.greeting.gameObject.activeSelf);
+
+				Assert.Equal("Tamer", Infomation.shared.myNickName);
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
 	}
 }
