@@ -90,6 +90,121 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void AFriendsPictureOnTheMapOpensTheirDetail()
+		{
+			StringWriter output = new StringWriter();
+			Host host = FriendOfAPlayerWhoClearedTheFirstStage(output);
+			try
+			{
+				host.Run("call FriendPicture.OnClick_Picture"); // Tamer's picture on stage 10001
+				Launch.Until(host, () => MainUIManager.Instance.userInfo.MainObject.activeSelf);
+
+				Assert.Contains("Main/userInfo/FriendName: Tamer", Labels(host, output));
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
+		public void ClearingAStageAFriendClearedRanksThemAndPassesThem()
+		{
+			StringWriter output = new StringWriter();
+			Host host = FriendOfAPlayerWhoClearedTheFirstStage(output);
+			try
+			{
+				host.Run("call World.StartStage 10001");
+				Assert.Contains("Main/ready/Main/Ani/RankList/List/1/Label_Name: Tamer", Labels(host, output));
+				ClearStage(host);
+				Assert.Contains("UI Root/UI/result/Ani/Rank/List/2/Label_Name: Tamer", Labels(host, output));
+				host.Run("call UIManager.GoMain");
+				Launch.Until(host, () =>
+				{
+					if (MainUIManager.Instance != null && MainUIManager.Instance.rewardPopup.gameObject.activeSelf) host.Run("call RewardPopup.OnClick_OK");
+					return MainUIManager.Instance != null && MainUIManager.Instance.passDirection.gameObject.activeSelf;
+				});
+
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
+		public void AFriendAskedForAGateTicketFindsTheRequestInTheMailBox()
+		{
+			StringWriter output = new StringWriter();
+			Host host = FriendOfAPlayerWhoClearedTheFirstStage(output);
+			try
+			{
+				// Bob plays the forest up to its gate (the boss of 10005 with the auto play) and asks Tamer for a ticket.
+				foreach (int stage in new[] { 10001, 10002, 10003, 10004, 10005 })
+				{
+					host.Run("call World.StartStage " + stage);
+					ClearStage(host, stage == 10005);
+					host.Run("call UIManager.GoMain");
+					Launch.Until(host, () => MainUIManager.Instance != null && !MainUIManager.Instance.indicator.activeSelf);
+					Launch.Until(host, () =>
+					{
+						if (MainUIManager.Instance.rewardPopup.gameObject.activeSelf) host.Run("call RewardPopup.OnClick_OK");
+						if (MainUIManager.Instance.reviewPopup.gameObject.activeSelf) host.Run("call ReviewPopup.OnClick_Skip");
+						return Infomation.shared.SavedBeforeStage == null && !MainUIManager.Instance.rewardPopup.gameObject.activeSelf;
+					});
+				}
+				host.Run("call World.StartStage 90001");
+				Launch.Until(host, () => MainUIManager.Instance.gateWay.gameObject.activeSelf);
+				host.Run("call GateWay.OnClick_Portrait");
+				host.Run("wait 1");
+				host.Run("call Social_Ticket.OnClick_RightButton");
+				Launch.Until(host, () => Infomation.shared.gateWay.IsRequested == 1);
+
+				host.Run("phone");
+				Title title = (Title)UnityEngine.Object.FindObjectOfType(typeof(Title));
+				Launch.Until(host, () => title.TouchObject.activeSelf);
+				Assert.Contains(Infomation.shared.mailBox, m => m.MailType == CalsaRo.IGTypePOSTTYPE.REQUESTTICKET.Key && m.SenderNickName == "Bob");
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		// Tamer clears stage 10001; then on a second phone Bob, a new player, adds Tamer by the friend code.
+		static Host FriendOfAPlayerWhoClearedTheFirstStage(StringWriter output)
+		{
+			Host host = LobbyTests.Lobby(output);
+			long code = Infomation.shared.myGameID;
+			host.Run("call World.StartStage 10001");
+			ClearStage(host);
+			host.Run("call UIManager.GoMain");
+			Launch.Until(host, () => MainUIManager.Instance != null);
+			host.Run("phone bob");
+			LobbyTests.Lobby(output, host, "Bob");
+			host.Run("call MainUIManager.OnClickFriend");
+			host.Run("call Social_Friend.OnClick_Open_InputSearchFriend");
+			host.Run("type Social_Friend.Input_SearchFriendCode " + code);
+			host.Run("call Social_Friend.OnClick_AddFriendToGameID");
+			Launch.Until(host, () => Infomation.shared.InGameFriends.Count == 1);
+			host.Run("call PopupManager.OnClickOK");
+			host.Run("call Social_Friend.OnClick_Close");
+			host.Run("wait 1");
+			return host;
+		}
+
+		static void ClearStage(Host host, bool auto = false)
+		{
+			host.Run("call StageReady.GameStart");
+			Launch.Until(host, () => Player.shared != null);
+			if (auto) host.Run("call UIManager.Auto");
+			// A hero who falls goes on (for diamonds), as a player would.
+			Launch.Until(host, () => { host.Run(Player.shared.bDie ? "call UIManager.ContinuePlay" : "touch"); return UIManager.shared.result.btnWorldmap.activeSelf; });
+		}
+
 		static string Labels(Host host, StringWriter output)
 		{
 			output.GetStringBuilder().Clear();
