@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using ProtoDataModel;
 using Start;
 using UnityEngine;
 using Xunit;
@@ -135,6 +136,54 @@ namespace Tests
 
 				Assert.Contains("/1/Subject/LandName: 2000076", output.ToString());
 				Assert.Contains("/2/Subject/LandName: 2000079", output.ToString());
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		// The first stage's clear brings a treasure's four pieces; the treasure opens for a relic, which is equipped and
+		// levelled up until the diamonds run short.
+		[Fact]
+		public void TheFirstClearsPiecesOpenARelicThatIsEquippedAndLevelledUp()
+		{
+			Host host = Lobby(new StringWriter());
+			try
+			{
+				host.Run("call World.StartStage 10001");
+				host.Run("call StageReady.GameStart");
+				Launch.Until(host, () => Player.shared != null);
+				Launch.Until(host, () => { host.Run("touch"); return UIManager.shared.result.btnWorldmap.activeSelf; });
+				host.Run("call UIManager.GoMain");
+				Launch.Until(host, () => MainUIManager.Instance != null && Infomation.shared.GetTreasure(1) != null);
+				MainUIManager main = MainUIManager.Instance;
+				Assert.Equal(4, Infomation.shared.GetTreasure(1).Count);
+				Launch.Until(host, () =>
+				{
+					if (main.indicator.activeSelf) return false;
+					host.Run(main.rewardPopup.gameObject.activeSelf ? "call RewardPopup.OnClick_OK" : "call MainUIManager.OnClickTreasure");
+					return main.treasureWindow.gameObject.activeSelf;
+				});
+				host.Run("call TreasureWindow.OnClick_Info_GachaButton");
+				Launch.Until(host, () => main.rewardPopup.gameObject.activeSelf);
+				PD_Artifact relic = Infomation.shared.artifactInfo.ArtifactList[0];
+				host.Run("call RewardPopup.OnClick_OK");
+				host.Run("call TreasureWindow.OnClick_Close");
+				host.Run("call MainUIManager.OnClickArtifactList");
+				Launch.Until(host, () => main.Artifact_List.EquipButton.activeSelf);
+				host.Run("call ArtifactList.OnClick_EquipButton");
+				Launch.Until(host, () => Infomation.shared.GetArtifactEquipSlot(relic.TID) == 0);
+				Launch.Until(host, () =>
+				{
+					if (!main.indicator.activeSelf) host.Run("call ArtifactList.OnClick_EnchantButton");
+					return main.lackPopup.gameObject.activeSelf;
+				});
+
+				Assert.Equal(0, Infomation.shared.GetTreasure(1).Count);
+				Assert.True(Infomation.shared.FindMyArtifact(relic.TID).Level > 1);
+				Assert.Equal("104008", main.lackPopup.Label_Title.text); // the diamonds' popup
+				Assert.Empty(Engine.Exceptions);
 			}
 			finally
 			{

@@ -1067,7 +1067,7 @@ public class ArtifactList : UI_Basic
 		int num2 = artifactLevel.ArtifactLevelUpDia - Mathf.FloorToInt((float)artifactLevel.ArtifactLevelUpDia * this.m_EventSalePercent);
 		if (Infomation.shared.Dia < num2)
 		{
-			MainUIManager.Instance.lackPopup.Open(LackPopup.Type.Ruby, Close);
+			MainUIManager.Instance.lackPopup.Open(LackPopup.Type.Diamond, Close);
 			return;
 		}
 		Player_ProtocolHandler.SEND_ARTIFACT_LEVEL_UP(num);
