@@ -162,8 +162,9 @@ namespace Tests
 				Launch.Until(host, () =>
 				{
 					if (main.indicator.activeSelf) return false;
+					if (main.treasureWindow.gameObject.activeSelf) return true;
 					host.Run(main.rewardPopup.gameObject.activeSelf ? "call RewardPopup.OnClick_OK" : "call MainUIManager.OnClickTreasure");
-					return main.treasureWindow.gameObject.activeSelf;
+					return false;
 				});
 				host.Run("call TreasureWindow.OnClick_Info_GachaButton");
 				Launch.Until(host, () => main.rewardPopup.gameObject.activeSelf);
@@ -176,8 +177,9 @@ namespace Tests
 				Launch.Until(host, () => Infomation.shared.GetArtifactEquipSlot(relic.TID) == 0);
 				Launch.Until(host, () =>
 				{
+					if (main.lackPopup.gameObject.activeSelf) return true;
 					if (!main.indicator.activeSelf) host.Run("call ArtifactList.OnClick_EnchantButton");
-					return main.lackPopup.gameObject.activeSelf;
+					return false;
 				});
 
 				Assert.Equal(0, Infomation.shared.GetTreasure(1).Count);
