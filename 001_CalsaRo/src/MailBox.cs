@@ -6,7 +6,8 @@ using HDWebClientTest.GameContants;
 
 /// <summary>
 /// The lobby's mail box: opening it confirms the post box with the server (the mail is then read),
-/// lists Infomation.mailBox one slot a mail, and "receive all" claims every mail but friends' requests.
+/// lists Infomation.mailBox one slot a mail, "receive all" claims every mail but friends' requests, and "send all"
+/// answers those requests.
 /// newMark is the mark on the lobby's mail button while unread mail waits.
 /// </summary>
 public class MailBox : UI_Basic
@@ -84,11 +85,36 @@ public class MailBox : UI_Basic
 	}
 
 	/// <summary>
-	/// Waits for the post box confirm or the mail receive: either answers with the mail left, and a
-	/// receive also with what the attachments changed.
+	/// Answers every friend's request: the server sends each friend the sword or ticket asked for, and answers
+	/// with the mail left.
+	/// </summary>
+	public void OnClick_SendAll()
+	{
+		List<PD_Mail> list = Infomation.shared.mailBox;
+		if (list == null)
+			return;
+
+		List<long> uuids = new List<long>();
+		for (int i = 0; i < list.Count; i++)
+		{
+			if (list[i].MailType == CalsaRo.IGTypePOSTTYPE.REQUESTSWORD.Key || list[i].MailType == CalsaRo.IGTypePOSTTYPE.REQUESTTICKET.Key)
+				uuids.Add(list[i].MailUUID);
+		}
+		if (uuids.Count == 0)
+			return;
+		Player_ProtocolHandler.SEND_MAIL_SEND(uuids);
+		StopCoroutine("Receive_MailList");
+		StartCoroutine("Receive_MailList");
+	}
+
+	/// <summary>
+	/// Waits for the post box confirm, the mail send or the mail receive: each answers with the mail left, and a
+	/// receive also with what the attachments changed and the gateway (an earlier reply's are not taken for them).
 	/// </summary>
 	IEnumerator Receive_MailList()
 	{
+		Player_ProtocolHandler.rewardResult = null;
+		Player_ProtocolHandler.gateWay = null;
 		MainUIManager.Instance.Indicator(true);
 
 		while (Player_ProtocolHandler.State == NetworkState.Wait)
