@@ -18,14 +18,20 @@ namespace Tests
 			return new Host(output, 0, 1);
 		}
 
-		public static void ToLobby(Host host, string nickName = "Tamer")
+		// facebook: the player signs in with Facebook (the user a test set), whose name is the nickname.
+		public static void ToLobby(Host host, string nickName = "Tamer", bool facebook = false)
 		{
 			Title title = (Title)UnityEngine.Object.FindObjectOfType(typeof(Title));
 			Until(host, () => title.SimpleLogin.activeSelf);
-			host.Run("call Title.OnClick_SimpleLogin");
-			Until(host, () => title.NickNameObject.activeSelf);
-			host.Run("type Title.Input_NickName " + nickName);
-			host.Run("call Title.OnClick_MakeNickName");
+			if (facebook)
+				host.Run("call Title.OnClick_FaceBookLogin");
+			else
+			{
+				host.Run("call Title.OnClick_SimpleLogin");
+				Until(host, () => title.NickNameObject.activeSelf);
+				host.Run("type Title.Input_NickName " + nickName);
+				host.Run("call Title.OnClick_MakeNickName");
+			}
 			Until(host, () => title.TouchObject.activeSelf);
 			host.Run("call Title.OnClick_GoMain");
 			Until(host, () => { host.Run("call Intro.OnPress_SkipButton"); return MainUIManager.Instance != null; });

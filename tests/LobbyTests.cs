@@ -15,10 +15,10 @@ namespace Tests
 	{
 		// A new player in the lobby, past the first-login queue: notice, welcome diamonds, friends, the helper's
 		// choice, attendance and the tutorial's greeting.
-		internal static Host Lobby(StringWriter output, Host host = null, string nickName = "Tamer")
+		internal static Host Lobby(StringWriter output, Host host = null, string nickName = "Tamer", bool facebook = false)
 		{
 			host = host ?? Launch.NewHost(output);
-			Launch.ToLobby(host, nickName);
+			Launch.ToLobby(host, nickName, facebook);
 			MainUIManager main = MainUIManager.Instance;
 			// Each touch waits for its window, and for the indicator (which takes the touches while a reply is awaited).
 			Launch.Until(host, () => main.notice.gameObject.activeSelf && !main.indicator.activeSelf);
@@ -189,6 +189,52 @@ namespace Tests
 			}
 			finally
 			{
+				host.Stop();
+			}
+		}
+
+		// A player signed in with Facebook finishes a challenge that may be boasted of (three clears): the reward popup
+		// offers the boast, which the server rewards and the feed posts.
+		[Fact]
+		public void ASignedInPlayerBoastsOfAChallengeDone()
+		{
+			FB.SetTestUser("100000001", "Tamer");
+			// The picture the game fetches from the sign-in service is none on this machine.
+			Engine.UrlMap["https://graph.facebook.com/"] = new Uri(Path.GetTempPath()).AbsoluteUri;
+			Host host = Lobby(new StringWriter(), null, "Tamer", true);
+			try
+			{
+				foreach (int stage in new[] { 10001, 10002, 10003 })
+				{
+					host.Run("call World.StartStage " + stage);
+					host.Run("call StageReady.GameStart");
+					Launch.Until(host, () => Player.shared != null);
+					Launch.Until(host, () => { host.Run("touch"); return UIManager.shared.result.btnWorldmap.activeSelf; });
+					host.Run("call UIManager.GoMain");
+					Launch.Until(host, () => MainUIManager.Instance != null);
+				}
+				MainUIManager main = MainUIManager.Instance;
+				RewardPopup popup = main.rewardPopup;
+				Launch.Until(host, () =>
+				{
+					if (popup.BoastObject.activeSelf) return true;
+					if (main.indicator.activeSelf) return false;
+					if (main.reviewPopup.gameObject.activeSelf) host.Run("call ReviewPopup.OnClick_Skip");
+					else if (popup.RewardObject.activeSelf) host.Run("call RewardPopup.OnClick_OK");
+					else if (popup.UnlockObject.activeSelf) host.Run("call RewardPopup.OnClick_Unlock_OK"); // the character it unlocks
+					return false;
+				});
+				int dia = Infomation.shared.Dia;
+				host.Run("call RewardPopup.OnClick_BoastOK");
+				Launch.Until(host, () => !popup.BoastObject.activeSelf); // the feed's answer closes it
+
+				Assert.Equal(dia + 10, Infomation.shared.Dia); // ChallengeBoastRewardCount
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				FB.SetTestUser(null, null);
+				Engine.UrlMap.Remove("https://graph.facebook.com/");
 				host.Stop();
 			}
 		}

@@ -418,6 +418,9 @@ public class RewardPopup : UI_Basic
 
 		if(!SetData(_RewardInfo)) { return; }
 
+		// Kept for the boast that CloseAnimation offers when the popup closes.
+		m_SavedChallengeData = _ChallengeData;
+
 		// 만약 해금 대상 챌린지라면, 캐릭터 해금 팝업으로 넘어간다.
 		Check_UnlockCharacter(_ChallengeData);
 
@@ -1015,9 +1018,8 @@ public class RewardPopup : UI_Basic
 		
 		TitleObject.SetActive(false);
 		
-		// m_SavedChallengeData is not set anywhere in this class, so this branch needs it set from
-		// outside before close. The boast view opens only when the challenge has Boast set and
-		// Facebook is ready and logged in.
+		// m_SavedChallengeData is the challenge Open_Achieve showed. The boast view opens only when
+		// the challenge has Boast set and Facebook is ready and logged in.
 		if(m_SavedChallengeData != null)
 		{
 			CalsaRo.IGChallenge _Challenge = DataManager.Inst.IGChallenge.Get(m_SavedChallengeData.TID);
