@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using ProtoDataModel;
 using Start;
 using Stubs;
 using UnityEngine;
@@ -16,10 +17,10 @@ namespace Tests
 	{
 		// A new player in the lobby, past the first-login queue: notice, welcome diamonds, friends, the helper's
 		// choice, attendance and the tutorial's greeting.
-		internal static Host Lobby(StringWriter output, Host host = null, string nickName = "Tamer")
+		internal static Host Lobby(StringWriter output, Host host = null, string nickName = "Tamer", bool facebook = false)
 		{
 			host = host ?? Launch.NewHost(output);
-			Launch.ToLobby(host, nickName);
+			Launch.ToLobby(host, nickName, facebook);
 			MainUIManager main = MainUIManager.Instance;
 			// Each touch waits for its window, and for the indicator (which takes the touches while a reply is awaited).
 			Launch.Until(host, () => main.notice.gameObject.activeSelf && !main.indicator.activeSelf);
@@ -279,6 +280,102 @@ namespace Tests
 			}
 			finally
 			{
+				host.Stop();
+			}
+		}
+
+		// The first stage's clear brings a treasure's four pieces; the treasure opens for a relic, which is equipped and
+		// levelled up until the diamonds run short.
+		[Fact]
+		public void TheFirstClearsPiecesOpenARelicThatIsEquippedAndLevelledUp()
+		{
+			Host host = Lobby(new StringWriter());
+			try
+			{
+				host.Run("call World.StartStage 10001");
+				host.Run("call StageReady.GameStart");
+				Launch.Until(host, () => Player.shared != null);
+				Launch.Until(host, () => { host.Run("touch"); return UIManager.shared.result.btnWorldmap.activeSelf; });
+				host.Run("call UIManager.GoMain");
+				Launch.Until(host, () => MainUIManager.Instance != null && Infomation.shared.GetTreasure(1) != null);
+				MainUIManager main = MainUIManager.Instance;
+				Assert.Equal(4, Infomation.shared.GetTreasure(1).Count);
+				Launch.Until(host, () =>
+				{
+					if (main.indicator.activeSelf) return false;
+					if (main.treasureWindow.gameObject.activeSelf) return true;
+					host.Run(main.rewardPopup.gameObject.activeSelf ? "call RewardPopup.OnClick_OK" : "call MainUIManager.OnClickTreasure");
+					return false;
+				});
+				host.Run("call TreasureWindow.OnClick_Info_GachaButton");
+				Launch.Until(host, () => main.rewardPopup.gameObject.activeSelf);
+				PD_Artifact relic = Infomation.shared.artifactInfo.ArtifactList[0];
+				host.Run("call RewardPopup.OnClick_OK");
+				host.Run("call TreasureWindow.OnClick_Close");
+				host.Run("call MainUIManager.OnClickArtifactList");
+				Launch.Until(host, () => main.Artifact_List.EquipButton.activeSelf);
+				host.Run("call ArtifactList.OnClick_EquipButton");
+				Launch.Until(host, () => Infomation.shared.GetArtifactEquipSlot(relic.TID) == 0);
+				Launch.Until(host, () =>
+				{
+					if (main.lackPopup.gameObject.activeSelf) return true;
+					if (!main.indicator.activeSelf) host.Run("call ArtifactList.OnClick_EnchantButton");
+					return false;
+				});
+
+				Assert.Equal(0, Infomation.shared.GetTreasure(1).Count);
+				Assert.True(Infomation.shared.FindMyArtifact(relic.TID).Level > 1);
+				Assert.Equal("104008", main.lackPopup.Label_Title.text); // the diamonds' popup
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		// A player signed in with Facebook finishes a challenge that may be boasted of (three clears): the reward popup
+		// offers the boast, which the server rewards and the feed posts.
+		[Fact]
+		public void ASignedInPlayerBoastsOfAChallengeDone()
+		{
+			FB.SetTestUser("100000001", "Tamer");
+			// The picture the game fetches from the sign-in service is none on this machine.
+			Engine.UrlMap["https://graph.facebook.com/"] = new Uri(Path.GetTempPath()).AbsoluteUri;
+			Host host = Lobby(new StringWriter(), null, "Tamer", true);
+			try
+			{
+				foreach (int stage in new[] { 10001, 10002, 10003 })
+				{
+					host.Run("call World.StartStage " + stage);
+					host.Run("call StageReady.GameStart");
+					Launch.Until(host, () => Player.shared != null);
+					Launch.Until(host, () => { host.Run("touch"); return UIManager.shared.result.btnWorldmap.activeSelf; });
+					host.Run("call UIManager.GoMain");
+					Launch.Until(host, () => MainUIManager.Instance != null);
+				}
+				MainUIManager main = MainUIManager.Instance;
+				RewardPopup popup = main.rewardPopup;
+				Launch.Until(host, () =>
+				{
+					if (popup.BoastObject.activeSelf) return true;
+					if (main.indicator.activeSelf) return false;
+					if (main.reviewPopup.gameObject.activeSelf) host.Run("call ReviewPopup.OnClick_Skip");
+					else if (popup.RewardObject.activeSelf) host.Run("call RewardPopup.OnClick_OK");
+					else if (popup.UnlockObject.activeSelf) host.Run("call RewardPopup.OnClick_Unlock_OK"); // the character it unlocks
+					return false;
+				});
+				int dia = Infomation.shared.Dia;
+				host.Run("call RewardPopup.OnClick_BoastOK");
+				Launch.Until(host, () => !popup.BoastObject.activeSelf); // the feed's answer closes it
+
+				Assert.Equal(dia + 10, Infomation.shared.Dia); // ChallengeBoastRewardCount
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				FB.SetTestUser(null, null);
+				Engine.UrlMap.Remove("https://graph.facebook.com/");
 				host.Stop();
 			}
 		}
