@@ -29,7 +29,7 @@ namespace Tests
 			Launch.Until(host, () => main.npcChoice.gameObject.activeSelf && !main.indicator.activeSelf);
 			host.Run("call NPCChoice.OnClick_NPC2");
 			Launch.Until(host, () => main.attendance.gameObject.activeSelf && !main.indicator.activeSelf);
-			host.Run("wait 1"); // the day's stamp plays first
+			host.Run("wait 2"); // the day's stamp plays first
 			host.Run("call Attendance.Close");
 			Launch.Until(host, () => Tutorial.shared.GetTutorialStart());
 			Launch.Until(host, () => { host.Run("call Tutorial.NextTutorial"); return Infomation.shared.tutorialStep != TutorialStep.Hi; });

@@ -43,6 +43,30 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AnAngelStaysOnTheFieldToBeTouchedForTheStagesMission()
+		{
+			Host host = Launch.NewHost(new StringWriter());
+			try
+			{
+				Launch.ToLobby(host);
+				host.Run("call World.StartStage 10001");
+				host.Run("call StageReady.GameStart");
+				Launch.Until(host, () => Player.shared != null);
+				Launch.Until(host, () => GameObject.Find("UI Root/MonsterControl/Angel") != null);
+				host.Run("touch UI Root/MonsterControl/Angel");
+				host.Run("touch UI Root/MonsterControl/Angel");
+
+				int touches = Player.shared.GetMissionValue()[Player.shared.GetMissionKey().IndexOf(CalsaRo.IGTypeMISSIONCONDITIONTYPE.ANGELTOUCHUP.Key)];
+				Assert.Equal(2, touches);
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
 		public void TheGuestPlaysAStageFromTitleAndIsBackAtTitle()
 		{
 			Host host = Launch.NewHost(new StringWriter());

@@ -1,5 +1,5 @@
 // Stands in for the Unity engine: animation, sound, rendering, particles, colliders, camera as plain
-// state holders; nothing is drawn or heard. Clips have no length, so what plays ends at the next frame.
+// state holders; nothing is drawn or heard. A clip is art with no curves here: it plays for a set time.
 using System;
 using System.Collections.Generic;
 
@@ -12,12 +12,28 @@ namespace UnityEngine
 
 	public sealed class AnimationState
 	{
+		internal const float Length = 1f; // the seconds a clip plays at speed 1
+
 		internal readonly AnimationClip clip;
 		internal bool playing;
-		internal int frame;
+		float m_Speed = 1f, m_Time, m_At; // the clip's time, as of the game time m_At
 		internal AnimationState(AnimationClip clip) { this.clip = clip; }
-		public float speed { get; set; } = 1f;
-		internal bool Running { get { return playing && Life.frame == frame; } }
+
+		public float speed { get { return m_Speed; } set { Advance(); m_Speed = value; } }
+		internal bool Running { get { Advance(); return playing && m_Time < Length; } }
+
+		internal void Rewind()
+		{
+			playing = true;
+			m_Time = 0f;
+			m_At = Time.time;
+		}
+
+		void Advance()
+		{
+			m_Time += (Time.time - m_At) * m_Speed;
+			m_At = Time.time;
+		}
 	}
 
 	public sealed class Animation : Behaviour
@@ -40,8 +56,7 @@ namespace UnityEngine
 		{
 			if (!states.TryGetValue(animation, out AnimationState s)) states[animation] = s = new AnimationState(new AnimationClip(animation));
 			Stop();
-			s.playing = true;
-			s.frame = Life.frame;
+			s.Rewind();
 			return true;
 		}
 
