@@ -71,6 +71,12 @@ namespace Start
 				main.social_Friend = Panel(main.transform, "social_Friend", typeof(Social_Friend)).GetComponent<Social_Friend>();
 				main.social_Friend.WrapContent = Wrap(main.social_Friend.transform, 3, typeof(Social_Friend_ListItem));
 				Tabs(main.social_Friend);
+				// The pass scene (a friend passed on the world map), which ends by closing the screen.
+				main.passDirection = Panel(main.transform, "passDirection", typeof(Outstrip)).GetComponent<Outstrip>();
+				main.passDirection.MainObject = main.passDirection.transform.FindChild("MainObject").gameObject;
+				main.passDirection.MainObject.SetActive(false);
+				main.passDirection.MainObject.AddComponent<Outstrip_AnimationEvent>();
+				Clip(main.passDirection.MainObject, "Pass", "AnimationEvent_AnimationEnd");
 				main.DiamondShop = Panel(main.transform, "Shop_Diamond", typeof(Shop_Diamond)).GetComponent<Shop_Diamond>(); // the store answers to this name
 				main.Daily_Gacha = Engine.SceneObject("Daily_Gacha", typeof(DailyGacha)).GetComponent<DailyGacha>(); // always on: it shows its Main part
 				main.Daily_Gacha.transform.parent = main.transform;
@@ -107,7 +113,11 @@ namespace Start
 				ui.banner = Panel(ui.transform, "banner", typeof(AnimatorClose));
 				ui.banner.GetComponent<AnimatorClose>().target = ui.banner;
 				Under(root, Engine.SceneObject("Tutorial", typeof(Tutorial)));
-				Under(root, Engine.SceneObject("Game", typeof(Game))); // after the UI: the boss it makes reads UIManager.shared
+				GameObject game = Under(root, Engine.SceneObject("Game", typeof(Game))); // after the UI: the boss it makes reads UIManager.shared
+				// The hero's stage start, which ends by letting the hero idle and turning the option button on.
+				GameObject character = game.transform.FindChild("Character").gameObject;
+				character.AddComponent<IngameCharacter>();
+				Clip(character, "Start", "StartAniEnd");
 				Under(root, Engine.SceneObject("DropManager", typeof(DropManager)));
 				Under(root, Engine.SceneObject("FXManager", typeof(FXManager)));
 				Engine.SceneObject("PopupManager", typeof(PopupManager));
@@ -140,6 +150,14 @@ namespace Start
 			friends.Tab_InGame_Friend = tabs[0];
 			friends.Tab_Add_Friend = tabs[1];
 			friends.Tab_Recommend_Friend = tabs[2];
+		}
+
+		// The art's clip that plays as the object comes on, sending these events at its end.
+		static void Clip(GameObject go, string name, params string[] events)
+		{
+			AnimationClip clip = new AnimationClip { name = name };
+			foreach (string e in events) clip.AddEvent(new AnimationEvent { functionName = e, time = clip.length });
+			go.AddComponent<Animation>().clip = clip;
 		}
 
 		// A list whose rows the code walks (childCount, GetChild): rows 1..count, their content blank.

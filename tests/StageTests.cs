@@ -67,6 +67,31 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AStageIsGivenUpThroughTheOptionButtonOnceTheStartIsOver()
+		{
+			Host host = Launch.NewHost(new StringWriter());
+			try
+			{
+				Launch.ToLobby(host);
+				host.Run("call World.StartStage 10001");
+				host.Run("call StageReady.GameStart");
+				Launch.Until(host, () => Player.shared != null && UIManager.shared.optionBtnCol.isEnabled);
+				host.Run("call UIManager.Option");
+				host.Run("call Option.OutGame");
+				host.Run("call PopupManager.OnClickOK");
+				Launch.Until(host, () => MainUIManager.Instance != null);
+
+				Assert.Null(Infomation.shared.stageList.Find(s => s.TID == 10001 && s.IsClear == 1));
+				Assert.Equal(4, Infomation.shared.sword);
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
 		public void TheGuestPlaysAStageFromTitleAndIsBackAtTitle()
 		{
 			Host host = Launch.NewHost(new StringWriter());

@@ -1,5 +1,6 @@
 // Stands in for the Unity engine: animation, sound, rendering, particles, colliders, camera as plain
-// state holders; nothing is drawn or heard. A clip is art with no curves here: it plays for a set time.
+// state holders; nothing is drawn or heard. A clip is art with no curves here: it plays for a set time and sends the
+// events the scene table gives it.
 using System;
 using System.Collections.Generic;
 
@@ -7,7 +8,18 @@ namespace UnityEngine
 {
 	public sealed class AnimationClip : Object
 	{
+		internal readonly List<AnimationEvent> events = new List<AnimationEvent>();
+		public AnimationClip() { }
 		internal AnimationClip(string name) { this.name = name; }
+		public float length { get { return AnimationState.Length; } }
+		public void AddEvent(AnimationEvent evt) { events.Add(evt); }
+	}
+
+	// A message the clip sends to the scripts of the animation's object when it passes that time.
+	public sealed class AnimationEvent
+	{
+		public string functionName { get; set; } = "";
+		public float time { get; set; }
 	}
 
 	public sealed class AnimationState
@@ -17,6 +29,7 @@ namespace UnityEngine
 		internal readonly AnimationClip clip;
 		internal bool playing;
 		float m_Speed = 1f, m_Time, m_At; // the clip's time, as of the game time m_At
+		float m_Sent;                     // the clip's time up to which its events are sent
 		internal AnimationState(AnimationClip clip) { this.clip = clip; }
 
 		public float speed { get { return m_Speed; } set { Advance(); m_Speed = value; } }
@@ -27,6 +40,18 @@ namespace UnityEngine
 			playing = true;
 			m_Time = 0f;
 			m_At = Time.time;
+			m_Sent = -1f;
+		}
+
+		// Sends the events the clip has passed since the last frame.
+		internal void Sample(GameObject go)
+		{
+			if (!playing || m_Sent >= Length) return;
+			Advance();
+			float from = m_Sent;
+			m_Sent = Math.Min(m_Time, Length);
+			foreach (AnimationEvent e in clip.events.ToArray())
+				if (from < e.time && e.time <= m_Sent) Life.Send(go, e.functionName, null, true);
 		}
 
 		void Advance()
@@ -38,12 +63,33 @@ namespace UnityEngine
 
 	public sealed class Animation : Behaviour
 	{
+		internal static readonly List<Animation> all = new List<Animation>();
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+		bool m_Shown; // its object was active at the last frame
+
+		public Animation() { all.Add(this); }
 
 		public AnimationClip clip { get; set; }
+		public bool playAutomatically { get; set; } = true;
 
-		// The art's animation has a default clip: a blank one.
-		internal override void MakeBlank() { clip = new AnimationClip(""); AddClip(clip, ""); }
+		// The art's animation has a default clip: a blank one, not known to play by itself.
+		internal override void MakeBlank() { clip = new AnimationClip(""); AddClip(clip, ""); playAutomatically = false; }
+
+		// Each frame: the default clip of an animation that plays automatically starts as its object comes on, and the
+		// clips playing send the events they pass.
+		internal static void SampleAll()
+		{
+			all.RemoveAll(a => a.destroyed);
+			foreach (Animation a in all.ToArray())
+			{
+				bool shown = a.enabled && a.gameObject.activeInHierarchy;
+				if (shown && !a.m_Shown && a.playAutomatically) a.Play();
+				a.m_Shown = shown;
+				if (!shown) continue;
+				foreach (AnimationState s in new List<AnimationState>(a.states.Values))
+					s.Sample(a.gameObject);
+			}
+		}
 
 		public void AddClip(AnimationClip clip, string newName) { states[newName] = new AnimationState(clip ?? new AnimationClip(newName)); }
 		public AnimationClip GetClip(string name) { return states.TryGetValue(name, out AnimationState s) ? s.clip : null; }
@@ -51,10 +97,11 @@ namespace UnityEngine
 
 		public bool Play() { return clip != null && Play(clip.name); }
 
-		// A name not known yet is played as a blank clip.
+		// A name not known yet is played as the default clip of that name, or else as a blank clip.
 		public bool Play(string animation)
 		{
-			if (!states.TryGetValue(animation, out AnimationState s)) states[animation] = s = new AnimationState(new AnimationClip(animation));
+			if (!states.TryGetValue(animation, out AnimationState s))
+				states[animation] = s = new AnimationState(clip != null && clip.name == animation ? clip : new AnimationClip(animation));
 			Stop();
 			s.Rewind();
 			return true;

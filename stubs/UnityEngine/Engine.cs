@@ -145,6 +145,7 @@ namespace UnityEngine
 			Pass("FixedUpdate");
 			Pass("Update");
 			Coroutines.Resume();
+			Animation.SampleAll();
 			Life.FlushDestroy();
 			Life.Sweep();
 		}
@@ -164,6 +165,7 @@ namespace UnityEngine
 					if (!g.destroyed && g.transform.parent == null) Life.Kill(g);
 			Life.objects.Clear();
 			Life.behaviours.Clear();
+			Animation.all.Clear();
 			Life.pendingDestroy.Clear();
 			Life.deferred.Clear();
 			Life.building = false;
