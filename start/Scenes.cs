@@ -102,6 +102,11 @@ namespace Start
 				}
 				Pool<Angel_Demon>(monsters, null, "Angel", 2);
 				Pool<Angel_Demon>(monsters, null, "Demon", 2);
+				// Walls, bombs, and the sanctuary named by its sprite's path.
+				Pool<Monster>(monsters, "Wall", "Wall", 2);
+				foreach (Bomb bomb in Pool<Bomb>(monsters, "BOMB", "Bomb", 2))
+					bomb.gameObject.SetActive(true); // on at the start (its Awake takes its sound), until MonsterControl hides it
+				Pool<Sanctuary>(monsters, null, "SANCTUARY", 1);
 				UIManager ui = Under(root, Engine.SceneObject("UI", typeof(UIManager), typeof(UIEffect), typeof(UIPlaySound))).GetComponent<UIManager>();
 				// The result panel goes on (stars, rewards, buttons) when its entry tween ends; the lose banner closes
 				// itself when touched.
@@ -187,7 +192,7 @@ namespace Start
 		// A pool of blank parts named `name` (in the group, or right under the holder), inactive, placed off screen to
 		// the right where spawns come in, each carrying the script. A monster moves itself (myTransform), has its push
 		// tween (off until a push plays it), and its sprite carries the collider that relays its touches and
-		// collisions (MonsterCollision).
+		// collisions (MonsterCollision); a bomb or a sanctuary takes its touches on its own collider.
 		static List<T> Pool<T>(Transform holder, string group, string name, int count) where T : Component
 		{
 			List<T> pool = new List<T>();
@@ -203,7 +208,8 @@ namespace Start
 				item.AddComponent<TweenPosition>().enabled = false;
 				monster.myTransform = item.transform;
 				monster.monsterSprite = item.transform.FindChild("Sprite").gameObject.AddComponent<UISprite>();
-				monster.monsterSprite.gameObject.AddComponent<MonsterCollision>();
+				if (monster is Bomb || monster is Sanctuary) item.AddComponent<SphereCollider>();
+				else monster.monsterSprite.gameObject.AddComponent<MonsterCollision>();
 			}
 			return pool;
 		}
