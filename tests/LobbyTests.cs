@@ -25,6 +25,8 @@ namespace Tests
 			Launch.Until(host, () => main.rewardPopup.gameObject.activeSelf && !main.indicator.activeSelf);
 			host.Run("call RewardPopup.OnClick_OK");
 			Launch.Until(host, () => main.social_Friend.gameObject.activeSelf && !main.indicator.activeSelf);
+			host.Run("wait 1"); // its recommended tab asks for the players to show
+			Launch.Until(host, () => !main.indicator.activeSelf);
 			host.Run("call Social_Friend.OnClick_Close");
 			Launch.Until(host, () => main.npcChoice.gameObject.activeSelf && !main.indicator.activeSelf);
 			host.Run("call NPCChoice.OnClick_NPC2");

@@ -24,7 +24,7 @@ namespace UnityEngine
 
 	public sealed class AnimationState
 	{
-		internal const float Length = 1f; // the seconds a clip plays at speed 1
+		internal const float Length = 0.5f; // the seconds a clip plays at speed 1
 
 		internal readonly AnimationClip clip;
 		internal bool playing;
