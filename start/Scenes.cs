@@ -71,6 +71,12 @@ namespace Start
 				main.social_Friend = Panel(main.transform, "social_Friend", typeof(Social_Friend)).GetComponent<Social_Friend>();
 				main.social_Friend.WrapContent = Wrap(main.social_Friend.transform, 3, typeof(Social_Friend_ListItem));
 				Tabs(main.social_Friend);
+				// The pass scene (a friend passed on the world map), which ends by closing the screen.
+				main.passDirection = Panel(main.transform, "passDirection", typeof(Outstrip)).GetComponent<Outstrip>();
+				main.passDirection.MainObject = main.passDirection.transform.FindChild("MainObject").gameObject;
+				main.passDirection.MainObject.SetActive(false);
+				main.passDirection.MainObject.AddComponent<Outstrip_AnimationEvent>();
+				Clip(main.passDirection.MainObject, "Pass", "AnimationEvent_AnimationEnd");
 				main.DiamondShop = Panel(main.transform, "Shop_Diamond", typeof(Shop_Diamond)).GetComponent<Shop_Diamond>(); // the store answers to this name
 				main.Daily_Gacha = Engine.SceneObject("Daily_Gacha", typeof(DailyGacha)).GetComponent<DailyGacha>(); // always on: it shows its Main part
 				main.Daily_Gacha.transform.parent = main.transform;
@@ -96,6 +102,11 @@ namespace Start
 				}
 				Pool<Angel_Demon>(monsters, null, "Angel", 2);
 				Pool<Angel_Demon>(monsters, null, "Demon", 2);
+				// Walls, bombs, and the sanctuary named by its sprite's path.
+				Pool<Monster>(monsters, "Wall", "Wall", 2);
+				foreach (Bomb bomb in Pool<Bomb>(monsters, "BOMB", "Bomb", 2))
+					bomb.gameObject.SetActive(true); // on at the start (its Awake takes its sound), until MonsterControl hides it
+				Pool<Sanctuary>(monsters, null, "SANCTUARY", 1);
 				UIManager ui = Under(root, Engine.SceneObject("UI", typeof(UIManager), typeof(UIEffect), typeof(UIPlaySound))).GetComponent<UIManager>();
 				// The result panel goes on (stars, rewards, buttons) when its entry tween ends; the lose banner closes
 				// itself when touched.
@@ -107,7 +118,11 @@ namespace Start
 				ui.banner = Panel(ui.transform, "banner", typeof(AnimatorClose));
 				ui.banner.GetComponent<AnimatorClose>().target = ui.banner;
 				Under(root, Engine.SceneObject("Tutorial", typeof(Tutorial)));
-				Under(root, Engine.SceneObject("Game", typeof(Game))); // after the UI: the boss it makes reads UIManager.shared
+				GameObject game = Under(root, Engine.SceneObject("Game", typeof(Game))); // after the UI: the boss it makes reads UIManager.shared
+				// The hero's stage start, which ends by letting the hero idle and turning the option button on.
+				GameObject character = game.transform.FindChild("Character").gameObject;
+				character.AddComponent<IngameCharacter>();
+				Clip(character, "Start", "StartAniEnd");
 				Under(root, Engine.SceneObject("DropManager", typeof(DropManager)));
 				Under(root, Engine.SceneObject("FXManager", typeof(FXManager)));
 				Engine.SceneObject("PopupManager", typeof(PopupManager));
@@ -142,6 +157,14 @@ namespace Start
 			friends.Tab_Recommend_Friend = tabs[2];
 		}
 
+		// The art's clip that plays as the object comes on, sending these events at its end.
+		static void Clip(GameObject go, string name, params string[] events)
+		{
+			AnimationClip clip = new AnimationClip { name = name };
+			foreach (string e in events) clip.AddEvent(new AnimationEvent { functionName = e, time = clip.length });
+			go.AddComponent<Animation>().clip = clip;
+		}
+
 		// A list whose rows the code walks (childCount, GetChild): rows 1..count, their content blank.
 		static void Rows(Transform holder, string path, int count)
 		{
@@ -169,7 +192,7 @@ namespace Start
 		// A pool of blank parts named `name` (in the group, or right under the holder), inactive, placed off screen to
 		// the right where spawns come in, each carrying the script. A monster moves itself (myTransform), has its push
 		// tween (off until a push plays it), and its sprite carries the collider that relays its touches and
-		// collisions (MonsterCollision).
+		// collisions (MonsterCollision); a bomb or a sanctuary takes its touches on its own collider.
 		static List<T> Pool<T>(Transform holder, string group, string name, int count) where T : Component
 		{
 			List<T> pool = new List<T>();
@@ -185,7 +208,8 @@ namespace Start
 				item.AddComponent<TweenPosition>().enabled = false;
 				monster.myTransform = item.transform;
 				monster.monsterSprite = item.transform.FindChild("Sprite").gameObject.AddComponent<UISprite>();
-				monster.monsterSprite.gameObject.AddComponent<MonsterCollision>();
+				if (monster is Bomb || monster is Sanctuary) item.AddComponent<SphereCollider>();
+				else monster.monsterSprite.gameObject.AddComponent<MonsterCollision>();
 			}
 			return pool;
 		}

@@ -28,11 +28,13 @@ namespace Tests
 			Launch.Until(host, () => main.rewardPopup.gameObject.activeSelf && !main.indicator.activeSelf);
 			host.Run("call RewardPopup.OnClick_OK");
 			Launch.Until(host, () => main.social_Friend.gameObject.activeSelf && !main.indicator.activeSelf);
+			host.Run("wait 1"); // its recommended tab asks for the players to show
+			Launch.Until(host, () => !main.indicator.activeSelf);
 			host.Run("call Social_Friend.OnClick_Close");
 			Launch.Until(host, () => main.npcChoice.gameObject.activeSelf && !main.indicator.activeSelf);
 			host.Run("call NPCChoice.OnClick_NPC2");
 			Launch.Until(host, () => main.attendance.gameObject.activeSelf && !main.indicator.activeSelf);
-			host.Run("wait 1"); // the day's stamp plays first
+			host.Run("wait 2"); // the day's stamp plays first
 			host.Run("call Attendance.Close");
 			Launch.Until(host, () => Tutorial.shared.GetTutorialStart());
 			Launch.Until(host, () => { host.Run("call Tutorial.NextTutorial"); return Infomation.shared.tutorialStep != TutorialStep.Hi; });
@@ -304,13 +306,16 @@ namespace Tests
 				{
 					if (main.indicator.activeSelf) return false;
 					if (main.treasureWindow.gameObject.activeSelf) return true;
-					host.Run(main.rewardPopup.gameObject.activeSelf ? "call RewardPopup.OnClick_OK" : "call MainUIManager.OnClickTreasure");
+					if (main.rewardPopup.RewardObject.activeSelf) host.Run("call RewardPopup.OnClick_OK");
+					else if (main.rewardPopup.UnlockObject.activeSelf) host.Run("call RewardPopup.OnClick_Unlock_OK"); // the character it unlocks
+					else if (!main.rewardPopup.gameObject.activeSelf) host.Run("call MainUIManager.OnClickTreasure");
 					return false;
 				});
 				host.Run("call TreasureWindow.OnClick_Info_GachaButton");
 				Launch.Until(host, () => main.rewardPopup.gameObject.activeSelf);
 				PD_Artifact relic = Infomation.shared.artifactInfo.ArtifactList[0];
 				host.Run("call RewardPopup.OnClick_OK");
+				Launch.Until(host, () => !main.rewardPopup.gameObject.activeSelf);
 				host.Run("call TreasureWindow.OnClick_Close");
 				host.Run("call MainUIManager.OnClickArtifactList");
 				Launch.Until(host, () => main.Artifact_List.EquipButton.activeSelf);
@@ -366,6 +371,7 @@ namespace Tests
 					return false;
 				});
 				int dia = Infomation.shared.Dia;
+				host.Run("wait 1"); // the boast comes in
 				host.Run("call RewardPopup.OnClick_BoastOK");
 				Launch.Until(host, () => !popup.BoastObject.activeSelf); // the feed's answer closes it
 

@@ -151,11 +151,15 @@ namespace Tests
 					Launch.Until(host, () => MainUIManager.Instance != null && !MainUIManager.Instance.indicator.activeSelf);
 					Launch.Until(host, () =>
 					{
-						if (MainUIManager.Instance.rewardPopup.gameObject.activeSelf) host.Run("call RewardPopup.OnClick_OK");
-						if (MainUIManager.Instance.reviewPopup.gameObject.activeSelf) host.Run("call ReviewPopup.OnClick_Skip");
-						return Infomation.shared.SavedBeforeStage == null && !MainUIManager.Instance.rewardPopup.gameObject.activeSelf;
+						RewardPopup popup = MainUIManager.Instance.rewardPopup;
+						if (popup.RewardObject.activeSelf) host.Run("call RewardPopup.OnClick_OK");
+						else if (popup.UnlockObject.activeSelf) host.Run("call RewardPopup.OnClick_Unlock_OK"); // a character it unlocks
+						else if (MainUIManager.Instance.reviewPopup.gameObject.activeSelf) host.Run("call ReviewPopup.OnClick_Skip");
+						return Infomation.shared.SavedBeforeStage == null && !popup.gameObject.activeSelf;
 					});
 				}
+				// The lobby has asked for the gate that is now the last stage.
+				Launch.Until(host, () => Infomation.shared.gateWay.StageTID == 90001 && !MainUIManager.Instance.indicator.activeSelf);
 				host.Run("call World.StartStage 90001");
 				Launch.Until(host, () => MainUIManager.Instance.gateWay.gameObject.activeSelf);
 				host.Run("call GateWay.OnClick_Portrait");
