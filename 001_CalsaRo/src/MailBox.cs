@@ -65,18 +65,8 @@ public class MailBox : UI_Basic
 
 	public void OnClick_ReceiveAll()
 	{
-		List<PD_Mail> list = Infomation.shared.mailBox;
-		if (list == null || list.Count == 0)
-			return;
-
-		List<long> uuids = new List<long>();
-		for (int i = 0; i < list.Count; i++)
-		{
-			// A friend's request brings nothing to receive: it stays in the box.
-			if (list[i].MailType == CalsaRo.IGTypePOSTTYPE.REQUESTSWORD.Key || list[i].MailType == CalsaRo.IGTypePOSTTYPE.REQUESTTICKET.Key)
-				continue;
-			uuids.Add(list[i].MailUUID);
-		}
+		// A friend's request brings nothing to receive: it stays in the box.
+		List<long> uuids = MailIDs(false);
 		if (uuids.Count == 0)
 			return;
 		Player_ProtocolHandler.SEND_MAIL_RECEIVE(uuids);
@@ -90,21 +80,30 @@ public class MailBox : UI_Basic
 	/// </summary>
 	public void OnClick_SendAll()
 	{
-		List<PD_Mail> list = Infomation.shared.mailBox;
-		if (list == null)
-			return;
-
-		List<long> uuids = new List<long>();
-		for (int i = 0; i < list.Count; i++)
-		{
-			if (list[i].MailType == CalsaRo.IGTypePOSTTYPE.REQUESTSWORD.Key || list[i].MailType == CalsaRo.IGTypePOSTTYPE.REQUESTTICKET.Key)
-				uuids.Add(list[i].MailUUID);
-		}
+		List<long> uuids = MailIDs(true);
 		if (uuids.Count == 0)
 			return;
 		Player_ProtocolHandler.SEND_MAIL_SEND(uuids);
 		StopCoroutine("Receive_MailList");
 		StartCoroutine("Receive_MailList");
+	}
+
+	/// <summary>
+	/// The ids of the friends' request mails (REQUESTSWORD, REQUESTTICKET) in the box, or of the other mails.
+	/// </summary>
+	List<long> MailIDs(bool requests)
+	{
+		List<long> uuids = new List<long>();
+		List<PD_Mail> list = Infomation.shared.mailBox;
+		if (list == null)
+			return uuids;
+		for (int i = 0; i < list.Count; i++)
+		{
+			bool request = list[i].MailType == CalsaRo.IGTypePOSTTYPE.REQUESTSWORD.Key || list[i].MailType == CalsaRo.IGTypePOSTTYPE.REQUESTTICKET.Key;
+			if (request == requests)
+				uuids.Add(list[i].MailUUID);
+		}
+		return uuids;
 	}
 
 	/// <summary>
