@@ -37,6 +37,31 @@ namespace Tests
 			Until(host, () => { host.Run("call Intro.OnPress_SkipButton"); return MainUIManager.Instance != null; });
 		}
 
+		// The app launched again on that phone ("phone", "phone NAME"), up to its automatic login's touch to start.
+		public static void Relaunch(Host host, string phone)
+		{
+			host.Run(phone);
+			Title title = (Title)UnityEngine.Object.FindObjectOfType(typeof(Title));
+			Until(host, () => title.TouchObject.activeSelf);
+		}
+
+		// From the stage's ready screen to its won result. A hero who falls goes on (for diamonds), as a player would.
+		public static void ClearStage(Host host, bool auto = false)
+		{
+			host.Run("call StageReady.GameStart");
+			Until(host, () => Player.shared != null);
+			if (auto) host.Run("call UIManager.Auto");
+			Until(host, () => { host.Run(Player.shared.bDie ? "call UIManager.ContinuePlay" : "touch"); return UIManager.shared.result.btnWorldmap.activeSelf; });
+		}
+
+		// What `labels` prints now.
+		public static string Labels(Host host, StringWriter output)
+		{
+			output.GetStringBuilder().Clear();
+			host.Run("labels");
+			return output.ToString();
+		}
+
 		public static void Until(Host host, Func<bool> done)
 		{
 			for (int i = 0; i < 600 && !done(); i++)

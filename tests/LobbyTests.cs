@@ -203,10 +203,7 @@ namespace Tests
 					host.Run("wait 3");
 					host.Run("call Popup_Pet.OnClickClose");
 				}
-				output.GetStringBuilder().Clear();
-				host.Run("labels");
-
-				Assert.Contains("petStore/WrapContent/List_2/m_txtName: ", output.ToString());
+				Assert.Contains("petStore/WrapContent/List_2/m_txtName: ", Launch.Labels(host, output));
 				Assert.Equal(1 + 3, Infomation.shared.petList.Sum(pet => pet.Level)); // each hatch a new pet or a level
 				Assert.Equal(10, Infomation.shared.Dia);
 				Assert.Empty(Engine.Exceptions);
@@ -252,11 +249,9 @@ namespace Tests
 			{
 				host.Run("call MainUIManager.OnClickCharacterList");
 				host.Run("wait 1");
-				output.GetStringBuilder().Clear();
-				host.Run("labels");
-
+				string labels = Launch.Labels(host, output);
 				foreach (string name in new[] { "2000006", "2000017", "2000028" })
-					Assert.Contains("/Scale/Ani/Ani_Card/Front/Name: " + name, output.ToString());
+					Assert.Contains("/Scale/Ani/Ani_Card/Front/Name: " + name, labels);
 				Assert.Empty(Engine.Exceptions);
 			}
 			finally
@@ -274,11 +269,9 @@ namespace Tests
 			{
 				host.Run("call MainUIManager.OnClickTreasure");
 				host.Run("wait 1");
-				output.GetStringBuilder().Clear();
-				host.Run("labels");
-
-				Assert.Contains("/1/Subject/LandName: 2000076", output.ToString());
-				Assert.Contains("/2/Subject/LandName: 2000079", output.ToString());
+				string labels = Launch.Labels(host, output);
+				Assert.Contains("/1/Subject/LandName: 2000076", labels);
+				Assert.Contains("/2/Subject/LandName: 2000079", labels);
 			}
 			finally
 			{
@@ -295,9 +288,7 @@ namespace Tests
 			try
 			{
 				host.Run("call World.StartStage 10001");
-				host.Run("call StageReady.GameStart");
-				Launch.Until(host, () => Player.shared != null);
-				Launch.Until(host, () => { host.Run("touch"); return UIManager.shared.result.btnWorldmap.activeSelf; });
+				Launch.ClearStage(host);
 				host.Run("call UIManager.GoMain");
 				Launch.Until(host, () => MainUIManager.Instance != null && Infomation.shared.GetTreasure(1) != null);
 				MainUIManager main = MainUIManager.Instance;
@@ -353,9 +344,7 @@ namespace Tests
 				foreach (int stage in new[] { 10001, 10002, 10003 })
 				{
 					host.Run("call World.StartStage " + stage);
-					host.Run("call StageReady.GameStart");
-					Launch.Until(host, () => Player.shared != null);
-					Launch.Until(host, () => { host.Run("touch"); return UIManager.shared.result.btnWorldmap.activeSelf; });
+					Launch.ClearStage(host);
 					host.Run("call UIManager.GoMain");
 					Launch.Until(host, () => MainUIManager.Instance != null);
 				}

@@ -30,7 +30,7 @@ namespace Tests
 				host.Run("type Social_Friend.Input_SearchFriendCode " + (code + 100));
 				host.Run("call Social_Friend.OnClick_AddFriendToGameID");
 				Launch.Until(host, () => PopupManager.instance.popup.activeSelf);
-				Assert.Contains("PopupManager/text: 106119", Labels(host, output));
+				Assert.Contains("PopupManager/text: 106119", Launch.Labels(host, output));
 				host.Run("call PopupManager.OnClickOK");
 				host.Run("call Social_Friend.OnClick_Open_InputSearchFriend");
 				host.Run("type Social_Friend.Input_SearchFriendCode " + code);
@@ -100,7 +100,7 @@ namespace Tests
 				host.Run("call FriendPicture.OnClick_Picture"); // Tamer's picture on stage 10001
 				Launch.Until(host, () => MainUIManager.Instance.userInfo.MainObject.activeSelf);
 
-				Assert.Contains("Main/userInfo/FriendName: Tamer", Labels(host, output));
+				Assert.Contains("Main/userInfo/FriendName: Tamer", Launch.Labels(host, output));
 				Assert.Empty(Engine.Exceptions);
 			}
 			finally
@@ -117,9 +117,9 @@ namespace Tests
 			try
 			{
 				host.Run("call World.StartStage 10001");
-				Assert.Contains("Main/ready/Main/Ani/RankList/List/1/Label_Name: Tamer", Labels(host, output));
-				ClearStage(host);
-				Assert.Contains("UI Root/UI/result/Ani/Rank/List/2/Label_Name: Tamer", Labels(host, output));
+				Assert.Contains("Main/ready/Main/Ani/RankList/List/1/Label_Name: Tamer", Launch.Labels(host, output));
+				Launch.ClearStage(host);
+				Assert.Contains("UI Root/UI/result/Ani/Rank/List/2/Label_Name: Tamer", Launch.Labels(host, output));
 				host.Run("call UIManager.GoMain");
 				Launch.Until(host, () =>
 				{
@@ -146,7 +146,7 @@ namespace Tests
 				foreach (int stage in new[] { 10001, 10002, 10003, 10004, 10005 })
 				{
 					host.Run("call World.StartStage " + stage);
-					ClearStage(host, stage == 10005);
+					Launch.ClearStage(host, stage == 10005);
 					host.Run("call UIManager.GoMain");
 					Launch.Until(host, () => MainUIManager.Instance != null && !MainUIManager.Instance.indicator.activeSelf);
 					Launch.Until(host, () =>
@@ -167,9 +167,7 @@ namespace Tests
 				host.Run("call Social_Ticket.OnClick_RightButton");
 				Launch.Until(host, () => Infomation.shared.gateWay.IsRequested == 1);
 
-				host.Run("phone");
-				Title title = (Title)UnityEngine.Object.FindObjectOfType(typeof(Title));
-				Launch.Until(host, () => title.TouchObject.activeSelf);
+				Launch.Relaunch(host, "phone");
 				Assert.Contains(Infomation.shared.mailBox, m => m.MailType == CalsaRo.IGTypePOSTTYPE.REQUESTTICKET.Key && m.SenderNickName == "Bob");
 			}
 			finally
@@ -184,29 +182,26 @@ namespace Tests
 			Host host = LobbyTests.Lobby(output);
 			long code = Infomation.shared.myGameID;
 			host.Run("call World.StartStage 10001");
-			ClearStage(host);
+			Launch.ClearStage(host);
 			host.Run("call UIManager.GoMain");
 			Launch.Until(host, () => MainUIManager.Instance != null);
 			host.Run("phone bob");
 			LobbyTests.Lobby(output, host, "Bob");
-			host.Run("call MainUIManager.OnClickFriend");
-			host.Run("call Social_Friend.OnClick_Open_InputSearchFriend");
-			host.Run("type Social_Friend.Input_SearchFriendCode " + code);
-			host.Run("call Social_Friend.OnClick_AddFriendToGameID");
-			Launch.Until(host, () => Infomation.shared.InGameFriends.Count == 1);
-			host.Run("call PopupManager.OnClickOK");
-			host.Run("call Social_Friend.OnClick_Close");
+			AddFriendByCode(host, code);
 			host.Run("wait 1");
 			return host;
 		}
 
-		static void ClearStage(Host host, bool auto = false)
+		// The friends screen adds the player of that code; its popup says so and is closed, then the screen.
+		static void AddFriendByCode(Host host, long code)
 		{
-			host.Run("call StageReady.GameStart");
-			Launch.Until(host, () => Player.shared != null);
-			if (auto) host.Run("call UIManager.Auto");
-			// A hero who falls goes on (for diamonds), as a player would.
-			Launch.Until(host, () => { host.Run(Player.shared.bDie ? "call UIManager.ContinuePlay" : "touch"); return UIManager.shared.result.btnWorldmap.activeSelf; });
+			host.Run("call MainUIManager.OnClickFriend");
+			host.Run("call Social_Friend.OnClick_Open_InputSearchFriend");
+			host.Run("type Social_Friend.Input_SearchFriendCode " + code);
+			host.Run("call Social_Friend.OnClick_AddFriendToGameID");
+			Launch.Until(host, () => PopupManager.instance.popup.activeSelf);
+			host.Run("call PopupManager.OnClickOK");
+			host.Run("call Social_Friend.OnClick_Close");
 		}
 
 		// A friend (the second phone) asks for a sword; the first phone answers from its mail box, and the sword comes
@@ -221,13 +216,7 @@ namespace Tests
 				long code = Infomation.shared.myGameID;
 				host.Run("phone bob");
 				LobbyTests.Lobby(output, host, "Bob");
-				host.Run("call MainUIManager.OnClickFriend");
-				host.Run("call Social_Friend.OnClick_Open_InputSearchFriend");
-				host.Run("type Social_Friend.Input_SearchFriendCode " + code);
-				host.Run("call Social_Friend.OnClick_AddFriendToGameID");
-				Launch.Until(host, () => PopupManager.instance.popup.activeSelf);
-				host.Run("call PopupManager.OnClickOK");
-				host.Run("call Social_Friend.OnClick_Close");
+				AddFriendByCode(host, code);
 				host.Run("call MainUIManager.OnClickSword");
 				host.Run("wait 1");
 				host.Run("call Social_Sword.OnClick_RightButton"); // every friend's row is checked
@@ -254,9 +243,7 @@ namespace Tests
 		// The app launched again on that phone, from Title to the lobby's mail box, its mail confirmed.
 		static void OpenMailBox(Host host, string phone)
 		{
-			host.Run(phone);
-			Title title = (Title)UnityEngine.Object.FindObjectOfType(typeof(Title));
-			Launch.Until(host, () => title.TouchObject.activeSelf);
+			Launch.Relaunch(host, phone);
 			host.Run("call Title.OnClick_GoMain");
 			Launch.Until(host, () =>
 			{
@@ -266,13 +253,6 @@ namespace Tests
 				host.Run(main.notice.gameObject.activeSelf ? "call Notice.Close" : "call MainUIManager.OnClickMailBox");
 				return false;
 			});
-		}
-
-		static string Labels(Host host, StringWriter output)
-		{
-			output.GetStringBuilder().Clear();
-			host.Run("labels");
-			return output.ToString();
 		}
 	}
 }

@@ -24,9 +24,7 @@ namespace Tests
 				int gold = Infomation.shared.Gold;
 
 				host.Run("call World.StartStage 10001");
-				host.Run("call StageReady.GameStart");
-				Launch.Until(host, () => Player.shared != null);
-				Launch.Until(host, () => { host.Run("touch"); return UIManager.shared.result.btnWorldmap.activeSelf; });
+				Launch.ClearStage(host);
 				Assert.True(Player.shared.GetGold() > 0);
 				// The gold the result screen counts up: collected (with the booster event's share), for the keys and potions
 				// left, and for each new star.

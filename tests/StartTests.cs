@@ -64,9 +64,7 @@ namespace Tests
 				Assert.Equal("Main", Application.loadedLevelName);
 				Assert.Equal("Tamer", Infomation.shared.myNickName);
 				Assert.Equal(1, PlayerPrefs.GetInt("Intro_View"));
-				output.GetStringBuilder().Clear();
-				host.Run("labels");
-				Assert.Contains("Main/gold: 5,000", output.ToString());
+				Assert.Contains("Main/gold: 5,000", Launch.Labels(host, output));
 			}
 			finally
 			{
@@ -107,10 +105,8 @@ namespace Tests
 				host.Run("call Tutorial.FocusTouch");
 				Launch.Until(host, () => Player.shared != null);
 
-				host.Run("phone");
-				Title title = (Title)UnityEngine.Object.FindObjectOfType(typeof(Title));
-				Launch.Until(host, () => title.TouchObject.activeSelf);
-				Assert.False(title.NickNameObject.activeSelf);
+				Launch.Relaunch(host, "phone");
+				Assert.False(((Title)UnityEngine.Object.FindObjectOfType(typeof(Title))).NickNameObject.activeSelf);
 				host.Run("call Title.OnClick_GoMain");
 				Launch.Until(host, () => MainUIManager.Instance != null && MainUIManager.Instance.notice.gameObject.activeSelf);
 				host.Run("call Notice.Close");
