@@ -142,24 +142,8 @@ namespace Tests
 			Host host = FriendOfAPlayerWhoClearedTheFirstStage(output);
 			try
 			{
-				// Bob plays the forest up to its gate (the boss of 10005 with the auto play) and asks Tamer for a ticket.
-				foreach (int stage in new[] { 10001, 10002, 10003, 10004, 10005 })
-				{
-					host.Run("call World.StartStage " + stage);
-					Launch.ClearStage(host, stage == 10005);
-					host.Run("call UIManager.GoMain");
-					Launch.Until(host, () => MainUIManager.Instance != null && !MainUIManager.Instance.indicator.activeSelf);
-					Launch.Until(host, () =>
-					{
-						RewardPopup popup = MainUIManager.Instance.rewardPopup;
-						if (popup.RewardObject.activeSelf) host.Run("call RewardPopup.OnClick_OK");
-						else if (popup.UnlockObject.activeSelf) host.Run("call RewardPopup.OnClick_Unlock_OK"); // a character it unlocks
-						else if (MainUIManager.Instance.reviewPopup.gameObject.activeSelf) host.Run("call ReviewPopup.OnClick_Skip");
-						return Infomation.shared.SavedBeforeStage == null && !popup.gameObject.activeSelf;
-					});
-				}
-				// The lobby has asked for the gate that is now the last stage.
-				Launch.Until(host, () => Infomation.shared.gateWay.StageTID == 90001 && !MainUIManager.Instance.indicator.activeSelf);
+				// Bob plays the forest up to its gate and asks Tamer for a ticket.
+				PlayUpToTheGate(host);
 				host.Run("call World.StartStage 90001");
 				Launch.Until(host, () => MainUIManager.Instance.gateWay.gameObject.activeSelf);
 				host.Run("call GateWay.OnClick_Portrait");
@@ -232,6 +216,85 @@ namespace Tests
 				Assert.Contains(Infomation.shared.mailBox, m => m.MailType == CalsaRo.IGTypePOSTTYPE.GIVESWORD.Key && m.SenderNickName == "Tamer");
 				host.Run("call MailBox.OnClick_ReceiveAll");
 				Launch.Until(host, () => Infomation.shared.sword == swords + 1);
+				Assert.Empty(Engine.Exceptions);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		// The forest's stages 10001 to 10005 (the boss of 10005 with the auto play), each from the lobby and back to
+		// it; the lobby then has asked for the gate that is now the last stage.
+		static void PlayUpToTheGate(Host host)
+		{
+			foreach (int stage in new[] { 10001, 10002, 10003, 10004, 10005 })
+				PlayFromTheLobby(host, stage, stage == 10005);
+			Launch.Until(host, () => Infomation.shared.gateWay.StageTID == 90001 && !MainUIManager.Instance.indicator.activeSelf);
+		}
+
+		static void PlayFromTheLobby(Host host, int stage, bool auto = false)
+		{
+			host.Run("call World.StartStage " + stage);
+			if (Infomation.shared.sword == 0)
+			{
+				// Out of swords: the start offers a full charge for diamonds.
+				host.Run("call StageReady.GameStart");
+				host.Run("call SwordLackPopup.OnClick_BuySword");
+				Launch.Until(host, () => MainUIManager.Instance.buy_Decide.gameObject.activeSelf && !MainUIManager.Instance.indicator.activeSelf);
+				host.Run("call Buy_Decide.OnClick_OK");
+			}
+			Launch.ClearStage(host, auto);
+			host.Run("call UIManager.GoMain");
+			Launch.Until(host, () => MainUIManager.Instance != null && !MainUIManager.Instance.indicator.activeSelf);
+			Launch.Until(host, () =>
+			{
+				RewardPopup popup = MainUIManager.Instance.rewardPopup;
+				if (popup.RewardObject.activeSelf) host.Run("call RewardPopup.OnClick_OK");
+				else if (popup.UnlockObject.activeSelf) host.Run("call RewardPopup.OnClick_Unlock_OK"); // a character it unlocks
+				else if (MainUIManager.Instance.reviewPopup.gameObject.activeSelf) host.Run("call ReviewPopup.OnClick_Skip");
+				return Infomation.shared.SavedBeforeStage == null && !popup.gameObject.activeSelf;
+			});
+		}
+
+		// Rook clears 10010 (past the gate's toll) and recommends Rival by Rival's code: Rook gets the diamonds the
+		// popup shows, and Rival's next login brings the fixed reward for the recommendation.
+		[Fact]
+		public void APlayerPastStage10010RecommendsAnotherAndBothGetTheirDiamonds()
+		{
+			StringWriter output = new StringWriter();
+			Host host = LobbyTests.Lobby(output, null, "Rival");
+			try
+			{
+				long code = Infomation.shared.myGameID;
+				int rivalDiamonds = Infomation.shared.Dia;
+				host.Run("phone rook");
+				LobbyTests.Lobby(output, host, "Rook");
+				PlayUpToTheGate(host);
+				host.Run("call World.StartStage 90001");
+				Launch.Until(host, () => MainUIManager.Instance.gateWay.gameObject.activeSelf);
+				host.Run("call GateWay.OnClick_Toll");
+				Launch.Until(host, () => Infomation.shared.gateWay.StageTID != 90001 && !MainUIManager.Instance.indicator.activeSelf);
+				PlayFromTheLobby(host, 10010);
+
+				host.Run("call MainUIManager.OnClickFriend");
+				host.Run("call Social_Friend.OnClick_Open_Recommend");
+				Assert.Contains("InputFriendRecommendObject/Label_Num: 5", Launch.Labels(host, output)); // RecommendGiveRewardDia
+				int diamonds = Infomation.shared.Dia;
+				host.Run("type Social_Friend.Input_FriendRecommendCode " + code);
+				host.Run("call Social_Friend.OnClick_Recommend");
+				Launch.Until(host, () => MainUIManager.Instance.rewardPopup.gameObject.activeSelf);
+				Assert.Equal(diamonds + 5, Infomation.shared.Dia);
+
+				Launch.Relaunch(host, "phone");
+				host.Run("call Title.OnClick_GoMain");
+				Launch.Until(host, () =>
+				{
+					MainUIManager main = MainUIManager.Instance;
+					if (main != null && main.notice.gameObject.activeSelf && !main.indicator.activeSelf) host.Run("call Notice.Close");
+					return main != null && Infomation.shared.RCMDRewardCount == 1;
+				});
+				Assert.Equal(rivalDiamonds + 10, Infomation.shared.Dia); // RecommendGetRewardDia
 				Assert.Empty(Engine.Exceptions);
 			}
 			finally

@@ -124,8 +124,8 @@ namespace Stubs
 				return new PT_SC_RES_MAIL_RECEIVE { MailList = a.Player.MailList, ChangePlayerInfo = g.Result, Gateway = gate };
 			});
 
-			// Recommendation: naming the player (by GameID) who recommended you, once, gives you RecommendGetRewardDia
-			// diamonds and counts for them: each count gives them RecommendGiveRewardDia (the fixed reward) and the
+			// Recommendation: naming the player (by GameID) who recommended you, once, gives you RecommendGiveRewardDia
+			// diamonds and counts for them: each count gives them RecommendGetRewardDia (the fixed reward) and the
 			// RecommendTable rewards as the count reaches RecommendCount.
 			On<PT_CS_REQ_RCMD_INFO>((a, r) => new PT_SC_RES_RCMD_INFO { Count = a.Player.RCMDTotalCount, RCMDInfo = a.Player.RCMDInfo });
 			On<PT_CS_REQ_RCMD_SEND>((a, r) =>
@@ -136,7 +136,7 @@ namespace Stubs
 				a.Player.RCMDInfo.SendCount = 1;
 				other.Player.RCMDTotalCount++;
 				PD_Money diamond = Money(a, DIAMOND);
-				diamond.Count += tables.Weight(10089);
+				diamond.Count += tables.Weight(10090);
 				return new PT_SC_RES_RCMD_SEND { RCMDInfo = a.Player.RCMDInfo, ChangedMoney = diamond };
 			});
 			On<PT_CS_REQ_RCMD_REWARD>((a, r) =>
@@ -155,7 +155,7 @@ namespace Stubs
 				int count = a.Player.RCMDTotalCount - a.Player.RCMDRewardCount;
 				Need(count > 0, ALREADY_APPLY_FRIEND_RCMD_FIXED_REWARD);
 				a.Player.RCMDRewardCount = a.Player.RCMDTotalCount;
-				int reward = count * tables.Weight(10090);
+				int reward = count * tables.Weight(10089);
 				PD_Money diamond = Money(a, DIAMOND);
 				diamond.Count += reward;
 				return new PT_SC_RES_RCMD_FIXED_REWARD { RewardMoney = new PD_Money { Type = DIAMOND, Count = reward }, ChangedMoney = diamond };
