@@ -233,12 +233,13 @@ namespace Tests
 			Launch.Until(host, () => Infomation.shared.gateWay.StageTID == 90001 && !MainUIManager.Instance.indicator.activeSelf);
 		}
 
+		// A stage from the lobby's map to its won result and back, the lobby's popups closed.
 		static void PlayFromTheLobby(Host host, int stage, bool auto = false)
 		{
 			host.Run("call World.StartStage " + stage);
 			if (Infomation.shared.sword == 0)
 			{
-				// Out of swords: the start offers a full charge for diamonds.
+				// Out of swords: the ready screen's start button offers a full charge for diamonds.
 				host.Run("call StageReady.GameStart");
 				host.Run("call SwordLackPopup.OnClick_BuySword");
 				Launch.Until(host, () => MainUIManager.Instance.buy_Decide.gameObject.activeSelf && !MainUIManager.Instance.indicator.activeSelf);
@@ -279,11 +280,11 @@ namespace Tests
 
 				host.Run("call MainUIManager.OnClickFriend");
 				host.Run("call Social_Friend.OnClick_Open_Recommend");
-				Assert.Contains("InputFriendRecommendObject/Label_Num: 5", Launch.Labels(host, output)); // RecommendGiveRewardDia
 				int diamonds = Infomation.shared.Dia;
 				host.Run("type Social_Friend.Input_FriendRecommendCode " + code);
 				host.Run("call Social_Friend.OnClick_Recommend");
 				Launch.Until(host, () => MainUIManager.Instance.rewardPopup.gameObject.activeSelf);
+				Assert.Contains("Main/rewardPopup/RewardItemCount: 5", Launch.Labels(host, output)); // RecommendGiveRewardDia
 				Assert.Equal(diamonds + 5, Infomation.shared.Dia);
 
 				Launch.Relaunch(host, "phone");
