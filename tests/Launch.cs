@@ -45,13 +45,23 @@ namespace Tests
 			Until(host, () => title.TouchObject.activeSelf);
 		}
 
-		// From the stage's ready screen to its won result. A hero who falls goes on (for diamonds), as a player would.
+		// From the stage's ready screen to its won result. A hero who falls goes on (for diamonds), as a player would:
+		// one press, then the revival is awaited.
 		public static void ClearStage(Host host, bool auto = false)
 		{
 			host.Run("call StageReady.GameStart");
 			Until(host, () => Player.shared != null);
 			if (auto) host.Run("call UIManager.Auto");
-			Until(host, () => { host.Run(Player.shared.bDie ? "call UIManager.ContinuePlay" : "touch"); return UIManager.shared.result.btnWorldmap.activeSelf; });
+			Until(host, () =>
+			{
+				if (!Player.shared.bDie) host.Run("touch");
+				else
+				{
+					host.Run("call UIManager.ContinuePlay");
+					Until(host, () => !Player.shared.bDie);
+				}
+				return UIManager.shared.result.btnWorldmap.activeSelf;
+			});
 		}
 
 		// What `labels` prints now.
