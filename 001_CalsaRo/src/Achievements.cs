@@ -178,7 +178,7 @@ public class Achievements : UI_Basic
         List<PD_Challenge> list = Sorting(infomation.challengeMgr.AcceptList);
        
         // Slots are only ever added and never removed. When the list is shorter than before, the
-        // else branch still runs over every existing slot.
+        // else branch refreshes only the slots the list fills.
         if(itemList.Count < list.Count)
         {
             size = list.Count;
@@ -213,7 +213,7 @@ public class Achievements : UI_Basic
         }
         else
         {
-            size = itemList.Count;
+            size = Math.Min(itemList.Count, list.Count);
 
             for (int i = 0; i < size; ++i)
             {
@@ -278,7 +278,7 @@ public class Achievements : UI_Basic
         }
         else
         {
-            size = dailyList.Count;
+            size = Math.Min(dailyList.Count, daily.Count);
 
             for (int i = 0; i < size; ++i)
             {
