@@ -1399,12 +1399,12 @@ public class Angel_Demon : MonoBehaviour
     
     /// <summary>
     /// Triggers another skill with a chance out of 1000. The ratio arrives already divided by 1000,
-    /// so here it is compared against a 0–999 roll.
+    /// so it is scaled back before it is compared against a 0–999 roll.
     /// </summary>
     public void SkillUse(int value, float valueRatio)
     {
         rand = UnityEngine.Random.Range(0, 1000);
-        if (rand < valueRatio)
+        if (rand < valueRatio * 1000f)
         {
             IGSkill skill = DataManager.Inst.IGSkill.Get(value);
             PlayerInfo info = player.GetPlayerInfo();
@@ -1448,9 +1448,9 @@ public class Angel_Demon : MonoBehaviour
                 }
                 else
                 {
-                    // The removal subtracts time×ratio rather than restoring time. So after a
-                    // ratio of 1.5, the speed goes from 1.5×s to 0, not back to s.
-                    moveSpeed -= time * value[1];
+                    // The removal subtracts only the added amount. So after a ratio of 1.5, the
+                    // speed goes from 1.5×s back to s.
+                    moveSpeed -= time * value[1] - time;
                     break;
                 }
             }
