@@ -723,6 +723,7 @@ public class AssetBundleManager : MonoBehaviour
 			yield return null;
 
 		Release_Prefabs(m_CharacterData);
+		m_CharacterData = null;
 		lock (this)
 		{
 			string _URL = LoadDataDirectory + "Character/Character.unity3d";
@@ -756,6 +757,7 @@ public class AssetBundleManager : MonoBehaviour
 			yield return null;
 
 		Release_Prefabs(m_PetData);
+		m_PetData = null;
 		lock (this)
 		{
 			string _URL = LoadDataDirectory + "Pet/Pet.unity3d";
@@ -787,6 +789,7 @@ public class AssetBundleManager : MonoBehaviour
 			yield return null;
 
 		Release_Prefabs(m_TreasureData);
+		m_TreasureData = null;
 		string _URL = LoadDataDirectory + "Treasure/Treasure.unity3d";
 		lock (this)
 		{
@@ -861,8 +864,9 @@ public class AssetBundleManager : MonoBehaviour
 		if (_Data == null)
 			return;
 
-		_Data.Bundle.Unload(true);
-		_Data = null;
+		if (_Data.Bundle != null)
+			_Data.Bundle.Unload(true);
+		_Data.Dic_Object.Clear();
 	}
 #endregion
 	
@@ -979,8 +983,8 @@ public class AssetBundleManager : MonoBehaviour
 		string[] _NameSplit = _Stage.StagePrefabName.Split('_');
 		if (m_StageData == null || m_StageData.Name != _NameSplit[0])
 		{
-			// On the first call this creates m_StageData. After that it clears StageDic, but Name
-			// stays set until a load succeeds.
+			// On the first call this creates m_StageData. After that it clears StageDic and Name,
+			// and Name is set again only when a load succeeds.
 			Release_Stage();
 			yield return StartCoroutine( Load_Stage("StagePrefab/", _NameSplit[0]) );
 		}
@@ -1042,6 +1046,7 @@ public class AssetBundleManager : MonoBehaviour
 			return;
 		}
 
+		m_StageData.Name = string.Empty;
 		m_StageData.StageDic.Clear();
 	}
 #endregion
