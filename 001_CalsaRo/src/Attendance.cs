@@ -265,9 +265,8 @@ public class Attendance : UI_Basic
 			ProtoDataModel.PD_Attendance atd = HDWebClientTest.GameContants.Player_ProtocolHandler.Attendance;
 			Infomation.shared.attendanceLastGetTime = atd.LastGetTime;
 			Infomation.shared.attendanceStep = atd.RewardStep;
-			// This gap uses local time against the server's last claim time, while the countdown
-			// uses UTC.
-			System.TimeSpan timeGap = System.DateTime.Now - atd.LastGetTime;
+			// This gap uses UTC against the server's last claim time, like the countdown.
+			System.TimeSpan timeGap = System.DateTime.UtcNow - atd.LastGetTime;
 			int step = atd.RewardStep;
 			if (timeGap.TotalHours >= 24)
 			{
@@ -278,6 +277,7 @@ public class Attendance : UI_Basic
 			else
 			{
 				main.Indicator(false);
+				attendanceTime = atd.LastGetTime + resetTime - System.DateTime.UtcNow;
 				StartCoroutine("AttendanceTimeCount");
 				SetTime();
 			}
