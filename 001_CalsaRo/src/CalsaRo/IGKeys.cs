@@ -236,8 +236,8 @@ namespace CalsaRo
 		/// Each entry's key and label are set by its own initializer. Lookups and displayed text
 		/// follow the key and label, not the field name.
 		/// </summary>
-		public static IGTypeITEMSTATE MAXMPCONTROL = new IGTypeITEMSTATE("MAXMPCONTROL", 1, "HP");
-		public static IGTypeITEMSTATE MAXHPCONTROL = new IGTypeITEMSTATE("MAXHPCONTROL", 2, "MP(제거)");
+		public static IGTypeITEMSTATE MAXHPCONTROL = new IGTypeITEMSTATE("MAXHPCONTROL", 1, "HP");
+		public static IGTypeITEMSTATE MAXMPCONTROL = new IGTypeITEMSTATE("MAXMPCONTROL", 2, "MP(제거)");
 		public static IGTypeITEMSTATE PATKCONTROL = new IGTypeITEMSTATE("PATKCONTROL", 3, "물공");
 		public static IGTypeITEMSTATE MATKCONTROL = new IGTypeITEMSTATE("MATKCONTROL", 4, "마공");
 		public static IGTypeITEMSTATE PDEFCONTROL = new IGTypeITEMSTATE("PDEFCONTROL", 5, "방어력");
