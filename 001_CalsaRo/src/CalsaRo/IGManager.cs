@@ -21,8 +21,8 @@ namespace CalsaRo {
         public static IGManager Inst { get { return IGManager.inst; } }
 
         /// <summary>
-        /// Incremented from worker threads through Interlocked, and nothing shown ever resets it,
-        /// so a second Load call starts from the previous total and can report completion early.
+        /// Incremented from worker threads through Interlocked, and reset to zero at the start of
+        /// each Load so every call counts its own tables.
         /// </summary>
         private volatile int m_nCurrLoadComplete = 0;    // write : multi thread
         /// <summary>
@@ -323,11 +323,13 @@ namespace CalsaRo {
             fastZip.Password = szPassword;
             fastZip.ExtractZip (szZipFileName, szExtractDir, null);
             
-            // Replace changes every ".fz" in the whole path, not only the extension; for example
-            // "data.fz" becomes "data.txt".
-            szZipFileName = szZipFileName.Replace( ".fz", ".txt" );
-            // FileMode.Open throws FileNotFoundException when the .txt file does not exist, so a
-            // missing file raises an exception instead of returning false.
+            // The extracted file is looked for in the extraction folder, named after the archive
+            // with ".fz" replaced by ".txt"; for example "data.fz" becomes "data.txt".
+            szZipFileName = Path.Combine( szExtractDir, Path.GetFileName( szZipFileName ).Replace( ".fz", ".txt" ) );
+            // A missing .txt file counts as failure.
+            if( !File.Exists( szZipFileName ) ) {
+                return false;
+            }
             using( var f = File.Open( szZipFileName, FileMode.Open ) ) {
                 // An empty file counts as failure; any byte at all counts as success.
                 if( 0 < f.Length ) {
@@ -344,6 +346,7 @@ namespace CalsaRo {
             // tables that use them are mapped.
             IGTypeInit();
             m_bLoadComplete = false;
+            m_nCurrLoadComplete = 0;
             m_listThread.Clear();
             // Set before any thread is started so that LoadCheck never compares against a stale
             // total; an empty array gives zero, and with no Mapping call LoadCheck never runs, so
