@@ -81,7 +81,7 @@ public class DailyDiamondPopup : UI_Basic
 
 		// Same guard as the comeback pop-up; here OrderProcess runs at once instead of after the
 		// close animations.
-		if(Ani_NPC.IsPlaying("Ani_Lulu_Slide_Out") || !Ani_OpenClose.IsPlaying("Ani_UI_Scale_Down"))
+		if(!Ani_NPC.IsPlaying("Ani_Lulu_Slide_Out") && !Ani_OpenClose.IsPlaying("Ani_UI_Scale_Down"))
 		{
 			StartCoroutine("_Close");
 			MainUIManager.Instance.Pop_UIStack();
