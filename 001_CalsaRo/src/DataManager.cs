@@ -518,6 +518,7 @@ public class DataManager : MonoBehaviour
         m_bLoadComplete = false;
         m_listThread.Clear();
         m_nTotalLoadCount = dataStrings.Length;
+        m_nCurrLoadComplete = 0;
 
         foreach (string dataString in dataStrings)
         {
@@ -533,6 +534,7 @@ public class DataManager : MonoBehaviour
     {
         m_bLoadComplete = false;
         m_nTotalLoadCount = _TableNames.Length;
+        m_nCurrLoadComplete = 0;
 
         foreach (string _TableName in _TableNames)
         {
@@ -601,7 +603,8 @@ public class DataManager : MonoBehaviour
         igItem.Clear();
         igItemEnchant.Clear();
         igItemSocket.Clear();
-        igLanguage.Clear();
+        if (igLanguage != null)
+            igLanguage.Clear();
         igLoading.Clear();
         igLuLuGreetings.Clear();
         igLuLushop.Clear();
@@ -1024,7 +1027,7 @@ public class DataManager : MonoBehaviour
 
     /// <summary>
     /// Uses &lt;= so that counts going past the total still mark completion. m_nCurrLoadComplete is
-    /// never reset in the shown code, so a second load can report completion early.
+    /// reset at the start of each load.
     /// </summary>
     private void LoadCheck()
     {		
