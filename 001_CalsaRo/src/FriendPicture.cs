@@ -116,5 +116,6 @@ public class FriendPicture : MonoBehaviour
 		m_FriendType	= 0;
 		m_Timer			= 0.0f;
 		m_CoolTime		= 0.0f;
+		m_VisibleList.Remove(this);
 	}
 }
