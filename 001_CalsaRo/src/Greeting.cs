@@ -319,12 +319,10 @@ public class Greeting : UI_Basic
 
 					// Init
 					m_String = 0;
-
-					NextStep();
-					return;
 				}
 			}
-			else if (m_Type == Type.COMEBACK)
+
+			if (m_Type == Type.COMEBACK)
 			{
 				// if days not over the comeback period...
 				if (Infomation.shared.ComebackPeriod.Days < DataManager.Inst.IGGlobalWeight.Get(10022).Value / 1000)
@@ -386,7 +384,7 @@ public class Greeting : UI_Basic
 			Label_Text.text			= m_Text;
 			m_IsPlayMessage			= false;
 		}
-		else
+		else if (m_Type < Type.END)
 		{
 			NextStep();
 		}
