@@ -516,6 +516,8 @@ public class Infomation : MonoBehaviour
 		PushDistance = 120;
 		
 		KnockbackBuff = false;
+		KnockbackDistanceX = 100;
+		KnockbackDistanceY = 200;
 		
 		AngelMoveTime = 1;
 		DemonMoveTime = 1;
@@ -2297,7 +2299,11 @@ public class Infomation : MonoBehaviour
 			{
 				return -1;
 			}
-			return 1;
+			else if( _Right.PlatformID == Infomation.shared.myPlatformID )
+			{
+				return 1;
+			}
+			return 0;
 		}
 	}
 
