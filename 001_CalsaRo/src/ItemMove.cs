@@ -143,6 +143,10 @@ public class ItemMove : MonoBehaviour {
             tp.Play(true);
             tp.to = toPos;
         }
+        else
+        {
+            bTween = false;
+        }
         tp.enabled = false;
         //위치 이동
         myTransform.localPosition = vPos;
