@@ -89,7 +89,7 @@ public class LackPopup : UI_Basic
         }
         // The closing animation starts and the UI stack is popped in the same step; the object is
         // deactivated later, once both animations stop.
-        if (Ani_NPC.IsPlaying("Ani_Lulu_Slide_Out") == true || Ani_OpenClose.IsPlaying("Ani_UI_Scale_Down") == false)
+        if (Ani_NPC.IsPlaying("Ani_Lulu_Slide_Out") == false && Ani_OpenClose.IsPlaying("Ani_UI_Scale_Down") == false)
         {
             StartCoroutine("_Close");
             MainUIManager.Instance.Pop_UIStack();
