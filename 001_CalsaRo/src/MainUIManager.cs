@@ -203,6 +203,8 @@ public class MainUIManager : MonoBehaviour
 
 	private bool upgradeMark;
 
+	private bool m_GateWayRequested;
+
 	private static MainUIManager m_Instance = null;
 
 	public static MainUIManager Instance => m_Instance;
@@ -742,8 +744,9 @@ public class MainUIManager : MonoBehaviour
 			return false;
 		}
 		// A non-zero StageTID means gateway data is already held. Receive_GateWayInfo stores that
-		// data and calls OrderProcess, which then moves past this step.
-		if (Infomation.shared.gateWay.StageTID != 0)
+		// data and calls OrderProcess, which then moves past this step; the request is sent once,
+		// so a reply without a gateway (StageTID 0) moves past it too.
+		if (Infomation.shared.gateWay.StageTID != 0 || m_GateWayRequested)
 		{
 			return false;
 		}
@@ -755,6 +758,7 @@ public class MainUIManager : MonoBehaviour
 		}
 		if (iGStage.DisplayType == CalsaRo.IGTypeSTAGEDISPLAYTYPE.GATEWAY.Key)
 		{
+			m_GateWayRequested = true;
 			GameContants.Player_ProtocolHandler.SEND_GATEWAY_INFO(world.LastStageIndex);
 			StartCoroutine("Receive_GateWayInfo");
 			return true;
@@ -2018,6 +2022,7 @@ public class MainUIManager : MonoBehaviour
 			// to Title.
 			if ((int)GameContants.Player_ProtocolHandler.networkResult == 17201)
 			{
+				Indicator(b: false);
 				OrderProcess();
 				yield break;
 			}
