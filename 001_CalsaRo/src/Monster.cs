@@ -445,12 +445,14 @@ public class Monster : MonoBehaviour
 		iHpNow = myinfo.MonsterHP;
 		hpRefresh(true);
 
-		// passiveSkill is not cleared on each pass, so a slot with id 0 reuses the previous slot's
-		// skill. Only HP-threshold and timed skills are kept for the once-per-second check.
+		// passiveSkill is cleared on each pass, so a slot with id 0 adds nothing. Only
+		// HP-threshold and timed skills are kept for the once-per-second check.
 		// Event-triggered ones are looked up again in PassiveCheck.
-		IGSkill passiveSkill = new IGSkill();
+		passiveSkills.Clear();
+		IGSkill passiveSkill;
 		for (int i = 0; i < 5; i++)
 		{
+			passiveSkill = null;
 			if (i == 0 && myinfo.Passive_Skill1 != 0)
 			{
 				passiveSkill = data.IGSkill.Get(myinfo.Passive_Skill1);
@@ -471,9 +473,9 @@ public class Monster : MonoBehaviour
 			{
 				passiveSkill = data.IGSkill.Get(myinfo.Passive_Skill5);
 			}
-			if (passiveSkill.UseType1 == IGTypeSKILLUSETYPE.HPPLUS.Key ||
+			if (passiveSkill != null && (passiveSkill.UseType1 == IGTypeSKILLUSETYPE.HPPLUS.Key ||
 				passiveSkill.UseType1 == IGTypeSKILLUSETYPE.HPMINUS.Key ||
-				passiveSkill.UseType1 == IGTypeSKILLUSETYPE.TIME.Key)
+				passiveSkill.UseType1 == IGTypeSKILLUSETYPE.TIME.Key))
 			{
 				passiveSkills.Add(passiveSkill);
 			}
@@ -1194,6 +1196,7 @@ public class Monster : MonoBehaviour
 		patkImmune = false;
 		matkImmune = false;
 		bScale = false;
+		base.transform.localScale = new Vector3(1, 1, 1);
 		bEmotion = true;
 
 		bDie = false;
@@ -1215,6 +1218,7 @@ public class Monster : MonoBehaviour
 		// State Die blocks SkillProcess and marks the object as free. The off-screen position
 		// keeps it away from collisions until the next spawn.
 		State = MonsterState.Die;
+		nextState = MonsterState.None;
 		bKnockbackStart = false;
 		myTransform.localPosition = new Vector3(1280, -522, -1);
 		if (this.gameObject.name == "Monster")
@@ -3039,14 +3043,14 @@ public class Monster : MonoBehaviour
 		{
 			if (passiveSkills[i].UseType1 == IGTypeSKILLUSETYPE.HPPLUS.Key)
 			{
-				if (passiveSkills[i].UseTypeParam1 <= iHpNow / myinfo.MonsterHP * 100)
+				if (passiveSkills[i].UseTypeParam1 <= (float)iHpNow / myinfo.MonsterHP * 100)
 				{
 					PassiveSkill(passiveSkills[i]);
 				}
 			}
 			else if (passiveSkills[i].UseType1 == IGTypeSKILLUSETYPE.HPMINUS.Key)
 			{
-				if (iHpNow / myinfo.MonsterHP * 100 <= passiveSkills[i].UseTypeParam1)
+				if ((float)iHpNow / myinfo.MonsterHP * 100 <= passiveSkills[i].UseTypeParam1)
 				{
 					PassiveSkill(passiveSkills[i]);
 				}
@@ -3941,16 +3945,15 @@ public class Monster : MonoBehaviour
 	}
 	public void PatkImmune(float[] arr)
 	{
-		StartCoroutine("PAtkImmune", arr);
-	}
-	private IEnumerator PAtkImmune(float[] value)
-	{
-		// Stopping by name also stops this routine. The flag stays set, so a refresh does not run
-		// its own timer.
+		// Stopping by name before the start ends the running timer, so a refresh runs its own.
 		if (patkImmune)
 		{
 			StopCoroutine("PAtkImmune");
 		}
+		StartCoroutine("PAtkImmune", arr);
+	}
+	private IEnumerator PAtkImmune(float[] value)
+	{
 		patkImmune = true;
 		BuffText((int)value[3], value[2]);
 		float _Timer = 0f;
@@ -3983,14 +3986,14 @@ public class Monster : MonoBehaviour
 	}
 	public void MatkImmune(float[] arr)
 	{
-		StartCoroutine("MAtkImmune", arr);
-	}
-	private IEnumerator MAtkImmune(float[] value)
-	{
 		if (matkImmune)
 		{
 			StopCoroutine("MAtkImmune");
 		}
+		StartCoroutine("MAtkImmune", arr);
+	}
+	private IEnumerator MAtkImmune(float[] value)
+	{
 		matkImmune = true;
 		BuffText((int)value[3], value[2]);
 		float _Timer = 0f;
