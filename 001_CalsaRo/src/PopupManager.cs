@@ -127,6 +127,8 @@ public class PopupManager : UnityEngine.MonoBehaviour
 	/// </summary>
 	public void NotNetwork(Receive recv)
 	{
+		StopCoroutine("_Close");
+
 		ok1.SetActive(true);
 		ok2.SetActive(false);
 		cancle.SetActive(false);
@@ -141,20 +143,22 @@ public class PopupManager : UnityEngine.MonoBehaviour
 
 	public void OnClickOK()
 	{
-		if(receive != null)
-			receive(true);
-
+		Receive recv = receive;
 		receive = null;
 		Close();
+
+		if(recv != null)
+			recv(true);
 	}
 
 	public void OnClickCancle()
 	{
-		if(receive != null)
-			receive(false);
-
+		Receive recv = receive;
 		receive = null;
 		Close();
+
+		if(recv != null)
+			recv(false);
 	}
 
 	public void Close()
