@@ -599,6 +599,9 @@ public class Social_Friend : Social_Basic {
        else {
           PD_Friend pdTemp = Player_ProtocolHandler.friend;
           // Adds the single returned friend locally instead of reloading the whole list.
+          if(Infomation.shared.InGameFriends == null) {
+             Infomation.shared.InGameFriends = new List<PD_Friend>();
+          }
           Infomation.shared.InGameFriends.Add(pdTemp);
           Player_ProtocolHandler.friend = null;
 
