@@ -553,6 +553,7 @@ public class Store_Pet : Store
         }
         else if (Infomation.shared.tutorialStep != TutorialStep.Pet_Puton && Infomation.shared.Dia < price)
         {   // 펫 튜토리얼 중에는 다이아가 부족해도 뽑기를 진행시켜준다.
+            bPetBuy = false;
             MainUIManager.Instance.lackPopup.Open(LackPopup.Type.Diamond, Lack_OK);
         }
         else
