@@ -630,6 +630,8 @@ public class Title : MonoBehaviour
 		if(result.Error != null)
 		{
 			Debug.LogError("Login Call Error = " + result.Error);
+			
+			m_IsLoginWait = false;
 		}
 		else if(FB.IsLoggedIn == false)
 		{
