@@ -2446,11 +2446,11 @@ public class UIManager : MonoBehaviour
 				{
 					infomation.UseItemSet(CalsaRo.IGTypeUSEITEM.POINTBOOSTER.Key, true);
 				}
+			}
 
-				if (bAccel == true)
-				{
-					infomation.bAccel = true;
-				}
+			if (bAccel == true)
+			{
+				infomation.bAccel = true;
 			}
 		}
 		
@@ -2776,6 +2776,7 @@ public class UIManager : MonoBehaviour
 	IEnumerator CloseContinue(bool bRevival)
 	{
 		StopCoroutine("Continue");
+		StopCoroutine("ContinueGageAni");
 
 		if (bRevival == true)
 		{
