@@ -1151,8 +1151,8 @@ public class World : MonoBehaviour {
 			}
 
 
-			// An unopened gateway asks the server for info once for each cleared stage whose
-			// successor it is. Each request starts its own Receive_GateWayInfo.
+			// An unopened gateway asks the server for info once, at the first cleared stage whose
+			// successor it is. The request starts its own Receive_GateWayInfo.
 			if (_IsOpen == false)
 			{
 				for(int j = 0 ; j < Infomation.shared.stageList.Count ; j++)
@@ -1172,16 +1172,19 @@ public class World : MonoBehaviour {
 						{
 							HDWebClientTest.GameContants.Player_ProtocolHandler.SEND_GATEWAY_INFO(_StageIndex);
 							StartCoroutine("Receive_GateWayInfo");
+							break;
 						}
 						else if (_Stage.NextStage02 == _StageIndex)
 						{
 							HDWebClientTest.GameContants.Player_ProtocolHandler.SEND_GATEWAY_INFO(_StageIndex);
 							StartCoroutine("Receive_GateWayInfo");
+							break;
 						}
 						else if (_Stage.NextStage03 == _StageIndex)
 						{
 							HDWebClientTest.GameContants.Player_ProtocolHandler.SEND_GATEWAY_INFO(_StageIndex);
 							StartCoroutine("Receive_GateWayInfo");
+							break;
 						}
 					}
 				}
