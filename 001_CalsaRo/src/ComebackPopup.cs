@@ -87,9 +87,9 @@ public class ComebackPopup : UI_Basic
 			return;
 		}
 
-		// Runs the close when the slide-out is playing or the scale-down is not yet playing, so a
-		// close already in its scale-down phase does not pop the stack twice.
-		if(Ani_NPC.IsPlaying("Ani_Lulu_Slide_Out") || !Ani_OpenClose.IsPlaying("Ani_UI_Scale_Down"))
+		// Runs the close only when neither close animation is playing, so a close already under
+		// way does not pop the stack twice.
+		if(!Ani_NPC.IsPlaying("Ani_Lulu_Slide_Out") && !Ani_OpenClose.IsPlaying("Ani_UI_Scale_Down"))
 		{
 			StartCoroutine("_Close");
 			// The stack is popped at once, while OrderProcess waits in _Close until the hide
