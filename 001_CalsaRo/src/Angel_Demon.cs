@@ -1975,6 +1975,8 @@ public class Angel_Demon : MonoBehaviour
     
     public void PatkImmune(float[] arr )
     {
+        if (patkImmune)
+            StopCoroutine("PAtkImmune");
         StartCoroutine("PAtkImmune", arr);
     }
     /// <summary>
@@ -1982,9 +1984,6 @@ public class Angel_Demon : MonoBehaviour
     /// </summary>
     IEnumerator PAtkImmune ( float[] value )
     {
-        if (patkImmune)
-            StopCoroutine("PAtkImmune");
-
         patkImmune = true;
         float _Timer = 0f;
         float _CheckValue = value[2]; //게임 진행중 딜레이
@@ -2017,13 +2016,12 @@ public class Angel_Demon : MonoBehaviour
     }
     public void MatkImmune(float[] arr)
     {
+        if (matkImmune)
+            StopCoroutine("MAtkImmune");
         StartCoroutine("MAtkImmune", arr);
     }
     IEnumerator MAtkImmune(float[] value )
     {
-        if (matkImmune)
-            StopCoroutine("MAtkImmune");
-
         matkImmune = true;
         float _Timer = 0f;
         float _CheckValue = value[2]; //게임 진행중 딜레이
