@@ -498,7 +498,10 @@ public class DataManager : MonoBehaviour
 
         z.ExtractZip(szZipFileName, szExtractDir, null);
 
-        szZipFileName = szZipFileName.Replace(".fz", ".txt");
+        szZipFileName = Path.Combine(szExtractDir, Path.GetFileName(szZipFileName).Replace(".fz", ".txt"));
+        if (File.Exists(szZipFileName) == false)
+            return false;
+
         using (FileStream fs = File.Open(szZipFileName, FileMode.Open)) 
         {
             if (fs.Length != 0)
