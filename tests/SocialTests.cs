@@ -82,6 +82,15 @@ namespace Tests
 				Launch.Until(host, () => Infomation.shared.InGameFriends.Count == 1);
 
 				Assert.Equal(4, Infomation.shared.FriendRemainDeleteCount); // MaxDeleteFriendCount 5, less one
+
+				// With the last friend deleted the list comes back empty; a friend is added by code again.
+				long code = Infomation.shared.InGameFriends[0].GameID;
+				host.Run("call Social_Friend.OnClick_ListItem ScrollView/ListItem(Clone)");
+				host.Run("call Social_Friend.OnClick_RightButton");
+				Launch.Until(host, () => Infomation.shared.InGameFriends == null);
+				host.Run("call Social_Friend.OnClick_Close");
+				AddFriendByCode(host, code);
+				Assert.Equal(code, Infomation.shared.InGameFriends[0].GameID);
 				Assert.Empty(Engine.Exceptions);
 			}
 			finally
