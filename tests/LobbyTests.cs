@@ -322,6 +322,13 @@ namespace Tests
 				Assert.Equal(0, Infomation.shared.GetTreasure(1).Count);
 				Assert.True(Infomation.shared.FindMyArtifact(relic.TID).Level > 1);
 				Assert.Equal("104008", main.lackPopup.Label_Title.text); // the diamonds' popup
+
+				// Close pressed twice, the second while the popup closes: the back key then closes the relics' list.
+				host.Run("call LackPopup.OnClick_Close");
+				host.Run("call LackPopup.OnClick_Close");
+				Launch.Until(host, () => !main.lackPopup.gameObject.activeSelf && !main.touchDef.activeSelf);
+				host.Run("key escape");
+				Launch.Until(host, () => !main.Artifact_List.gameObject.activeSelf);
 				Assert.Empty(Engine.Exceptions);
 			}
 			finally
