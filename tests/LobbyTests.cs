@@ -206,6 +206,17 @@ namespace Tests
 				Assert.Contains("petStore/WrapContent/List_2/m_txtName: ", Launch.Labels(host, output));
 				Assert.Equal(1 + 3, Infomation.shared.petList.Sum(pet => pet.Level)); // each hatch a new pet or a level
 				Assert.Equal(10, Infomation.shared.Dia);
+
+				// Short of diamonds for a fourth, the prompt closed: a pet levelled up next is shown as a level-up, not a hatch.
+				host.Run("call Store_Pet.OnClickPetBuy");
+				Launch.Until(host, () => MainUIManager.Instance.lackPopup.gameObject.activeSelf);
+				host.Run("call LackPopup.OnClick_Close");
+				Launch.Until(host, () => !MainUIManager.Instance.lackPopup.gameObject.activeSelf);
+				host.Run("call Slot_Pet.OnClickSlot");
+				host.Run("wait 1");
+				host.Run("call Popup_Pet.OnClickLevelup");
+				Launch.Until(host, () => Infomation.shared.petList.Sum(pet => pet.Level) == 1 + 3 + 1);
+				Assert.False(MainUIManager.Instance.petStore.GetComponent<Store_Pet>().buyLoop.activeSelf);
 				Assert.Empty(Engine.Exceptions);
 			}
 			finally
