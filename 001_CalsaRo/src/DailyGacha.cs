@@ -334,7 +334,7 @@ public class DailyGacha : UI_Basic
 		{
 			// This result means the server still counts the free box as cooling down; both timers
 			// restart to pick up current data.
-			if((int)HDWebClientTest.GameContants.Player_ProtocolHandler.networkResult == 15802)
+			if(HDWebClientTest.GameContants.Player_ProtocolHandler.networkResult == ePROTO_RESULT.NOT_YET_DAILYBOX_OPEN_TIME)
 			{
 				PopupManager.instance.PopupSet(PopupType.Button1, DataManager.Inst.GetString(100104), DataManager.Inst.GetString(104067), true, null);
 				MainUIManager.Instance.Indicator(false);

@@ -2018,9 +2018,9 @@ public class MainUIManager : MonoBehaviour
 		}
 		if (GameContants.Player_ProtocolHandler.State == NetworkState.Fail)
 		{
-			// 17201 is the same not-yet case handled below. The queue continues instead of leading
+			// The same not-yet case as handled below. The queue continues instead of leading
 			// to Title.
-			if ((int)GameContants.Player_ProtocolHandler.networkResult == 17201)
+			if (GameContants.Player_ProtocolHandler.networkResult == ePROTO_RESULT.NOT_YET_ATTENDANCE_REWRAD)
 			{
 				Indicator(b: false);
 				OrderProcess();
@@ -2047,12 +2047,12 @@ public class MainUIManager : MonoBehaviour
 				// Mail is fetched again afterwards and its new-mail mark refreshed.
 				StartCoroutine("Receive_MailInfo");
 			}
-			else if ((int)GameContants.Player_ProtocolHandler.networkResult == 17200)
+			else if (GameContants.Player_ProtocolHandler.networkResult == ePROTO_RESULT.INVALID_ATTENDANCE_DAY)
 			{
 				Debug.LogError("INVALID_ATTENDANCE_DAY");
 				OrderProcess();
 			}
-			else if ((int)GameContants.Player_ProtocolHandler.networkResult == 17201)
+			else if (GameContants.Player_ProtocolHandler.networkResult == ePROTO_RESULT.NOT_YET_ATTENDANCE_REWRAD)
 			{
 				Debug.LogError("NOT_YET_ATTENDANCE_REWRAD");
 				OrderProcess();
