@@ -1678,7 +1678,7 @@ namespace HDWebClientTest.GameContants
 			Singleton<HD_NetworkManager>.Inst.ReceiveEnd();		
 		}
 		#endregion
-		#region 유물상자 (#REDMINE - 7428 ) 
+		#region 유물상자
 		
 		public static void SEND_TREASURE_GACHA(int _TreasureIndex)
 		{
@@ -1732,7 +1732,7 @@ namespace HDWebClientTest.GameContants
 			Singleton<HD_NetworkManager>.Inst.ReceiveEnd();
 		}
 		#endregion
-		#region 치트키 (#REDMINE - 4779 ) 
+		#region 치트키
 
 		public static void SEND_CHEAT_COMMAND(string command)
 		{
@@ -1843,7 +1843,7 @@ namespace HDWebClientTest.GameContants
 			Singleton<HD_NetworkManager>.Inst.ReceiveEnd();
 		}
 		#endregion
-		#region 스테이지 포기 (#REDMINE - 7937 ) 
+		#region 스테이지 포기
 		
 		public static void SEND_STAGE_GIVE_UP(int stageTID)
 		{
@@ -1871,7 +1871,7 @@ namespace HDWebClientTest.GameContants
 		}
 		
 		#endregion 
-		#region 출석부 (#REDMINE - 8010 )
+		#region 출석부
 		
 		public static void SEND_ATTENDANCE()
 		{
@@ -1900,7 +1900,7 @@ namespace HDWebClientTest.GameContants
 		
 		#endregion 
 		
-		#region 출석부 (#REDMINE - 8010 )
+		#region 출석부
 		
 		public static void SEND_ATTENDANCE_REWARD(int step)
 		{
@@ -1929,7 +1929,7 @@ namespace HDWebClientTest.GameContants
 		}
 		
 		#endregion 
-		#region 스테이지 부활 (#REDMINE - 8317 )
+		#region 스테이지 부활
 		
 		public static void SEND_STAGE_REVIVAL()
 		{
