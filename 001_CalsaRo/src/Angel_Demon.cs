@@ -85,9 +85,9 @@ public class Angel_Demon : MonoBehaviour
         // playerCridmg, so it is reloaded on the next spawn. comboPoint is never cleared, so it is
         // read only once.
         if (playerCridmg == 0f)
-            playerCridmg = DataManager.Inst.IGGlobalWeight.Get(1).Value / 1000;
+            playerCridmg = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.CritDamageRatio).Value / 1000;
         if (comboPoint == 0)
-            comboPoint = DataManager.Inst.IGGlobalWeight.Get(20).Value / 1000;
+            comboPoint = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.AngelComboPoint).Value / 1000;
 
         if(hitSpriteObj == null)
             hitSpriteObj = monsterSprite.transform.FindChild("Sprite").gameObject;
@@ -223,9 +223,9 @@ public class Angel_Demon : MonoBehaviour
         if (player == null)
             player = Player.shared;
         if (playerCridmg == 0f)
-            playerCridmg = DataManager.Inst.IGGlobalWeight.Get(1).Value / 1000;
+            playerCridmg = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.CritDamageRatio).Value / 1000;
         if (comboPoint == 0)
-            comboPoint = DataManager.Inst.IGGlobalWeight.Get(20).Value / 1000;
+            comboPoint = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.AngelComboPoint).Value / 1000;
 
         if (hitSpriteObj == null)
             hitSpriteObj = monsterSprite.transform.FindChild("Sprite").gameObject;

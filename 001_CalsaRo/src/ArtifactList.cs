@@ -136,32 +136,32 @@ public class ArtifactList : UI_Basic
 		{
 			this.EquipItem.transform.FindChild("Label_Equip").GetComponent<UILabel>().text = DataManager.Inst.GetString(104020);
 			// The stage and price settings are stored scaled by 1000, so a stored 5000 becomes 5.
-			int value = DataManager.Inst.IGGlobalWeight.Get(10065).Value / 1000;
-			int value2 = DataManager.Inst.IGGlobalWeight.Get(10067).Value / 1000;
+			int value = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot2OpenStage).Value / 1000;
+			int value2 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot2OpenDia).Value / 1000;
 			CalsaRo.IGStage iGStage = DataManager.Inst.IGStage.Get(value);
 			if (iGStage != null)
 			{
 				this.EquipItem.transform.FindChild("Equip_02/Label_Stage").GetComponent<UILabel>().text = "STAGE " + iGStage.StageNumber;
 			}
 			this.EquipItem.transform.FindChild("Equip_02/Lock_Button/Label").GetComponent<UILabel>().text = Util.GetCommaStr(value2);
-			value = (DataManager.Inst.IGGlobalWeight.Get(10011).Value / 1000);
-			value2 = (DataManager.Inst.IGGlobalWeight.Get(10068).Value / 1000);
+			value = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot3OpenStage).Value / 1000);
+			value2 = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot3OpenDia).Value / 1000);
 			iGStage = DataManager.Inst.IGStage.Get(value);
 			if (iGStage != null)
 			{
 				this.EquipItem.transform.FindChild("Equip_03/Label_Stage").GetComponent<UILabel>().text = "STAGE " + iGStage.StageNumber;
 			}
 			this.EquipItem.transform.FindChild("Equip_03/Lock_Button/Label").GetComponent<UILabel>().text = Util.GetCommaStr(value2);
-			value = (DataManager.Inst.IGGlobalWeight.Get(10012).Value / 1000);
-			value2 = (DataManager.Inst.IGGlobalWeight.Get(10069).Value / 1000);
+			value = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot4OpenStage).Value / 1000);
+			value2 = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot4OpenDia).Value / 1000);
 			iGStage = DataManager.Inst.IGStage.Get(value);
 			if (iGStage != null)
 			{
 				this.EquipItem.transform.FindChild("Equip_04/Label_Stage").GetComponent<UILabel>().text = "STAGE " + iGStage.StageNumber;
 			}
 			this.EquipItem.transform.FindChild("Equip_04/Lock_Button/Label").GetComponent<UILabel>().text = Util.GetCommaStr(value2);
-			value = (DataManager.Inst.IGGlobalWeight.Get(10066).Value / 1000);
-			value2 = (DataManager.Inst.IGGlobalWeight.Get(10070).Value / 1000);
+			value = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot5OpenStage).Value / 1000);
+			value2 = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot5OpenDia).Value / 1000);
 			iGStage = DataManager.Inst.IGStage.Get(value);
 			if (iGStage != null)
 			{
@@ -586,10 +586,10 @@ public class ArtifactList : UI_Basic
 
 	private void Check_EquipUnlock()
 	{
-		int value = DataManager.Inst.IGGlobalWeight.Get(10065).Value / 1000;
-		int value2 = DataManager.Inst.IGGlobalWeight.Get(10011).Value / 1000;
-		int value3 = DataManager.Inst.IGGlobalWeight.Get(10012).Value / 1000;
-		int value4 = DataManager.Inst.IGGlobalWeight.Get(10066).Value / 1000;
+		int value = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot2OpenStage).Value / 1000;
+		int value2 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot3OpenStage).Value / 1000;
+		int value3 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot4OpenStage).Value / 1000;
+		int value4 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot5OpenStage).Value / 1000;
 		// A slot is marked open locally as soon as its unlock stage is cleared, and a slot that is
 		// already open is never closed again here. A stage setting of 0 leaves the slot to be
 		// opened only by purchase.
@@ -1016,19 +1016,19 @@ public class ArtifactList : UI_Basic
 			int num2 = 9999999;
 			if (num == 1)
 			{
-				num2 = DataManager.Inst.IGGlobalWeight.Get(10067).Value / 1000;
+				num2 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot2OpenDia).Value / 1000;
 			}
 			else if (num == 2)
 			{
-				num2 = DataManager.Inst.IGGlobalWeight.Get(10068).Value / 1000;
+				num2 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot3OpenDia).Value / 1000;
 			}
 			else if (num == 3)
 			{
-				num2 = DataManager.Inst.IGGlobalWeight.Get(10069).Value / 1000;
+				num2 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot4OpenDia).Value / 1000;
 			}
 			else if (num == 4)
 			{
-				num2 = DataManager.Inst.IGGlobalWeight.Get(10070).Value / 1000;
+				num2 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot5OpenDia).Value / 1000;
 			}
 			// The request is sent only if the client-side Dia check passes. The server's reply
 			// updates the money and the slots.

@@ -60,7 +60,7 @@ public class Boss : Monster
         }
 
         // Integer division: the weight is cut to whole units, so 1500 gives 1.
-        playerCridmg = DataManager.Inst.IGGlobalWeight.Get(1).Value / 1000;
+        playerCridmg = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.CritDamageRatio).Value / 1000;
 
         iHpNow = myinfo.MonsterHP;
         hpRefresh(true);

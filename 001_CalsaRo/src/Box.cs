@@ -57,7 +57,7 @@ public class Box : MonoBehaviour {
 		vBoxPos = transform.GetChild(0).localPosition;
         collider.enabled = true;
         transform.localPosition = genPos;
-		trapchestKey = DataManager.Inst.IGGlobalWeight.Get(10049).Value / 1000;
+		trapchestKey = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.TrapChestKeyCount).Value / 1000;
 		sound = GetComponent<UIPlaySound>();
 
 		if(Infomation.shared.bAccel)

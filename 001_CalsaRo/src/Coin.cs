@@ -110,8 +110,8 @@ public class Coin : MonoBehaviour {
         int nSpeed = Random.Range(myinfo.Speed_Min, myinfo.Speed_Max);
         moveSpeed = nSpeed / 1000f;
 
-        touchBonusActionRatio = DataManager.Inst.IGGlobalWeight.Get(35).Value / 1000;
-        touchBonusRatio = DataManager.Inst.IGGlobalWeight.Get(34).Value / 1000;
+        touchBonusActionRatio = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.TouchBonusActionRatio).Value / 1000;
+        touchBonusRatio = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.TouchBonusRatio).Value / 1000;
 
         transform.FindChild("Coin").localPosition = Vector3.zero;
         Vector3 scale = Vector3.one;

@@ -70,7 +70,7 @@ public class DailyGacha : UI_Basic
 		freeGachaSound = (AudioClip)Resources.Load( DataManager.Inst.IGResourcePath.Get(290036).Path );
 		cashGachaSound = (AudioClip)Resources.Load( DataManager.Inst.IGResourcePath.Get(290037).Path );
 		// The table stores values scaled by 1000; a weight of 30000 gives a price of 30.
-		m_CashPrice = (int)DataManager.Inst.IGGlobalWeight.Get(10020).Value / 1000;
+		m_CashPrice = (int)DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.CashBoxPrice).Value / 1000;
 		transform.FindChild("Main/Ani/BG_Base/Button_DiaOpen/Label_Num").GetComponent<UILabel>().text = Util.GetCommaStr( m_CashPrice );
 		transform.FindChild("Main/Ani/BG_Base/Button_Open/Label").GetComponent<UILabel>().text = DataManager.Inst.GetString(104054);
 		transform.FindChild("Main/Ani/BG_Base/Button_DiaOpen/Label").GetComponent<UILabel>().text = DataManager.Inst.GetString(104026);
@@ -166,8 +166,8 @@ public class DailyGacha : UI_Basic
 		{
 			// Same scale of 1000 as the price; the counts are refilled locally when the reset time
 			// has passed.
-			int _FreeMaxCount = (int)DataManager.Inst.IGGlobalWeight.Get(10017).Value / 1000;
-			int _CashMaxCount = (int)DataManager.Inst.IGGlobalWeight.Get(10019).Value / 1000;
+			int _FreeMaxCount = (int)DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.FreeBoxCount).Value / 1000;
+			int _CashMaxCount = (int)DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.CashBoxCount).Value / 1000;
 			for(int i = 0; i < Infomation.shared.dailyBoxList.Count; ++i)
 			{
 				CalsaRo.IGTypeBOXTYPE _BoxType = CalsaRo.IGTypeBOXTYPE.GetIGTypeType(Infomation.shared.dailyBoxList[i].Type);

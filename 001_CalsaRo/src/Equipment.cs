@@ -106,7 +106,7 @@ public class Equipment : UI_Basic
 
         // The global weight is stored scaled by 1000; for example, 30000 means a max upgrade of
         // 30.
-        maxUpgrade = data.IGGlobalWeight.Get(1001).Value / 1000;
+        maxUpgrade = data.IGGlobalWeight.Get((int)GlobalWeightKey.MaxLv_Stat).Value / 1000;
 
         stateName.text = data.GetString(102012);
         enchantName.text = data.GetString(102013);

@@ -218,8 +218,8 @@ public class Game : MonoBehaviour
 		infomation.KnockbackBuff = false;
 		// The global weights are stored in thousandths, so a value of 1500 gives a knockback of
 		// 1.5. If Value is an integer type, the division truncates.
-		infomation.KnockbackDistanceX = DataManager.Inst.IGGlobalWeight.Get(32).Value / 1000;
-		infomation.KnockbackDistanceY = DataManager.Inst.IGGlobalWeight.Get(33).Value / 1000;
+		infomation.KnockbackDistanceX = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.KnockbackX).Value / 1000;
+		infomation.KnockbackDistanceY = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.KnockbackY).Value / 1000;
 		
 		if (infomation.bAccel)
 		{

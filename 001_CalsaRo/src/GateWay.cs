@@ -209,7 +209,7 @@ public class GateWay : UI_Basic
 	{
 		// Table values are stored times 1000. For example, 5000 gives 5 per ticket; holding 1
 		// ticket leaves 2 missing, so the price is 10.
-		int _TollPerTicket = DataManager.Inst.IGGlobalWeight.Get(10001).Value / 1000;
+		int _TollPerTicket = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.TicketPrice).Value / 1000;
 		// Counts missing tickets. Holding 3 or more gives 0.
 		int _CurrentTicketCount = 3 - Mathf.Min(3, Infomation.shared.gateWay.TicketCount);
 

@@ -104,7 +104,7 @@ public class Greeting : UI_Basic
 
 		// The hour comes from the table divided by 1000. The greeting becomes available from that
 		// UTC hour on the stored date.
-		int _Hour = DataManager.Inst.IGGlobalWeight.Get(10021).Value / 1000;
+		int _Hour = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.DailyBoxTime).Value / 1000;
 		if (int.TryParse(_Split[0], out _Year) == false) { return true; }
 		if (int.TryParse(_Split[1], out _Month) == false) { return true; }
 		if (int.TryParse(_Split[2], out _Day) == false) { return true; }
@@ -325,7 +325,7 @@ public class Greeting : UI_Basic
 			if (m_Type == Type.COMEBACK)
 			{
 				// if days not over the comeback period...
-				if (Infomation.shared.ComebackPeriod.Days < DataManager.Inst.IGGlobalWeight.Get(10022).Value / 1000)
+				if (Infomation.shared.ComebackPeriod.Days < DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.ReturnTiming).Value / 1000)
 				{
 					m_Type = m_Type + 1;
 
@@ -352,7 +352,7 @@ public class Greeting : UI_Basic
 				Close();
 
 				// Popup or Start
-				if (Infomation.shared.ComebackPeriod.Days >= DataManager.Inst.IGGlobalWeight.Get(10022).Value / 1000)
+				if (Infomation.shared.ComebackPeriod.Days >= DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.ReturnTiming).Value / 1000)
 				{
 					// Comeback notice popup
 					MainUIManager.Instance.comebackPopup.Open();

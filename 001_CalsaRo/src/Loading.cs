@@ -25,8 +25,8 @@ public class Loading : MonoBehaviour
             sprite.spriteName = dataManager.IGResourcePath.Get(loading.Resource).Path;
 
             // Global weights are stored times 1000, so a value of 24000 gives a font size of 24.
-            title.fontSize = dataManager.IGGlobalWeight.Get(10032).Value / 1000;
-            dec.fontSize = dataManager.IGGlobalWeight.Get(10033).Value / 1000;
+            title.fontSize = dataManager.IGGlobalWeight.Get((int)GlobalWeightKey.PatcherTitleStringSize).Value / 1000;
+            dec.fontSize = dataManager.IGGlobalWeight.Get((int)GlobalWeightKey.PatcherDecStringSize).Value / 1000;
             title.text = dataManager.GetString(loading.TitleString);
             dec.text = dataManager.GetString(loading.DesString);
             loadingText.text = dataManager.GetString(190001);

@@ -38,7 +38,7 @@ public class LoudSpeaker : MonoBehaviour
             int _MinuteSum = _Hour * 60 + _Minute;
             
             // The announcement interval in minutes comes from a global weight stored times 1000.
-            int _Spaceholder = DataManager.Inst.IGGlobalWeight.Get(10081).Value / 1000;
+            int _Spaceholder = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.FakeTime).Value / 1000;
             // Fires only in the first five seconds of a UTC minute that is a multiple of the
             // interval.
             if (_MinuteSum % _Spaceholder == 0 && _Second < 5)

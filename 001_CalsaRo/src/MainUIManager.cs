@@ -374,7 +374,7 @@ public class MainUIManager : MonoBehaviour
 		// Global weights are stored multiplied by 1000, and integer division gives the whole
 		// value, e.g. 5000 gives 5 and 5999 also gives 5. Every IGGlobalWeight read in this class
 		// uses the same scaling.
-		maxSword = datamanager.IGGlobalWeight.Get(10007).Value / 1000;
+		maxSword = datamanager.IGGlobalWeight.Get((int)GlobalWeightKey.MaxSwordChargingCount).Value / 1000;
 		statName.text = datamanager.GetString(103001);
 		equipName.text = datamanager.GetString(103002);
 		heroName.text = datamanager.GetString(103003);
@@ -640,7 +640,7 @@ public class MainUIManager : MonoBehaviour
 		{
 			int num = 0;
 			int num2 = UnityEngine.Random.Range(0, 100);
-			num = ((info.stageID <= 10030) ? (datamanager.IGGlobalWeight.Get(10084).Value / 1000) : ((info.stageID <= 10060) ? (datamanager.IGGlobalWeight.Get(10085).Value / 1000) : (datamanager.IGGlobalWeight.Get(10086).Value / 1000)));
+			num = ((info.stageID <= 10030) ? (datamanager.IGGlobalWeight.Get((int)GlobalWeightKey.BuyInducedRatio1).Value / 1000) : ((info.stageID <= 10060) ? (datamanager.IGGlobalWeight.Get((int)GlobalWeightKey.BuyInducedRatio2).Value / 1000) : (datamanager.IGGlobalWeight.Get((int)GlobalWeightKey.BuyInducedRatio3).Value / 1000)));
 			// Cleared before the roll is checked, so each set flag gets one roll whether or not
 			// the window opens.
 			info.buyInduced = false;
@@ -818,7 +818,7 @@ public class MainUIManager : MonoBehaviour
 	{
 		// Compares whole days away against the threshold, e.g. a weight of 7000 means 7 or more
 		// days.
-		if (Infomation.shared.ComebackPeriod.Days >= DataManager.Inst.IGGlobalWeight.Get(10022).Value / 1000)
+		if (Infomation.shared.ComebackPeriod.Days >= DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.ReturnTiming).Value / 1000)
 		{
 			comebackPopup.Open();
 			return true;
@@ -843,7 +843,7 @@ public class MainUIManager : MonoBehaviour
 			return false;
 		}
 		bool flag = false;
-		int value = DataManager.Inst.IGGlobalWeight.Get(10052).Value / 1000;
+		int value = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.ReviewTiming).Value / 1000;
 		// Requires some entry in stageList whose stage has the configured StageNumber. Entries
 		// missing from the stage table are logged and skipped.
 		for (int i = 0; i < stageList.Count; i++)
@@ -863,7 +863,7 @@ public class MainUIManager : MonoBehaviour
 		{
 			return false;
 		}
-		int value2 = DataManager.Inst.IGGlobalWeight.Get(10053).Value / 1000;
+		int value2 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.NextReviewTiming).Value / 1000;
 		if (Infomation.shared.Review_PlayCount >= value2)
 		{
 			reviewPopup.Open();
@@ -1943,7 +1943,7 @@ public class MainUIManager : MonoBehaviour
 			{
 				// Restores the daily counters: friend deletes, per-friend stamina send marks, and
 				// gold and ruby charge counts.
-				Infomation.shared.FriendRemainDeleteCount = DataManager.Inst.IGGlobalWeight.Get(10071).Value / 1000;
+				Infomation.shared.FriendRemainDeleteCount = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.MaxDeleteFriendCount).Value / 1000;
 				Daily_Gacha.Check_Reset();
 				for (int i = 0; i < Infomation.shared.InGameFriends.Count; i++)
 				{
@@ -1953,11 +1953,11 @@ public class MainUIManager : MonoBehaviour
 				{
 					if (Infomation.shared.MoneyChargingList[j].MoneyType == CalsaRo.IGTypeMONEY.GOLD.Key)
 					{
-						Infomation.shared.MoneyChargingList[j].RemainCount = DataManager.Inst.IGGlobalWeight.Get(10050).Value / 1000;
+						Infomation.shared.MoneyChargingList[j].RemainCount = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.GoldChargingLimitCount).Value / 1000;
 					}
 					else if (Infomation.shared.MoneyChargingList[j].MoneyType == CalsaRo.IGTypeMONEY.RUBY.Key)
 					{
-						Infomation.shared.MoneyChargingList[j].RemainCount = DataManager.Inst.IGGlobalWeight.Get(10051).Value / 1000;
+						Infomation.shared.MoneyChargingList[j].RemainCount = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.RubyChargingLimitCount).Value / 1000;
 					}
 				}
 				Infomation.shared.DailyDiamond.IsRewardComplate = 0;

@@ -173,11 +173,11 @@ public class Monster : MonoBehaviour
 		}
 		if (patkDeviation == 0f)
 		{
-			patkDeviation = globalWeight.Get(2).Value / 1000f;
+			patkDeviation = globalWeight.Get((int)GlobalWeightKey.PAtkDeviation).Value / 1000f;
 		}
 		if (matkDeviation == 0f)
 		{
-			matkDeviation = globalWeight.Get(3).Value / 1000f;
+			matkDeviation = globalWeight.Get((int)GlobalWeightKey.MAtkDeviation).Value / 1000f;
 		}
 		if (knockbackSound == null)
 		{
@@ -197,7 +197,7 @@ public class Monster : MonoBehaviour
 		{
 			fMoveSpeed = infomation.MonsterMoveSpeed;
 		}
-		playerCridmg = globalWeight.Get(1).Value / 1000.0f;
+		playerCridmg = globalWeight.Get((int)GlobalWeightKey.CritDamageRatio).Value / 1000.0f;
 		if (this.gameObject.name == "Monster")
 		{
 			buffObj = transform.FindChild("Buff_Name").gameObject;
@@ -208,8 +208,8 @@ public class Monster : MonoBehaviour
 			fMoveSpeed = 0f;
 			fStageSpeed = 0f;
 		}
-		maxCombo = globalWeight.Get(10).Value / 1000;
-		touchBonusActionRatio = globalWeight.Get(35).Value / 1000;
+		maxCombo = globalWeight.Get((int)GlobalWeightKey.MaxKnockbackTouchCombo).Value / 1000;
+		touchBonusActionRatio = globalWeight.Get((int)GlobalWeightKey.TouchBonusActionRatio).Value / 1000;
 		noTouch = data.GetString(100152);
 
 		var t = transform.FindChild("KnuckBack_Focus");
@@ -280,11 +280,11 @@ public class Monster : MonoBehaviour
 		}
 		if (patkDeviation == 0f)
 		{
-			patkDeviation = globalWeight.Get(2).Value / 1000f;
+			patkDeviation = globalWeight.Get((int)GlobalWeightKey.PAtkDeviation).Value / 1000f;
 		}
 		if (matkDeviation == 0f)
 		{
-			matkDeviation = globalWeight.Get(3).Value / 1000f;
+			matkDeviation = globalWeight.Get((int)GlobalWeightKey.MAtkDeviation).Value / 1000f;
 		}
 		if (spriteColor != null)
 		{
@@ -511,7 +511,7 @@ public class Monster : MonoBehaviour
 			dicEmotion.Add(EmotionType.M_MonsterRegen, myTransform.FindChild("Emo_Music").gameObject);
 			dicEmotion.Add(EmotionType.M_CharacterAttack, myTransform.FindChild("Emo_Annoy").gameObject);
 			dicEmotion.Add(EmotionType.M_CharacterDie, myTransform.FindChild("Emo_Happy").gameObject);
-			emotionLimit = globalWeight.Get(10060).Value / 1000f;
+			emotionLimit = globalWeight.Get((int)GlobalWeightKey.EmotionCollTime).Value / 1000f;
 		}
 		//감정표현 오브젝트 초기화
 		if (myinfo.Type == IGTypeMONSTERTYPE.MONSTER.Key || myinfo.Type == IGTypeMONSTERTYPE.VETERAN.Key)

@@ -94,7 +94,7 @@ public class Outstrip : UI_Basic
 		OutstripText.text = text;
 		
 		// Table values are in thousandths, e.g. 3000 means a limit of 3 boasts.
-		int boastCondition = DataManager.Inst.IGGlobalWeight.Get(10048).Value / 1000;
+		int boastCondition = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.OvertakingRewardLimitCount).Value / 1000;
 		
 		
 		if (Infomation.shared.OvertakingCount < boastCondition)
@@ -103,11 +103,11 @@ public class Outstrip : UI_Basic
 			BoastRewardObj.SetActive(true);
 			BoastImpossibleObj.SetActive(false);
 			
-			int rewardCount = DataManager.Inst.IGGlobalWeight.Get(10044).Value / 1000;
+			int rewardCount = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.OvertakingRewardValue).Value / 1000;
 			BoastCount.text = Util.GetCommaStr(rewardCount);
 			
 			
-			int rewardType = DataManager.Inst.IGGlobalWeight.Get(10043).Value / 1000;
+			int rewardType = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.OvertakingRewardType).Value / 1000;
 			if (rewardType == CalsaRo.IGTypeREWARDTYPE.DIAMOND.Key)
 			{
 				BoastIcon.spriteName = "RewardIcon_Diamond";
@@ -268,10 +268,10 @@ public class Outstrip : UI_Basic
 		m_EnableFaceBookFeed = false;
 		
 
-		int boastCondition = DataManager.Inst.IGGlobalWeight.Get(10048).Value / 1000;
+		int boastCondition = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.OvertakingRewardLimitCount).Value / 1000;
 		if(m_SavedOvertakingCount < boastCondition)
 		{
-			int addReward = DataManager.Inst.IGGlobalWeight.Get(10044).Value / 1000;
+			int addReward = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.OvertakingRewardValue).Value / 1000;
 			MainUIManager.Instance.rewardPopup.Open_BoastReward(addReward, 2);		// view type 2 : Boast
 		}
 		else

@@ -97,12 +97,12 @@ public class RewardPopup : UI_Basic
 
 		// Table values are stored scaled by 1000, so a value of 50000 gives 50 as the shown share
 		// reward. The same division is used again in _Close_Boast when the reward popup opens.
-		int _Value = DataManager.Inst.IGGlobalWeight.Get(10046).Value / 1000; // 10046. 챌공유하기보상
+		int _Value = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.ChallengeBoastRewardCount).Value / 1000; // 10046. 챌공유하기보상
 		BoastCount.text = Util.GetCommaStr(_Value);
 
 		// 10045 holds the reward type key times 1000. A type with no case below leaves BoastIcon
 		// with its previous sprite.
-		int _FBRewardType = DataManager.Inst.IGGlobalWeight.Get(10045).Value / 1000; // 10045. 챌공유하기보상 1000 = Key 
+		int _FBRewardType = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.ChallengeBoastRewardType).Value / 1000; // 10045. 챌공유하기보상 1000 = Key 
 		if(_FBRewardType == CalsaRo.IGTypeREWARDTYPE.DIAMOND.Key)
 		{ BoastIcon.spriteName = "Boast_Dia"; }
 		else if(_FBRewardType == CalsaRo.IGTypeREWARDTYPE.GOLD.Key)
@@ -233,7 +233,7 @@ public class RewardPopup : UI_Basic
 		// popup follows, otherwise the whole popup closes.
 		if(m_IsBoast)
 		{
-			int _Value = DataManager.Inst.IGGlobalWeight.Get(10046).Value / 1000; // 10046. 챌공유하기보상
+			int _Value = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.ChallengeBoastRewardCount).Value / 1000; // 10046. 챌공유하기보상
 			// Called while this object is still active, so _Open returns early at its active
 			// check; the reward data is set but the open animation is not played again.
 			Open_BoastReward(_Value, 1); // 챌린지 결과 타입
@@ -329,7 +329,7 @@ public class RewardPopup : UI_Basic
 		TitleImage.MakePixelPerfect();
 		SetSubTitle(DataManager.Inst.GetString(106125)); // 106125     나를 추천해준 친구가 초대에 성공했습니다!
 
-		int _Value = DataManager.Inst.IGGlobalWeight.Get(10090).Value / 1000;
+		int _Value = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.RecommendGiveRewardDia).Value / 1000;
 		if(!SetData_Money(CalsaRo.IGTypeMONEY.DIAMOND.Key, _Value)) { return; }
 
 		m_IsNeedOrderProcess = false;

@@ -828,7 +828,7 @@ public class Shop_LuLu : UI_Basic
 
                 // The table value is stored scaled by 1000. For example, 5000 becomes stage 5 in
                 // the message.
-                int ClearStage = DataManager.Inst.IGGlobalWeight.Get(10007).Value / 1000;
+                int ClearStage = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.MaxSwordChargingCount).Value / 1000;
                 string _SWORD = string.Format(DataManager.Inst.GetString(160208), ClearStage);
                 PopupManager.instance.PopupSet(PopupType.Button2, DataManager.Inst.GetString(100104), _SWORD, false, Yes_BuySword);
             }

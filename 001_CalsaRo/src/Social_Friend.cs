@@ -98,13 +98,13 @@ public class Social_Friend : Social_Basic {
        FriendCodeObject.transform.FindChild("Recommend_Count_Text").GetComponent<UILabel>().text = strTemp;
        // Global weights are stored scaled by 1000, so a stored 5000 is shown as 5. Integer
        // division drops any fraction.
-       int iTemp = DataManager.Inst.IGGlobalWeight.Get(10089).Value / 1000;
+       int iTemp = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.RecommendGetRewardDia).Value / 1000;
        strTemp = string.Format(DataManager.Inst.GetString(106105), iTemp);
        FriendCodeObject.transform.FindChild("Info_Text").GetComponent<UILabel>().text = strTemp;
        InputFriendRecommendObject.transform.FindChild("Label_Title").GetComponent<UILabel>().text = DataManager.Inst.GetString(106099);
        InputFriendRecommendObject.transform.FindChild("Label_Attention").GetComponent<UILabel>().text = DataManager.Inst.GetString(106114);
        InputFriendRecommendObject.transform.FindChild("Button_Recommend/Label").GetComponent<UILabel>().text = DataManager.Inst.GetString(106112);
-       iTemp = DataManager.Inst.IGGlobalWeight.Get(10090).Value / 1000;
+       iTemp = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.RecommendGiveRewardDia).Value / 1000;
        InputFriendRecommendObject.transform.FindChild("Label_Num").GetComponent<UILabel>().text = iTemp.ToString();
        Input_FriendRecommendCode.defaultText = DataManager.Inst.GetString(106102);
        // Hooked up last so the callback only runs once the labels are filled.
@@ -254,7 +254,7 @@ public class Social_Friend : Social_Basic {
           yield break;
        }
        MainUIManager.Instance.Indicator_Immediate(true);
-       int iMaxCount = DataManager.Inst.IGGlobalWeight.Get(10036).Value / 1000;
+       int iMaxCount = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.MaxFriend).Value / 1000;
        List<FacebookFriendData> PlayFriendList = new List<FacebookFriendData>();
        PlayFriendList.AddRange(Infomation.shared.PlayFriends);
        if(Infomation.shared.InGameFriends != null) {
@@ -314,7 +314,7 @@ public class Social_Friend : Social_Basic {
           yield break;
        }
        MainUIManager.Instance.Indicator_Immediate(true);
-       int iMaxCount = DataManager.Inst.IGGlobalWeight.Get(10038).Value / 1000;
+       int iMaxCount = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.MaxRecommendFriend).Value / 1000;
        List<PD_Friend> RandomList = new List<PD_Friend>();
        RandomList.AddRange(Infomation.shared.RandomFriends);
        // Removals are gathered first and applied after the scan, so removing items does not skip

@@ -105,7 +105,7 @@ public class Store_Pet : Store
 
         // The table value is integer-divided by 1000, e.g. 300500 gives 300, and any remainder is
         // dropped.
-        m_hatchingPrice = DataManager.Inst.IGGlobalWeight.Get(10013).Value / 1000;
+        m_hatchingPrice = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.PetHatchingDiamond).Value / 1000;
         m_txtHatchingPrice.text = Util.GetCommaStr(m_hatchingPrice);
 
         seeName.text = DataManager.Inst.GetString(104001);

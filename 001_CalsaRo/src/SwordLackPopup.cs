@@ -30,7 +30,7 @@ public class SwordLackPopup : UI_Basic
         // The table value is divided by 1000 with integer division, so 2500 gives a cost of 2 and
         // any remainder is dropped. The same cost is shown on the button and checked in
         // OnClick_BuySword.
-        m_ChargeCost = DataManager.Inst.IGGlobalWeight.Get(10031).Value / 1000;
+        m_ChargeCost = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.SwordChargingDiaCount).Value / 1000;
         transform.FindChild("Main/Ani/Button_Dia/Label_Num").GetComponent<UILabel>().text = m_ChargeCost.ToString();
     }   
     // Base
@@ -136,7 +136,7 @@ public class SwordLackPopup : UI_Basic
         // value scaled by 1000, for example 5000 shows as 5.
         if(Infomation.shared.sword > 0)
         {
-            int value = DataManager.Inst.IGGlobalWeight.Get(10007).Value / 1000;
+            int value = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.MaxSwordChargingCount).Value / 1000;
             string message = string.Format(DataManager.Inst.GetString(160208), value);
             PopupManager.instance.PopupSet(PopupType.Button2, DataManager.Inst.GetString(100104), message, false, Yes_BuySword);          
             return;

@@ -417,7 +417,7 @@ public class UIManager : MonoBehaviour
 				// In accel mode the time limit is divided by a per-mille weight. With
 				// TypeCondition 120 and weight 1500, the limit is 120 / 1.5 = 80 s. The result is
 				// truncated toward zero.
-				float _Float = ((float)stageInfo.TypeCondition / ((float)data.IGGlobalWeight.Get(10063).Value / 1000));
+				float _Float = ((float)stageInfo.TypeCondition / ((float)data.IGGlobalWeight.Get((int)GlobalWeightKey.SpeedModeTimeAttackProb).Value / 1000));
 				timeCount = (int)_Float;
 			}
 			else
@@ -657,7 +657,7 @@ public class UIManager : MonoBehaviour
 		skillLock[1] = btnSkill2.FindChild("Lock").gameObject;
 
 		// Per-mille config value shown as whole diamonds, using integer division: 2500 gives 2.
-		contiButtonDiaNum.text = (data.IGGlobalWeight.Get(10087).Value / 1000).ToString();
+		contiButtonDiaNum.text = (data.IGGlobalWeight.Get((int)GlobalWeightKey.ContinueValue).Value / 1000).ToString();
 		
 		contiButtonName.text = data.GetString(104127);
 		giveupButtonName.text = data.GetString(104128);
@@ -1079,7 +1079,7 @@ public class UIManager : MonoBehaviour
 		bubble.width = (int)label.printedSize.x + 68;
 		bubble.height = (int)label.printedSize.y + 100;
 
-		yield return new WaitForSeconds(data.IGGlobalWeight.Get(10003).Value / 1000f);
+		yield return new WaitForSeconds(data.IGGlobalWeight.Get((int)GlobalWeightKey.DialogueDisplayTime).Value / 1000f);
 		characterBubble.SetActive(false);
 	}
 	
@@ -1104,7 +1104,7 @@ public class UIManager : MonoBehaviour
 		bubble.width = (int)label.printedSize.x + 68;
 		bubble.height = (int)label.printedSize.y + 100;
 
-		yield return new WaitForSeconds(data.IGGlobalWeight.Get(10003).Value / 1000f);
+		yield return new WaitForSeconds(data.IGGlobalWeight.Get((int)GlobalWeightKey.DialogueDisplayTime).Value / 1000f);
 		characterBubble.SetActive(false);
 	}
 
@@ -2720,7 +2720,7 @@ public class UIManager : MonoBehaviour
 	{
 		conti.SetActive(true);
 
-		int	contiDia = DataManager.Inst.IGGlobalWeight.Get(10087).Value / 1000;
+		int	contiDia = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.ContinueValue).Value / 1000;
 		contiButton.isEnabled = Infomation.shared.Dia >= contiDia;
 		
 		contiAni.Play("Ani_UI_Scale_Up");
@@ -2815,7 +2815,7 @@ public class UIManager : MonoBehaviour
 
 	public void ContinuePlay()
 	{
-		int	contiDia = DataManager.Inst.IGGlobalWeight.Get(10087).Value / 1000;
+		int	contiDia = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.ContinueValue).Value / 1000;
 		
 		// Requires enough diamonds. The revival request then replaces the countdown.
 		if (Infomation.shared.Dia >= contiDia)
