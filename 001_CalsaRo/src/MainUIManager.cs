@@ -329,9 +329,9 @@ public class MainUIManager : MonoBehaviour
 		{
 			// 1.7778 is the 16:9 aspect. Particle sizes scale by the screen aspect divided by it.
 			// Example: a 4:3 screen gives 1.333 / 1.778 = 0.75, so particles shrink to 75%.
-			float num = 1.77777779f;
-			float num2 = (float)Screen.width / (float)Screen.height;
-			particleSystem.startSize *= num2 / num;
+			float wideAspect = 1.77777779f;
+			float screenAspect = (float)Screen.width / (float)Screen.height;
+			particleSystem.startSize *= screenAspect / wideAspect;
 			// Turning an active system off and on restarts it, replacing particles emitted before
 			// the resize.
 			if (particleSystem.gameObject.activeInHierarchy)
@@ -454,9 +454,9 @@ public class MainUIManager : MonoBehaviour
 		petStore.Init(this);
 		mailBox.CheckNewMark();
 		treasureWindow.CheckCompleteMark();
-		bool num = CharacterStat.CheckUpgradeMark();
-		bool flag = equipment.CheckUpgradeMark();
-		if (num || flag)
+		bool characterMark = CharacterStat.CheckUpgradeMark();
+		bool equipmentMark = equipment.CheckUpgradeMark();
+		if (characterMark || equipmentMark)
 		{
 			upgradeMark = true;
 		}
@@ -493,19 +493,19 @@ public class MainUIManager : MonoBehaviour
 			{
 				continue;
 			}
-			bool flag = false;
+			bool bought = false;
 			if (buyLimitItemList != null)
 			{
 				for (int j = 0; j < buyLimitItemList.Count; j++)
 				{
 					if (list2[i].Index == buyLimitItemList[j])
 					{
-						flag = true;
+						bought = true;
 						break;
 					}
 				}
 			}
-			if (!flag)
+			if (!bought)
 			{
 				list.Add(list2[i]);
 			}
@@ -638,13 +638,13 @@ public class MainUIManager : MonoBehaviour
 		// Example: a weight of 30000 gives 30, and Range(0,100) < 30 hits 30% of the time.
 		if (info.buyInduced && 0 < info.stageID)
 		{
-			int num = 0;
-			int num2 = UnityEngine.Random.Range(0, 100);
-			num = ((info.stageID <= 10030) ? (datamanager.IGGlobalWeight.Get((int)GlobalWeightKey.BuyInducedRatio1).Value / 1000) : ((info.stageID <= 10060) ? (datamanager.IGGlobalWeight.Get((int)GlobalWeightKey.BuyInducedRatio2).Value / 1000) : (datamanager.IGGlobalWeight.Get((int)GlobalWeightKey.BuyInducedRatio3).Value / 1000)));
+			int chance = 0;
+			int roll = UnityEngine.Random.Range(0, 100);
+			chance = ((info.stageID <= 10030) ? (datamanager.IGGlobalWeight.Get((int)GlobalWeightKey.BuyInducedRatio1).Value / 1000) : ((info.stageID <= 10060) ? (datamanager.IGGlobalWeight.Get((int)GlobalWeightKey.BuyInducedRatio2).Value / 1000) : (datamanager.IGGlobalWeight.Get((int)GlobalWeightKey.BuyInducedRatio3).Value / 1000)));
 			// Cleared before the roll is checked, so each set flag gets one roll whether or not
 			// the window opens.
 			info.buyInduced = false;
-			if (num2 < num)
+			if (roll < chance)
 			{
 				buyInduced.Open();
 				return true;
@@ -661,43 +661,43 @@ public class MainUIManager : MonoBehaviour
 	private bool CheckNotice()
 	{
 		info.startNotice = true;
-		int @int = PlayerPrefs.GetInt(PlayerPrefsName.NoticeYear.ToString());
-		int int2 = PlayerPrefs.GetInt(PlayerPrefsName.NoticeMonth.ToString());
-		int int3 = PlayerPrefs.GetInt(PlayerPrefsName.NoticeDay.ToString());
-		bool flag = false;
-		if (@int < DateTime.UtcNow.Year)
+		int noticeYear = PlayerPrefs.GetInt(PlayerPrefsName.NoticeYear.ToString());
+		int noticeMonth = PlayerPrefs.GetInt(PlayerPrefsName.NoticeMonth.ToString());
+		int noticeDay = PlayerPrefs.GetInt(PlayerPrefsName.NoticeDay.ToString());
+		bool show = false;
+		if (noticeYear < DateTime.UtcNow.Year)
 		{
-			flag = true;
+			show = true;
 		}
-		else if (int2 < DateTime.UtcNow.Month)
+		else if (noticeMonth < DateTime.UtcNow.Month)
 		{
-			flag = true;
+			show = true;
 		}
-		else if (int3 < DateTime.UtcNow.Day)
+		else if (noticeDay < DateTime.UtcNow.Day)
 		{
-			flag = true;
+			show = true;
 		}
 		else
 		{
-			flag = false;
+			show = false;
 		}
-		if (flag)
+		if (show)
 		{
 			notice.Open();
 		}
-		return flag;
+		return show;
 	}
 
 	private bool CheckAttendance()
 	{
 		TimeSpan timeSpan = DateTime.UtcNow - info.attendanceLastGetTime;
-		int num = info.attendanceStep;
+		int step = info.attendanceStep;
 		// At least 24 h since the last claim requests the next step. The reply is handled in
 		// ReceiveAttendanceReward.
 		if (24.0 <= timeSpan.TotalHours)
 		{
-			GameContants.Player_ProtocolHandler.SEND_ATTENDANCE_REWARD(num + 1);
-			StartCoroutine("ReceiveAttendanceReward", num + 1);
+			GameContants.Player_ProtocolHandler.SEND_ATTENDANCE_REWARD(step + 1);
+			StartCoroutine("ReceiveAttendanceReward", step + 1);
 			return true;
 		}
 		return false;
@@ -709,8 +709,8 @@ public class MainUIManager : MonoBehaviour
 		{
 			// Keyed by platform ID, so each account on the device gets the first-login reward
 			// once. The flag is saved before the popup opens.
-			int @int = PlayerPrefs.GetInt("FirstLogin_Dia_" + Infomation.shared.myPlatformID, 0);
-			if (@int == 0)
+			int firstLogin = PlayerPrefs.GetInt("FirstLogin_Dia_" + Infomation.shared.myPlatformID, 0);
+			if (firstLogin == 0)
 			{
 				PlayerPrefs.SetInt("FirstLogin_Dia_" + Infomation.shared.myPlatformID, 1);
 				rewardPopup.Open_FirstLoginDia();
@@ -724,8 +724,8 @@ public class MainUIManager : MonoBehaviour
 	{
 		if (Infomation.shared.SelectedNPC == 0)
 		{
-			int @int = PlayerPrefs.GetInt("FirstLogin_Social_" + Infomation.shared.myPlatformID, 0);
-			if (@int == 0)
+			int firstLogin = PlayerPrefs.GetInt("FirstLogin_Social_" + Infomation.shared.myPlatformID, 0);
+			if (firstLogin == 0)
 			{
 				social_Friend.Open_FirstLogin();
 				PlayerPrefs.SetInt("FirstLogin_Social_" + Infomation.shared.myPlatformID, 1);
@@ -842,8 +842,8 @@ public class MainUIManager : MonoBehaviour
 		{
 			return false;
 		}
-		bool flag = false;
-		int value = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.ReviewTiming).Value / 1000;
+		bool reached = false;
+		int reviewStage = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.ReviewTiming).Value / 1000;
 		// Requires some entry in stageList whose stage has the configured StageNumber. Entries
 		// missing from the stage table are logged and skipped.
 		for (int i = 0; i < stageList.Count; i++)
@@ -853,18 +853,18 @@ public class MainUIManager : MonoBehaviour
 			{
 				Debug.LogError("Does Not Exit in Stage Table - Index : " + stageList[i].TID);
 			}
-			else if (iGStage.StageNumber == value)
+			else if (iGStage.StageNumber == reviewStage)
 			{
-				flag = true;
+				reached = true;
 				break;
 			}
 		}
-		if (!flag)
+		if (!reached)
 		{
 			return false;
 		}
-		int value2 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.NextReviewTiming).Value / 1000;
-		if (Infomation.shared.Review_PlayCount >= value2)
+		int playCount = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.NextReviewTiming).Value / 1000;
+		if (Infomation.shared.Review_PlayCount >= playCount)
 		{
 			reviewPopup.Open();
 			return true;
@@ -1088,18 +1088,18 @@ public class MainUIManager : MonoBehaviour
 	/// </summary>
 	public void BottomBtnSorting()
 	{
-		int num = 69;
-		int num2 = 129;
-		int num3 = bottomBtn.Length;
+		int x = 69;
+		int step = 129;
+		int count = bottomBtn.Length;
 		Vector3 localPosition = Vector3.zero;
-		for (int i = 0; i < num3; i++)
+		for (int i = 0; i < count; i++)
 		{
 			if (bottomBtn[i].activeSelf)
 			{
 				localPosition = bottomBtn[i].transform.localPosition;
-				localPosition.x = num;
+				localPosition.x = x;
 				bottomBtn[i].transform.localPosition = localPosition;
-				num += num2;
+				x += step;
 			}
 		}
 	}
@@ -1112,33 +1112,33 @@ public class MainUIManager : MonoBehaviour
 	/// </summary>
 	private void BottomBtnPush(int createIndex)
 	{
-		int num = 69;
-		int num2 = 0;
+		int x = 69;
+		int createX = 0;
 		Vector3 localPosition = Vector3.zero;
-		int num3 = bottomBtn.Length;
-		for (int i = 0; i < num3; i++)
+		int count = bottomBtn.Length;
+		for (int i = 0; i < count; i++)
 		{
 			if (bottomBtn[i].activeSelf)
 			{
 				if (i < createIndex)
 				{
-					num += 129;
+					x += 129;
 				}
 				else
 				{
-					num += 129;
+					x += 129;
 					localPosition = bottomBtn[i].transform.localPosition;
-					localPosition.x = num;
+					localPosition.x = x;
 					bottomBtn[i].transform.localPosition = localPosition;
 				}
 			}
 			else if (i == createIndex)
 			{
-				num2 = num;
+				createX = x;
 			}
 		}
 		localPosition = bottomBtn[createIndex].transform.localPosition;
-		localPosition.x = num2;
+		localPosition.x = createX;
 		bottomBtn[createIndex].transform.localPosition = localPosition;
 		// tutorial.mainButton is moved to the same position.
 		tutorial.mainButton.transform.localPosition = localPosition;
@@ -1236,11 +1236,11 @@ public class MainUIManager : MonoBehaviour
 
 	public void TopRefresh()
 	{
-		int @int = PlayerPrefs.GetInt("FirstLogin_Dia_" + Infomation.shared.myPlatformID, 0);
+		int firstLoginDia = PlayerPrefs.GetInt("FirstLogin_Dia_" + Infomation.shared.myPlatformID, 0);
 		// New players (no NPC chosen and no first-login diamond flag yet) see 0 diamonds.
 		// info.AdjustDia is not cleared in this branch, so a later TopAdjust animates the count up
 		// from 0.
-		if (Infomation.shared.SelectedNPC == 0 && @int == 0)
+		if (Infomation.shared.SelectedNPC == 0 && firstLoginDia == 0)
 		{
 			dia.text = GetCommaStr(0);
 			m_AdjustDia = 0;
@@ -1993,12 +1993,12 @@ public class MainUIManager : MonoBehaviour
 			info.attendanceLastGetTime = attendance.LastGetTime;
 			info.attendanceStep = attendance.RewardStep;
 			TimeSpan timeGap = DateTime.UtcNow - attendance.LastGetTime;
-			int num2 = attendance.RewardStep;
+			int step = attendance.RewardStep;
 			// The same 24 h rule as CheckAttendance, applied to the fresh server data.
 			if (24.0 <= timeGap.TotalHours)
 			{
-				GameContants.Player_ProtocolHandler.SEND_ATTENDANCE_REWARD(num2 + 1);
-				StartCoroutine("ReceiveAttendanceReward", num2 + 1);
+				GameContants.Player_ProtocolHandler.SEND_ATTENDANCE_REWARD(step + 1);
+				StartCoroutine("ReceiveAttendanceReward", step + 1);
 			}
 			else
 			{
