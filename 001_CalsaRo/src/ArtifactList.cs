@@ -102,10 +102,10 @@ public class ArtifactList : UI_Basic
 		{
 			// Event values are stored scaled by 1000, so 150 becomes a sale fraction of 0.15. Only
 			// the largest active sale is kept; sales never stack.
-			float num = currentEvent[i].EventValue / 1000f;
-			if (this.m_EventSalePercent < num)
+			float salePercent = currentEvent[i].EventValue / 1000f;
+			if (this.m_EventSalePercent < salePercent)
 			{
-				this.m_EventSalePercent = num;
+				this.m_EventSalePercent = salePercent;
 			}
 		}
 		base.gameObject.SetActive(true);
@@ -466,20 +466,20 @@ public class ArtifactList : UI_Basic
 	private void Set_ArtifactInfo(int _Index)
 	{
 		// An index that is missing from the built list hides the whole info panel.
-		bool flag = this.m_SavedArtifactList != null && this.m_SavedArtifactList.ContainsKey(_Index);
-		this.InfoIcon.gameObject.SetActive(flag);
-		this.InfoLevelText.gameObject.SetActive(flag);
-		this.InfoLevel.gameObject.SetActive(flag);
-		this.InfoName.gameObject.SetActive(flag);
-		this.InfoOption.gameObject.SetActive(flag);
-		this.InfoHistory.gameObject.SetActive(flag);
-		this.InfoLevelInfo.gameObject.SetActive(flag);
-		this.InfoGet.gameObject.SetActive(flag);
-		this.EquipButton.SetActive(flag);
-		this.ReleaseButton.SetActive(flag);
-		this.EnchantButton.SetActive(flag);
+		bool listed = this.m_SavedArtifactList != null && this.m_SavedArtifactList.ContainsKey(_Index);
+		this.InfoIcon.gameObject.SetActive(listed);
+		this.InfoLevelText.gameObject.SetActive(listed);
+		this.InfoLevel.gameObject.SetActive(listed);
+		this.InfoName.gameObject.SetActive(listed);
+		this.InfoOption.gameObject.SetActive(listed);
+		this.InfoHistory.gameObject.SetActive(listed);
+		this.InfoLevelInfo.gameObject.SetActive(listed);
+		this.InfoGet.gameObject.SetActive(listed);
+		this.EquipButton.SetActive(listed);
+		this.ReleaseButton.SetActive(listed);
+		this.EnchantButton.SetActive(listed);
 		this.MaxButton.SetActive(false);
-		if (!flag)
+		if (!listed)
 		{
 			Debug.LogError("Does Not Eixst in Saved Data - Index : " + _Index);
 			return;
@@ -539,8 +539,8 @@ public class ArtifactList : UI_Basic
 				// The discounted price rounds the discount down, so the player never gets more off
 				// than the event percent. With a price of 250 and a sale of 0.15, the discount is
 				// floor(37.5) = 37 and the price shown is 213.
-				int num = artifactLevel.ArtifactLevelUpDia - Mathf.FloorToInt((float)artifactLevel.ArtifactLevelUpDia * this.m_EventSalePercent);
-				this.EnchantButton.transform.FindChild("Label_Num").GetComponent<UILabel>().text = Util.GetCommaStr(num);
+				int price = artifactLevel.ArtifactLevelUpDia - Mathf.FloorToInt((float)artifactLevel.ArtifactLevelUpDia * this.m_EventSalePercent);
+				this.EnchantButton.transform.FindChild("Label_Num").GetComponent<UILabel>().text = Util.GetCommaStr(price);
 			}
 		}
 	}
@@ -576,10 +576,10 @@ public class ArtifactList : UI_Basic
 		for (int i = 0; i < sortedArtifactList.Count; i++)
 		{
 			int index = sortedArtifactList[i].Index;
-			int num = i / 2;
-			int num2 = (i != 0) ? (i % 2) : 0;
-			float x = this.Gap_Width * (float)num;
-			float y = 87.5f - this.Gap_Height * (float)num2;
+			int column = i / 2;
+			int row = (i != 0) ? (i % 2) : 0;
+			float x = this.Gap_Width * (float)column;
+			float y = 87.5f - this.Gap_Height * (float)row;
 			this.m_SavedArtifactList[index].ListItem.transform.localPosition = new Vector3(x, y, 0f);
 		}
 	}
@@ -878,10 +878,10 @@ public class ArtifactList : UI_Basic
 
 	public void OnClick_ListItem(string _Index)
 	{
-		int num = int.Parse(_Index);
+		int index = int.Parse(_Index);
 		// A second click on the current selection only arms the double-click check.
 		// OnDoubleClick_ListItem acts only when the armed index matches.
-		if (this.m_SavedListIndex == num)
+		if (this.m_SavedListIndex == index)
 		{
 			this.m_DoubleClickCheck = true;
 			return;
@@ -900,24 +900,24 @@ public class ArtifactList : UI_Basic
 			this.m_SavedArtifactList[this.m_SavedListIndex].ListItem.transform.FindChild("Box").GetComponent<TweenScale>().enabled = false;
 			this.m_SavedArtifactList[this.m_SavedListIndex].ListItem.transform.FindChild("Box").GetComponent<TweenScale>().ResetToBeginning();
 		}
-		this.m_SavedListIndex = num;
-		this.m_SavedArtifactList[num].ListItem.transform.FindChild("Box/Cursor").gameObject.SetActive(true);
-		this.m_SavedArtifactList[num].ListItem.transform.FindChild("Box").GetComponent<TweenScale>().enabled = true;
-		this.m_SavedArtifactList[num].ListItem.transform.FindChild("Box").GetComponent<TweenScale>().PlayForward();
-		this.Set_ArtifactInfo(num);
+		this.m_SavedListIndex = index;
+		this.m_SavedArtifactList[index].ListItem.transform.FindChild("Box/Cursor").gameObject.SetActive(true);
+		this.m_SavedArtifactList[index].ListItem.transform.FindChild("Box").GetComponent<TweenScale>().enabled = true;
+		this.m_SavedArtifactList[index].ListItem.transform.FindChild("Box").GetComponent<TweenScale>().PlayForward();
+		this.Set_ArtifactInfo(index);
 	}
 
 	public void OnDoubleClick_ListItem(string _Index)
 	{
-		int num = int.Parse(_Index);
-		if (this.m_SavedListIndex != num || !this.m_DoubleClickCheck)
+		int index = int.Parse(_Index);
+		if (this.m_SavedListIndex != index || !this.m_DoubleClickCheck)
 		{
 			return;
 		}
-		int artifactEquipSlot = Infomation.shared.GetArtifactEquipSlot(num);
+		int artifactEquipSlot = Infomation.shared.GetArtifactEquipSlot(index);
 		if (artifactEquipSlot == -1)
 		{
-			this.EquipArtifact(num);
+			this.EquipArtifact(index);
 		}
 		else
 		{
@@ -930,8 +930,8 @@ public class ArtifactList : UI_Basic
 	{
 		// The slot number comes from the object name. "Equip_03" becomes 3 - 1 = 2. This parsing
 		// only works for names with a single digit after "Equip_0".
-		int num = int.Parse(_Slot.Replace("Equip_0", string.Empty)) - 1;
-		if (this.m_SavedEquipSlotNumber == num)
+		int slot = int.Parse(_Slot.Replace("Equip_0", string.Empty)) - 1;
+		if (this.m_SavedEquipSlotNumber == slot)
 		{
 			this.m_DoubleClickCheck = true;
 			return;
@@ -950,19 +950,19 @@ public class ArtifactList : UI_Basic
 			this.m_SavedArtifactList[this.m_SavedListIndex].ListItem.transform.FindChild("Box").GetComponent<TweenScale>().ResetToBeginning();
 			this.m_SavedListIndex = -1;
 		}
-		this.m_SavedEquipSlotNumber = num;
+		this.m_SavedEquipSlotNumber = slot;
 		this.EquipItem.transform.FindChild("Equip_" + (this.m_SavedEquipSlotNumber + 1).ToString("D2") + "/Cursor").gameObject.SetActive(true);
 		this.Set_ArtifactInfo(Infomation.shared.artifactInfo.EquipSlots[this.m_SavedEquipSlotNumber]);
 	}
 
 	public void OnDoubleClick_EquipItem(string _Slot)
 	{
-		int num = int.Parse(_Slot.Replace("Equip_0", string.Empty)) - 1;
-		if (this.m_SavedEquipSlotNumber != num || !this.m_DoubleClickCheck)
+		int slot = int.Parse(_Slot.Replace("Equip_0", string.Empty)) - 1;
+		if (this.m_SavedEquipSlotNumber != slot || !this.m_DoubleClickCheck)
 		{
 			return;
 		}
-		this.ReleaseArtifact(num);
+		this.ReleaseArtifact(slot);
 		this.m_DoubleClickCheck = false;
 	}
 
@@ -999,42 +999,42 @@ public class ArtifactList : UI_Basic
 
 	public void OnClick_BuySlotButton(string _Slot)
 	{
-		int num = int.Parse(_Slot.Replace("Equip_0", string.Empty)) - 1;
+		int slot = int.Parse(_Slot.Replace("Equip_0", string.Empty)) - 1;
 		// Slot 0 cannot be bought, and numbers beyond Max_Slot are rejected.
-		if (num <= 0 || num >= this.Max_Slot)
+		if (slot <= 0 || slot >= this.Max_Slot)
 		{
-			Debug.LogError("Corrupt Data - Artifact Slot Number : " + num);
+			Debug.LogError("Corrupt Data - Artifact Slot Number : " + slot);
 		}
-		else if (Infomation.shared.artifactInfo.OpenSlots[num] == 1)
+		else if (Infomation.shared.artifactInfo.OpenSlots[slot] == 1)
 		{
-			Debug.LogError("Impossible Situation - Already Opend Slot : " + num);
+			Debug.LogError("Impossible Situation - Already Opend Slot : " + slot);
 		}
 		else
 		{
 			// This placeholder price can never be affordable unless one of the branches below
 			// replaces it.
-			int num2 = 9999999;
-			if (num == 1)
+			int price = 9999999;
+			if (slot == 1)
 			{
-				num2 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot2OpenDia).Value / 1000;
+				price = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot2OpenDia).Value / 1000;
 			}
-			else if (num == 2)
+			else if (slot == 2)
 			{
-				num2 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot3OpenDia).Value / 1000;
+				price = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot3OpenDia).Value / 1000;
 			}
-			else if (num == 3)
+			else if (slot == 3)
 			{
-				num2 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot4OpenDia).Value / 1000;
+				price = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot4OpenDia).Value / 1000;
 			}
-			else if (num == 4)
+			else if (slot == 4)
 			{
-				num2 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot5OpenDia).Value / 1000;
+				price = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot5OpenDia).Value / 1000;
 			}
 			// The request is sent only if the client-side Dia check passes. The server's reply
 			// updates the money and the slots.
-			if (Infomation.shared.Dia >= num2)
+			if (Infomation.shared.Dia >= price)
 			{
-				Player_ProtocolHandler.SEND_ARTIFACT_SLOT_OPEN(num);
+				Player_ProtocolHandler.SEND_ARTIFACT_SLOT_OPEN(slot);
 				base.StartCoroutine("Receive_ArtifactSlotOpen");
 			}
 			else
@@ -1050,27 +1050,27 @@ public class ArtifactList : UI_Basic
 		{
 			return;
 		}
-		int num = -1;
+		int tid = -1;
 		// A selected slot takes priority over the list selection when choosing which relic to
 		// enchant.
-		num = ((this.m_SavedEquipSlotNumber == -1) ? this.m_SavedListIndex : Infomation.shared.artifactInfo.EquipSlots[this.m_SavedEquipSlotNumber]);
-		PD_Artifact pD_Artifact = Infomation.shared.FindMyArtifact(num);
+		tid = ((this.m_SavedEquipSlotNumber == -1) ? this.m_SavedListIndex : Infomation.shared.artifactInfo.EquipSlots[this.m_SavedEquipSlotNumber]);
+		PD_Artifact pD_Artifact = Infomation.shared.FindMyArtifact(tid);
 		// Level 10 is the cap. At 10 or above, the Max button is shown instead of the Enchant
 		// button.
 		if (pD_Artifact.Level >= 10)
 		{
 			return;
 		}
-		CalsaRo.IGArtifactLevel artifactLevel = DataManager.Inst.GetArtifactLevel(num, (pD_Artifact != null) ? pD_Artifact.Level : 1);
+		CalsaRo.IGArtifactLevel artifactLevel = DataManager.Inst.GetArtifactLevel(tid, (pD_Artifact != null) ? pD_Artifact.Level : 1);
 		// This uses the same discount formula as the price label in Set_ArtifactInfo, so the
 		// amount checked against Dia matches the amount the player was shown.
-		int num2 = artifactLevel.ArtifactLevelUpDia - Mathf.FloorToInt((float)artifactLevel.ArtifactLevelUpDia * this.m_EventSalePercent);
-		if (Infomation.shared.Dia < num2)
+		int price = artifactLevel.ArtifactLevelUpDia - Mathf.FloorToInt((float)artifactLevel.ArtifactLevelUpDia * this.m_EventSalePercent);
+		if (Infomation.shared.Dia < price)
 		{
 			MainUIManager.Instance.lackPopup.Open(LackPopup.Type.Diamond, Close);
 			return;
 		}
-		Player_ProtocolHandler.SEND_ARTIFACT_LEVEL_UP(num);
+		Player_ProtocolHandler.SEND_ARTIFACT_LEVEL_UP(tid);
 		base.StartCoroutine("Receive_ArtifactLevelUp");
 	}
 
