@@ -136,38 +136,38 @@ public class ArtifactList : UI_Basic
 		{
 			this.EquipItem.transform.FindChild("Label_Equip").GetComponent<UILabel>().text = DataManager.Inst.GetString(104020);
 			// The stage and price settings are stored scaled by 1000, so a stored 5000 becomes 5.
-			int value = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot2OpenStage).Value / 1000;
-			int value2 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot2OpenDia).Value / 1000;
-			CalsaRo.IGStage iGStage = DataManager.Inst.IGStage.Get(value);
+			int openStage = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot2OpenStage).Value / 1000;
+			int openDia = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot2OpenDia).Value / 1000;
+			CalsaRo.IGStage iGStage = DataManager.Inst.IGStage.Get(openStage);
 			if (iGStage != null)
 			{
 				this.EquipItem.transform.FindChild("Equip_02/Label_Stage").GetComponent<UILabel>().text = "STAGE " + iGStage.StageNumber;
 			}
-			this.EquipItem.transform.FindChild("Equip_02/Lock_Button/Label").GetComponent<UILabel>().text = Util.GetCommaStr(value2);
-			value = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot3OpenStage).Value / 1000);
-			value2 = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot3OpenDia).Value / 1000);
-			iGStage = DataManager.Inst.IGStage.Get(value);
+			this.EquipItem.transform.FindChild("Equip_02/Lock_Button/Label").GetComponent<UILabel>().text = Util.GetCommaStr(openDia);
+			openStage = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot3OpenStage).Value / 1000);
+			openDia = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot3OpenDia).Value / 1000);
+			iGStage = DataManager.Inst.IGStage.Get(openStage);
 			if (iGStage != null)
 			{
 				this.EquipItem.transform.FindChild("Equip_03/Label_Stage").GetComponent<UILabel>().text = "STAGE " + iGStage.StageNumber;
 			}
-			this.EquipItem.transform.FindChild("Equip_03/Lock_Button/Label").GetComponent<UILabel>().text = Util.GetCommaStr(value2);
-			value = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot4OpenStage).Value / 1000);
-			value2 = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot4OpenDia).Value / 1000);
-			iGStage = DataManager.Inst.IGStage.Get(value);
+			this.EquipItem.transform.FindChild("Equip_03/Lock_Button/Label").GetComponent<UILabel>().text = Util.GetCommaStr(openDia);
+			openStage = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot4OpenStage).Value / 1000);
+			openDia = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot4OpenDia).Value / 1000);
+			iGStage = DataManager.Inst.IGStage.Get(openStage);
 			if (iGStage != null)
 			{
 				this.EquipItem.transform.FindChild("Equip_04/Label_Stage").GetComponent<UILabel>().text = "STAGE " + iGStage.StageNumber;
 			}
-			this.EquipItem.transform.FindChild("Equip_04/Lock_Button/Label").GetComponent<UILabel>().text = Util.GetCommaStr(value2);
-			value = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot5OpenStage).Value / 1000);
-			value2 = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot5OpenDia).Value / 1000);
-			iGStage = DataManager.Inst.IGStage.Get(value);
+			this.EquipItem.transform.FindChild("Equip_04/Lock_Button/Label").GetComponent<UILabel>().text = Util.GetCommaStr(openDia);
+			openStage = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot5OpenStage).Value / 1000);
+			openDia = (DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot5OpenDia).Value / 1000);
+			iGStage = DataManager.Inst.IGStage.Get(openStage);
 			if (iGStage != null)
 			{
 				this.EquipItem.transform.FindChild("Equip_05/Label_Stage").GetComponent<UILabel>().text = "STAGE " + iGStage.StageNumber;
 			}
-			this.EquipItem.transform.FindChild("Equip_05/Lock_Button/Label").GetComponent<UILabel>().text = Util.GetCommaStr(value2);
+			this.EquipItem.transform.FindChild("Equip_05/Lock_Button/Label").GetComponent<UILabel>().text = Util.GetCommaStr(openDia);
 			this.EquipButton.transform.FindChild("Label_Enchant").GetComponent<UILabel>().text = DataManager.Inst.GetString(104023);
 			this.ReleaseButton.transform.FindChild("Label_Enchant").GetComponent<UILabel>().text = DataManager.Inst.GetString(104030);
 			this.EnchantButton.transform.FindChild("Label_Enchant").GetComponent<UILabel>().text = DataManager.Inst.GetString(104019);
@@ -586,32 +586,32 @@ public class ArtifactList : UI_Basic
 
 	private void Check_EquipUnlock()
 	{
-		int value = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot2OpenStage).Value / 1000;
-		int value2 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot3OpenStage).Value / 1000;
-		int value3 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot4OpenStage).Value / 1000;
-		int value4 = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot5OpenStage).Value / 1000;
+		int slot2Stage = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot2OpenStage).Value / 1000;
+		int slot3Stage = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot3OpenStage).Value / 1000;
+		int slot4Stage = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot4OpenStage).Value / 1000;
+		int slot5Stage = DataManager.Inst.IGGlobalWeight.Get((int)GlobalWeightKey.Slot5OpenStage).Value / 1000;
 		// A slot is marked open locally as soon as its unlock stage is cleared, and a slot that is
 		// already open is never closed again here. A stage setting of 0 leaves the slot to be
 		// opened only by purchase.
-		if (Infomation.shared.artifactInfo.OpenSlots[1] == 0 && value != 0)
+		if (Infomation.shared.artifactInfo.OpenSlots[1] == 0 && slot2Stage != 0)
 		{
-			Infomation.shared.artifactInfo.OpenSlots[1] = ((!Infomation.shared.GetStageClear(value)) ? 0 : 1);
+			Infomation.shared.artifactInfo.OpenSlots[1] = ((!Infomation.shared.GetStageClear(slot2Stage)) ? 0 : 1);
 		}
-		if (Infomation.shared.artifactInfo.OpenSlots[2] == 0 && value2 != 0)
+		if (Infomation.shared.artifactInfo.OpenSlots[2] == 0 && slot3Stage != 0)
 		{
-			Infomation.shared.artifactInfo.OpenSlots[2] = ((!Infomation.shared.GetStageClear(value2)) ? 0 : 1);
+			Infomation.shared.artifactInfo.OpenSlots[2] = ((!Infomation.shared.GetStageClear(slot3Stage)) ? 0 : 1);
 		}
-		if (Infomation.shared.artifactInfo.OpenSlots[3] == 0 && value3 != 0)
+		if (Infomation.shared.artifactInfo.OpenSlots[3] == 0 && slot4Stage != 0)
 		{
-			Infomation.shared.artifactInfo.OpenSlots[3] = ((!Infomation.shared.GetStageClear(value3)) ? 0 : 1);
+			Infomation.shared.artifactInfo.OpenSlots[3] = ((!Infomation.shared.GetStageClear(slot4Stage)) ? 0 : 1);
 		}
-		if (Infomation.shared.artifactInfo.OpenSlots[4] == 0 && value4 != 0)
+		if (Infomation.shared.artifactInfo.OpenSlots[4] == 0 && slot5Stage != 0)
 		{
-			Infomation.shared.artifactInfo.OpenSlots[4] = ((!Infomation.shared.GetStageClear(value4)) ? 0 : 1);
+			Infomation.shared.artifactInfo.OpenSlots[4] = ((!Infomation.shared.GetStageClear(slot5Stage)) ? 0 : 1);
 		}
 		// With no unlock stage configured, the stage label is hidden. The lock icon and buy button
 		// still depend only on OpenSlots.
-		if (value == 0)
+		if (slot2Stage == 0)
 		{
 			this.EquipItem.transform.FindChild("Equip_02/Label_Stage").gameObject.SetActive(false);
 		}
@@ -621,7 +621,7 @@ public class ArtifactList : UI_Basic
 		}
 		this.EquipItem.transform.FindChild("Equip_02/Icon_Lock").gameObject.SetActive((Infomation.shared.artifactInfo.OpenSlots[1] != 1) ? true : false);
 		this.EquipItem.transform.FindChild("Equip_02/Lock_Button").gameObject.SetActive((Infomation.shared.artifactInfo.OpenSlots[1] != 1) ? true : false);
-		if (value2 == 0)
+		if (slot3Stage == 0)
 		{
 			this.EquipItem.transform.FindChild("Equip_03/Label_Stage").gameObject.SetActive(false);
 		}
@@ -631,7 +631,7 @@ public class ArtifactList : UI_Basic
 		}
 		this.EquipItem.transform.FindChild("Equip_03/Icon_Lock").gameObject.SetActive((Infomation.shared.artifactInfo.OpenSlots[2] != 1) ? true : false);
 		this.EquipItem.transform.FindChild("Equip_03/Lock_Button").gameObject.SetActive((Infomation.shared.artifactInfo.OpenSlots[2] != 1) ? true : false);
-		if (value3 == 0)
+		if (slot4Stage == 0)
 		{
 			this.EquipItem.transform.FindChild("Equip_04/Label_Stage").gameObject.SetActive(false);
 		}
@@ -641,7 +641,7 @@ public class ArtifactList : UI_Basic
 		}
 		this.EquipItem.transform.FindChild("Equip_04/Icon_Lock").gameObject.SetActive((Infomation.shared.artifactInfo.OpenSlots[3] != 1) ? true : false);
 		this.EquipItem.transform.FindChild("Equip_04/Lock_Button").gameObject.SetActive((Infomation.shared.artifactInfo.OpenSlots[3] != 1) ? true : false);
-		if (value4 == 0)
+		if (slot5Stage == 0)
 		{
 			this.EquipItem.transform.FindChild("Equip_05/Label_Stage").gameObject.SetActive(false);
 		}
