@@ -257,8 +257,8 @@ public class ArtifactList : UI_Basic
 			// When i is 0, i % 2 is already 0, so the special case gives the same row as the plain
 			// modulo.
 			int _CountY = (i != 0) ? (i % 2) : 0;
-			float _PositionX = this.Gap_Width * (float)_CountX;
-			float _PostiionY = 87.5f - this.Gap_Height * (float)_CountY;
+			float _PositionX = this.Gap_Width * _CountX;
+			float _PostiionY = 87.5f - this.Gap_Height * _CountY;
 			_ListItem.transform.parent = this.ScrollView.transform;
 			_ListItem.transform.localPosition = new Vector3(_PositionX, _PostiionY, 0f);
 			_ListItem.transform.localScale = Vector3.one;
@@ -539,7 +539,7 @@ public class ArtifactList : UI_Basic
 				// The discounted price rounds the discount down, so the player never gets more off
 				// than the event percent. With a price of 250 and a sale of 0.15, the discount is
 				// floor(37.5) = 37 and the price shown is 213.
-				int price = artifactLevel.ArtifactLevelUpDia - Mathf.FloorToInt((float)artifactLevel.ArtifactLevelUpDia * this.m_EventSalePercent);
+				int price = artifactLevel.ArtifactLevelUpDia - Mathf.FloorToInt(artifactLevel.ArtifactLevelUpDia * this.m_EventSalePercent);
 				this.EnchantButton.transform.FindChild("Label_Num").GetComponent<UILabel>().text = Util.GetCommaStr(price);
 			}
 		}
@@ -578,8 +578,8 @@ public class ArtifactList : UI_Basic
 			int index = sortedArtifactList[i].Index;
 			int column = i / 2;
 			int row = (i != 0) ? (i % 2) : 0;
-			float x = this.Gap_Width * (float)column;
-			float y = 87.5f - this.Gap_Height * (float)row;
+			float x = this.Gap_Width * column;
+			float y = 87.5f - this.Gap_Height * row;
 			this.m_SavedArtifactList[index].ListItem.transform.localPosition = new Vector3(x, y, 0f);
 		}
 	}
@@ -1064,7 +1064,7 @@ public class ArtifactList : UI_Basic
 		CalsaRo.IGArtifactLevel artifactLevel = DataManager.Inst.GetArtifactLevel(tid, (pD_Artifact != null) ? pD_Artifact.Level : 1);
 		// This uses the same discount formula as the price label in Set_ArtifactInfo, so the
 		// amount checked against Dia matches the amount the player was shown.
-		int price = artifactLevel.ArtifactLevelUpDia - Mathf.FloorToInt((float)artifactLevel.ArtifactLevelUpDia * this.m_EventSalePercent);
+		int price = artifactLevel.ArtifactLevelUpDia - Mathf.FloorToInt(artifactLevel.ArtifactLevelUpDia * this.m_EventSalePercent);
 		if (Infomation.shared.Dia < price)
 		{
 			MainUIManager.Instance.lackPopup.Open(LackPopup.Type.Diamond, Close);

@@ -330,7 +330,7 @@ public class MainUIManager : MonoBehaviour
 			// 1.7778 is the 16:9 aspect. Particle sizes scale by the screen aspect divided by it.
 			// Example: a 4:3 screen gives 1.333 / 1.778 = 0.75, so particles shrink to 75%.
 			float wideAspect = 1.77777779f;
-			float screenAspect = (float)Screen.width / (float)Screen.height;
+			float screenAspect = (float)Screen.width / Screen.height;
 			particleSystem.startSize *= screenAspect / wideAspect;
 			// Turning an active system off and on restarts it, replacing particles emitted before
 			// the resize.
@@ -1378,7 +1378,7 @@ public class MainUIManager : MonoBehaviour
 					// An unfinished change counts only its finished fraction. Example: base 100
 					// with +50 at Timer 0.4 shows 100 + 20 = 120. The cast truncates toward zero,
 					// so -50 at Timer 0.33 adds -16.
-					_AdjustValue += (float)m_AdjustDiaList[i].AdjustValue * m_AdjustDiaList[i].Timer;
+					_AdjustValue += m_AdjustDiaList[i].AdjustValue * m_AdjustDiaList[i].Timer;
 				}
 			}
 			_Tick = 0f;
@@ -1427,7 +1427,7 @@ public class MainUIManager : MonoBehaviour
 				}
 				else
 				{
-					_AdjustValue += (float)m_AdjustRubyList[i].AdjustValue * m_AdjustRubyList[i].Timer;
+					_AdjustValue += m_AdjustRubyList[i].AdjustValue * m_AdjustRubyList[i].Timer;
 				}
 			}
 			_Tick = 0f;
@@ -1473,7 +1473,7 @@ public class MainUIManager : MonoBehaviour
 				}
 				else
 				{
-					_AdjustValue += (float)m_AdjustGoldList[i].AdjustValue * m_AdjustGoldList[i].Timer;
+					_AdjustValue += m_AdjustGoldList[i].AdjustValue * m_AdjustGoldList[i].Timer;
 				}
 			}
 			_Tick = 0f;
@@ -1518,7 +1518,7 @@ public class MainUIManager : MonoBehaviour
 				}
 				else
 				{
-					_AdjustValue += (float)m_AdjustSwordList[i].AdjustValue * m_AdjustSwordList[i].Timer;
+					_AdjustValue += m_AdjustSwordList[i].AdjustValue * m_AdjustSwordList[i].Timer;
 				}
 			}
 			_Tick = 0f;
