@@ -32,7 +32,7 @@ namespace Start
 			this.frameMilliseconds = frameMilliseconds;
 			server = new Stubs.GameServer(port).Start();
 			Environment.SetEnvironmentVariable("CALSARO_HOST", "127.0.0.1:" + server.Port);
-			Engine.UrlMap["http://cdn.example/"] = new Uri(System.IO.Path.Combine(AppContext.BaseDirectory, "Patch") + "/").AbsoluteUri;
+			Engine.UrlMap["https://cdn.example/"] = new Uri(System.IO.Path.Combine(AppContext.BaseDirectory, "Patch") + "/").AbsoluteUri;
 			Scenes.Register();
 			firstPhone = Engine.PersistentDataPath;
 			Launch();

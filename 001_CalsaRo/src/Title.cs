@@ -765,7 +765,7 @@ public class Title : MonoBehaviour
 	
 	private void PatchURLSet()
 	{
-		PatchURL = "http://cdn.example/Review/Android/";
+		PatchURL = "https://cdn.example/Review/Android/";
 	}
 	
 	private IEnumerator OrderText()
