@@ -263,10 +263,40 @@ namespace Tests
 				string labels = Launch.Labels(host, output);
 				foreach (string name in new[] { "2000006", "2000017", "2000028" })
 					Assert.Contains("/Scale/Ani/Ani_Card/Front/Name: " + name, labels);
+
+				// The first hero levelled up to 10 on the day's gold charges and the next day's first: its top-level reward
+				// shows its diamonds and its gold.
+				CharacterList list = MainUIManager.Instance.Character_List;
+				host.Run("call MainUIManager.OnClickLuLuShop");
+				for (int i = 0; i < 4; i++)
+				{
+					if (i == 3)
+					{
+						GameServer.Ahead = Infomation.shared.ResetTime - DateTime.UtcNow;
+						Infomation.shared.ResetTime = DateTime.UtcNow;
+						host.Run("wait 2");
+					}
+					host.Run("call Shop_LuLu.OnClick_MoneyCharging_Gold");
+					Launch.Until(host, () => !MainUIManager.Instance.indicator.activeSelf);
+				}
+				host.Run("call Shop_LuLu.OnClick_Close");
+				host.Run("call MainUIManager.OnClickCharacterList");
+				host.Run("call CharacterList.OnClick_InfoOpen 1");
+				for (int level = 2; level <= 10; level++)
+				{
+					host.Run("call CharacterList.OnClick_InfoCharacterLevelUp");
+					Launch.Until(host, () => list.LevelUpObject.activeSelf);
+					host.Run("call CharacterList.OnClick_LevelUpClose");
+				}
+				Assert.True(list.MaxLevelObject.activeSelf);
+				Assert.True(list.MaxLevel_Icon2.gameObject.activeSelf);
+				Assert.Equal("Reward_Gold", list.MaxLevel_Icon2.spriteName);
+				Assert.Equal("1,000", list.MaxLevel_Value2.text);
 				Assert.Empty(Engine.Exceptions);
 			}
 			finally
 			{
+				GameServer.Ahead = TimeSpan.Zero;
 				host.Stop();
 			}
 		}

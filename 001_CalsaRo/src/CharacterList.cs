@@ -930,11 +930,15 @@ public class CharacterList : UI_Basic
     }
 
     /// <summary>
-    /// DIAMOND and RUBY restore the prefab atlas, because an earlier artifact reward may have
+    /// DIAMOND, RUBY and GOLD restore the prefab atlas, because an earlier artifact reward may have
     /// replaced it.
     /// </summary>
     void SetMaxLevelReward(UISprite _SpriteIcon, UILabel _LabelValue, UILabel _LabelName, int _Type, int _Value)
     {
+        _SpriteIcon.gameObject.SetActive(true);
+        _LabelValue.gameObject.SetActive(true);
+        _LabelName.gameObject.SetActive(true);
+
         if (_Type == IGTypeREWARDTYPE.DIAMOND.Key)
         {
             _SpriteIcon.atlas = m_SavedMaxLevelIconAtlas;
@@ -948,6 +952,13 @@ public class CharacterList : UI_Basic
             _SpriteIcon.spriteName = "Reward_Ruby";
             _LabelValue.text = Util.GetCommaStr(_Value);
             _LabelName.text = DataManager.Inst.GetString(106003);
+        }
+        else if (_Type == IGTypeREWARDTYPE.GOLD.Key)
+        {
+            _SpriteIcon.atlas = m_SavedMaxLevelIconAtlas;
+            _SpriteIcon.spriteName = "Reward_Gold";
+            _LabelValue.text = Util.GetCommaStr(_Value);
+            _LabelName.text = DataManager.Inst.GetString(106002);
         }
         else if (_Type == IGTypeREWARDTYPE.ARTIFACT.Key)
         {

@@ -905,11 +905,15 @@ public class Popup_Pet : MonoBehaviour
     }
 
     /// <summary>
-    /// This screen supports only Diamond, Ruby and Artifact rewards; gold or any other type is
-    /// logged and its row hidden. Rows hidden here are never shown again by this class.
+    /// This screen shows Diamond, Ruby, Gold and Artifact rewards; any other type is logged and
+    /// its row hidden until the screen opens again.
     /// </summary>
     void SetMaxLevelReward(UISprite _SpriteIcon, UILabel _LabelValue, UILabel _LabelName, int _Type, int _Value)
     {
+        _SpriteIcon.gameObject.SetActive(true);
+        _LabelValue.gameObject.SetActive(true);
+        _LabelName.gameObject.SetActive(true);
+
         if (_Type == CalsaRo.IGTypeREWARDTYPE.DIAMOND.Key)
         {
             // The atlas is restored because an earlier artifact reward may have switched this
@@ -925,6 +929,13 @@ public class Popup_Pet : MonoBehaviour
             _SpriteIcon.spriteName = "Reward_Ruby";
             _LabelValue.text = Util.GetCommaStr(_Value);
             _LabelName.text = DataManager.Inst.GetString(106003);
+        }
+        else if (_Type == CalsaRo.IGTypeREWARDTYPE.GOLD.Key)
+        {
+            _SpriteIcon.atlas = m_SavedMaxLevelIconAtlas;
+            _SpriteIcon.spriteName = "Reward_Gold";
+            _LabelValue.text = Util.GetCommaStr(_Value);
+            _LabelName.text = DataManager.Inst.GetString(106002);
         }
         else if (_Type == CalsaRo.IGTypeREWARDTYPE.ARTIFACT.Key)
         {
