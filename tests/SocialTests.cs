@@ -80,6 +80,7 @@ namespace Tests
 				host.Run("call Social_Friend.OnClick_ListItem ScrollView/ListItem(Clone)");
 				host.Run("call Social_Friend.OnClick_RightButton");
 				Launch.Until(host, () => Infomation.shared.InGameFriends.Count == 1);
+				host.Run("wait 1"); // the list is drawn again
 
 				Assert.Equal(4, Infomation.shared.FriendRemainDeleteCount); // MaxDeleteFriendCount 5, less one
 
