@@ -264,21 +264,20 @@ namespace Tests
 				foreach (string name in new[] { "2000006", "2000017", "2000028" })
 					Assert.Contains("/Scale/Ani/Ani_Card/Front/Name: " + name, labels);
 
-				// The first hero levelled up to 10 on the day's gold charges and the next day's first: its top-level reward
-				// shows its diamonds and its gold.
+				// The first hero levelled up to 10 on the day's three gold charges and the next day's first: its top-level
+				// reward shows its gold.
 				CharacterList list = MainUIManager.Instance.Character_List;
 				host.Run("call MainUIManager.OnClickLuLuShop");
-				for (int i = 0; i < 4; i++)
+				for (int i = 0; i < 3; i++)
 				{
-					if (i == 3)
-					{
-						GameServer.Ahead = Infomation.shared.ResetTime - DateTime.UtcNow;
-						Infomation.shared.ResetTime = DateTime.UtcNow;
-						host.Run("wait 2");
-					}
 					host.Run("call Shop_LuLu.OnClick_MoneyCharging_Gold");
 					Launch.Until(host, () => !MainUIManager.Instance.indicator.activeSelf);
 				}
+				GameServer.Ahead = Infomation.shared.ResetTime - DateTime.UtcNow;
+				Infomation.shared.ResetTime = DateTime.UtcNow;
+				host.Run("wait 2");
+				host.Run("call Shop_LuLu.OnClick_MoneyCharging_Gold");
+				Launch.Until(host, () => !MainUIManager.Instance.indicator.activeSelf);
 				host.Run("call Shop_LuLu.OnClick_Close");
 				host.Run("call MainUIManager.OnClickCharacterList");
 				host.Run("call CharacterList.OnClick_InfoOpen 1");
